@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace DalroTix
+{
+    public partial class SetPositionNameForm : Form
+    {
+        public SetPositionNameForm()
+        {
+            InitializeComponent();
+
+            Utilities.SetFormMessages(this);
+        }
+
+        /// <summary>
+        /// Enter confirms the dialog directly, bypassing the empty-name check done by the OK
+        /// button.
+        /// </summary>
+        private void positionName_textBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+
+        private void setPositionNameOK_button_Click(object sender, EventArgs e)
+        {
+            // An empty name is rejected and the dialog stays open.
+            if (positionName_textBox.Text.Length < 1)
+            {
+                MessageBox.Show(Utilities.messages.getMessage("errorOnParameterPositionName"), 
+                    "PyroCreator 4D Message");
+                return;
+            }
+
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+    }
+}

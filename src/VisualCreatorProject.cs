@@ -1,0 +1,220 @@
+using System;
+
+
+using System.Windows.Forms;
+
+using Localization;
+
+namespace DalroTix
+{
+	/// <summary>
+	/// A check point descriptor is a label used
+	/// in models.
+	/// It describes the beginning of a scene.
+	/// </summary>
+	public class CreatorCheckpointDescriptor
+	{
+        int time;
+		string sceneName;
+		string modelName;
+
+		
+		/// <summary>
+		/// A time of -1 marks a checkpoint with no time assigned.
+		/// </summary>
+		public CreatorCheckpointDescriptor()
+		{
+            this.time = -1;
+			this.sceneName = "";
+			this.modelName = "";
+		}
+		public CreatorCheckpointDescriptor(int _time, string _sceneName, string _modelName)
+		{
+			this.time = _time;
+			this.sceneName = _sceneName;
+			this.modelName = _modelName;
+		}
+
+        public int Time
+        {
+            set { time = value; }
+            get { return time; }
+        }
+		public string SceneName
+		{
+			set { sceneName = value; }
+			get { return sceneName; }
+		}
+		public string ModelName
+		{
+			set { modelName = value; }
+			get { return modelName; }
+		}
+	}
+
+
+    public class CreatorCameraReference
+    {
+        public CreatorCameraReference()
+        {
+
+        }
+
+        /// <summary>
+        /// Splits on '*' and drops empty pieces, so "1**2" yields two fields and later indices
+        /// shift.
+        /// </summary>
+        public static string[] SplitCameraReference(string cameraReference)
+		{
+			string tmp = cameraReference;
+
+			string[] subTok = tmp.Split(new string[] {"*"}, StringSplitOptions.RemoveEmptyEntries);
+
+			return subTok;
+		}
+
+        /// <summary>
+        /// Expects "camera(x*y*z*rx*ry*rz*fov*time)". The Substring strips the 7-character
+        /// "camera(" prefix and the last character, assumed to be ')'. For
+        /// "camera(1*2*3*0*0*0*45*100)" this leaves "1*2*3*0*0*0*45*100". Anything without the
+        /// prefix returns 0, and a reference with too few fields throws IndexOutOfRangeException.
+        /// </summary>
+        public static float GetCameraXFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+				
+				float x = Utilities.ToFloat(subTok[0], ".");
+				return x;
+			}
+			else
+				return 0;
+		}
+
+        public static float GetCameraYFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				float y = Utilities.ToFloat(subTok[1], ".");
+				return y;
+			}
+			else
+				return 0;
+		}
+
+        public static float GetCameraZFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				float z = Utilities.ToFloat(subTok[2], ".");
+				return z;
+			}
+			else
+				return 0;
+		}
+
+        public static float GetCameraRXFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				float rx = Utilities.ToFloat(subTok[3], ".");
+				return rx;
+			}
+			else
+				return 0;
+		}
+
+        public static float GetCameraRYFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				float ry = Utilities.ToFloat(subTok[4], ".");
+				return ry;
+			}
+			else
+				return 0;
+		}
+
+        public static float GetCameraRZFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				float rz = Utilities.ToFloat(subTok[5], ".");
+				return rz;
+			}
+			else
+				return 0;
+		}
+
+        /// <summary>
+        /// FOV is field 6 and is parsed as an integer, unlike the float position and rotation
+        /// fields.
+        /// </summary>
+        public static int GetCameraFOVFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				int fov = VSDSupport.General.ToInt32(subTok[6]);
+				
+				return fov;
+			}
+			else
+				return 0;
+		}
+
+        public static int GetCameraTimeFromReference(string cameraReference)
+		{
+			if (cameraReference.StartsWith("camera("))
+			{
+				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
+				string[] subTok = SplitCameraReference(cameraReference);
+
+				int t = VSDSupport.General.ToInt32(subTok[7]);
+
+				return t;
+			}
+			else
+				return 0;
+		}
+
+
+        /// <summary>
+        /// Produces the format the Get...FromReference methods parse. Floats are written with "."
+        /// as the separator so they read back the same way regardless of culture.
+        /// </summary>
+        public static string CreateCameraReference(float x, float y, float z, float rx, float ry, float rz, int fov, int time)
+        {
+            return "camera(" +
+                Utilities.FloatToString(x, ".") + "*" +
+                Utilities.FloatToString(y, ".") + "*" +
+                Utilities.FloatToString(z, ".") + "*" +
+                Utilities.FloatToString(rx, ".") + "*" +
+                Utilities.FloatToString(ry, ".") + "*" +
+                Utilities.FloatToString(rz, ".") + "*" +
+                fov + "*" +
+                time + ")";
+        }
+
+    }
+
+}
