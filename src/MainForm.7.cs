@@ -14,65 +14,6 @@ namespace DalroTix
 {
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-        private SplitterPanel viewerPanel;
-        private SplitterPanel waveformPanel;
-        public EffectsForm effectsForm;
-        public CueEffectsForm cueEffectsForm;
-        public ModelListForm modelListForm;
-        public VSDSupport.VisualCreator.VisualShowPlayer showPlayer;
-        public int curMouseX;
-        public int curMouseY;
-
-        private VSDSupport.VisualCreator.Waveform waveform;
-        public VSDSupport.EffectLibrary effectLibrary;
-        private Font waveformTextFont;
-        private int waveformPlayTime;
-        private WAVEFORM_STATUS waveformStatus;
-        private long waveformCapturedStartTime;
-        private int waveformCapturedBaseTime;
-        private int waveformPausedTime;
-
-        public VSDSupport.VisualCreator.VisualCreatorProject project;
-        public bool projectModified;
-        private string projectFilename;
-
-        public TOOL_TYPE activeTool;
-        private bool ctrlPressed;
-        private bool shiftPressed;
-        private int stageSizeSettingStep;
-        CreatorOptions settings;
-
-        private CreatorEffectGUIHelperSegment[] guiHelperSegments;
-        private CreatorEffectGUIHelperSphere[] guiHelperSpheres;
-        private int guiHelperSegmentCount;
-        private int guiHelperSphereCount;
-        private CreatorEffectGUIHelper selectedGUIHelper;
-
-        public Bitmap[] modelsSnapshots;
-
-        public CreatorURStack urStack;
-        public int selectedVector_type;
-        public bool scriptIsChanged;
-
-        private bool preventTimerNesting;
-        private SplitContainer splitContainer1;
-        private SplitContainer splitContainer2;
-        private SplitContainer splitContainer3;
-        private UserControl waveform_userControl;
-        public Timer timer;
-        private ToolStripButton showHidePositionNames_toolStripButton;
-        private ToolStripButton showHidePositions_toolStripButton;
-
-        public System.Windows.Forms.ToolStripMenuItem effectsLibraryWindowToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem cueEffectsWindowToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem modelListWindowToolStripMenuItem;
-        private ToolStripMenuItem storyboardPanelToolStripMenuItem;
-        private ToolStripMenuItem cuesPanelToolStripMenuItem;
-        private ToolStripMenuItem waveformPanelToolStripMenuItem;
-        private ToolStripButton toggleSkyAndTerrain_toolStripButton;
-        private Button button_restoreStoryboardPanel;
-        private Button button_restoreWaveformPanel;
-        private Button button_restoreCuesPanel;
 
         /// <summary>
         /// Modifier state is stored on every key event because other handlers read ctrlPressed and

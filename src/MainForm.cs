@@ -122,6 +122,11 @@ namespace DalroTix {
 
 		#region Win Form Designer generated fields
 
+		/// <summary>
+		/// Owns the timer, the image list and both context menus, so they are disposed together
+		/// with the form. Controls added to Controls collections are not tracked here; they are
+		/// disposed through the control tree instead.
+		/// </summary>
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.MenuStrip mainMenu_menuStrip;
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
@@ -178,20 +183,60 @@ namespace DalroTix {
 		private System.Windows.Forms.ToolStripButton play_toolStripButton;
 		private System.Windows.Forms.ToolStripButton fastForward_toolStripButton;
 		private System.Windows.Forms.ToolStripButton markCue_toolStripButton;
+		/// <summary>
+		/// Outermost horizontal split. Panel1 holds splitContainer2, and Panel2 is painted and
+		/// handles the mouse directly through its own handlers. Both panels keep a minimum of 40
+		/// pixels, so the 297 splitter distance must stay within 40 and (height minus 40 minus
+		/// splitter width).
+		/// </summary>
 		private System.Windows.Forms.SplitContainer splitContainer1;
+		/// <summary>
+		/// Middle horizontal split. Panel1 holds splitContainer3 and Panel2 holds the waveform
+		/// control. The waveform's paint, mouse and size events are wired to handlers named after
+		/// this panel, so renaming either side needs care.
+		/// </summary>
 		private System.Windows.Forms.SplitContainer splitContainer2;
+		/// <summary>
+		/// Inner horizontal split. Panel1 holds the 3D viewer and the restore buttons. Panel2
+		/// starts collapsed, so its paint and size handlers do not run until it is shown.
+		/// </summary>
 		private System.Windows.Forms.SplitContainer splitContainer3;
 		private System.Windows.Forms.ToolStripMenuItem projectPropertiesToolStripMenuItem;
+		/// <summary>
+		/// Declared as a plain UserControl. Its mouse events share the Panel1 handlers of
+		/// splitContainer3, so the viewer and the bare panel behind it respond the same way.
+		/// AllowDrop is set on both the viewer and the panel, so dragged items are accepted over
+		/// either one.
+		/// </summary>
 		private System.Windows.Forms.UserControl viewer_userControl;
+		/// <summary>
+		/// Declared as a plain UserControl. Its double-click opens nothing by itself; all of its
+		/// drawing comes from the Paint handler wired in InitializeComponent.
+		/// </summary>
 		private System.Windows.Forms.UserControl waveform_userControl;
 		private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
 		private System.Windows.Forms.ToolStripMenuItem setStageSizeToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem movePositionsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem rotatePositionsToolStripMenuItem;
+		/// <summary>
+		/// Ticks every 10 ms. WinForms timers run on the UI thread and cannot actually fire that
+		/// often, so each tick handler must stay short or it will delay input handling.
+		/// </summary>
 		public System.Windows.Forms.Timer timer;
 		private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+		/// <summary>
+		/// Image keys are set by index: 0 is the camera marker and 1 is the scene split marker.
+		/// Code that looks images up by key depends on these names and on the order inside the
+		/// resource stream.
+		/// </summary>
 		private System.Windows.Forms.ImageList fixed_imageList;
+		/// <summary>
+		/// Every tool strip and the status strip are placed in the bottom panel, and only the main
+		/// menu is in the top panel. Their Location values set their row and order. Items in the
+		/// Toolbars menu toggle these strips, and their Checked defaults match which strips start
+		/// shown.
+		/// </summary>
   private System.Windows.Forms.ToolStripContainer main_toolStripContainer;
   private System.Windows.Forms.ToolStrip windowControlTools_toolStrip;
   private System.Windows.Forms.ToolStripButton bringCueEffectsFormToFront_toolStripButton;
@@ -232,6 +277,10 @@ namespace DalroTix {
 		private System.Windows.Forms.ToolStripMenuItem positionToolsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem sceneCutToolsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem modelToolsToolStripMenuItem;
+		/// <summary>
+		/// Used as the right-click menu for the tool strips. Its Click handler acts on the whole
+		/// strip, not on the Hide item alone.
+		/// </summary>
 		private System.Windows.Forms.ContextMenuStrip toolbar_contextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem hideToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem importProjectToolStripMenuItem;
@@ -269,6 +318,10 @@ namespace DalroTix {
 		private System.Windows.Forms.ToolStripSeparator projectSeparator_toolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem importVSDProjectToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem exportVSDProjectToolStripMenuItem;
+		/// <summary>
+		/// All five filter entries start checked. The ItemClicked handler has to flip Checked on
+		/// its own, because CheckOnClick is not set on them.
+		/// </summary>
 		private System.Windows.Forms.ContextMenuStrip filterWaveform_contextMenuStrip;
 		private System.Windows.Forms.ToolStripMenuItem filterEffectsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem filterCameraToolStripMenuItem;
@@ -288,7 +341,16 @@ namespace DalroTix {
 		private System.Windows.Forms.ToolStripButton googleWarehouse_toolStripButton;
 		private System.Windows.Forms.ToolStripButton importScene_toolStripButton;
 		private System.Windows.Forms.ToolStripMenuItem uniformVectorsToolStripMenuItem;
+		/// <summary>
+		/// Starts checked. Unlike the other buttons it has no Text, so it shows no tooltip. Its
+		/// Click handler is named toggleSky rather than after the button.
+		/// </summary>
 		private System.Windows.Forms.ToolStripButton toggleSkyAndTerrain_toolStripButton;
+		/// <summary>
+		/// The three restore buttons sit together at the bottom right of the viewer panel and are
+		/// anchored there. The storyboard button starts visible and the other two start hidden, to
+		/// match the initial state of their panels.
+		/// </summary>
 		private System.Windows.Forms.Button button_restoreStoryboardPanel;
 		private System.Windows.Forms.Button button_restoreWaveformPanel;
 		private System.Windows.Forms.Button button_restoreCuesPanel;
