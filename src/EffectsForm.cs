@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Globalization;
-using ZENTARELSupport;
+using VSDSupport;
 
 namespace DalroTix
 {
@@ -361,7 +361,7 @@ namespace DalroTix
 					pass = true;
 					if (currentFilter.typeFilter)
 					{
-						if (shell.ShellType == (int)currentFilter.typeFilterShellCategory)
+						if (shell.ShellType == currentFilter.typeFilterShellCategory)
 							pass = true;
 						else
 							pass = false;
@@ -725,7 +725,7 @@ namespace DalroTix
 			float caliber = Convert.ToInt32((string)row.Cells["caliberDataGridViewTextBoxColumn"].Value);
 			float height = Convert.ToInt32((string)row.Cells["caliberDataGridViewTextBoxColumn"].Value);
 			int duration = Convert.ToInt32((string)row.Cells["durationDataGridViewTextBoxColumn"].Value);
-			string[] colors = Utilities.GetColorArrayFromColorString(CreatorVisualReference.GetColorStringFromVisualReference((string)row.Cells["visualReferenceDataGridViewTextBoxColumn"].Value));
+			int[] colors = Utilities.GetColorArrayFromColorString(CreatorVisualReference.GetColorStringFromVisualReference((string)row.Cells["visualReferenceDataGridViewTextBoxColumn"].Value));
 
 			mainForm.ShootEffect(shell.Name, caliber, height, duration, colors, 0f, 90);
 		}

@@ -790,8 +790,8 @@ namespace DalroTix
         {
             // The recent-files list holds 8 entries.
             mru = new VSDSupport.MRU(8);
-            // The list is read from the application's Resources folder.
-            mru.Load(Application.StartupPath + @"\Resources\MRU\mru.dat");
+            // The list is read from where UpdateMRU saves it, under the user's APPDATA folder.
+            mru.Load(System.Environment.GetEnvironmentVariable("APPDATA") + @"\ShowDirector\mru.dat");
 
             RefreshMRU();
         }

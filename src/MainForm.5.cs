@@ -123,7 +123,7 @@ namespace DalroTix
 										guiHelperSegmentCount++;
 									}
 
-									if (shellEffect.ShellType == ShellTypes.Bullet)
+									if (shellEffect.ShellType == SHELL_TYPE.AERIAL)
 									{
 										Rectangle sphBounds = showPlayer.DrawSphere(position.X + position.X_x * xp1 + position.Y_x * yp1 + position.Z_x * zp1, position.Y + position.X_y * xp1 + position.Y_y * yp1 + position.Z_y * zp1, position.Z + position.X_z * xp1 + position.Y_z * yp1 + position.Z_z * zp1, cueEffect.Caliber * metrePixels / 2, sphere_draw_color);
 										if (showPlayer.ProjectVertexOnScreen(position.X + position.X_x * xp1 + position.Y_x * yp1 + position.Z_x * zp1, position.Y + position.X_y * xp1 + position.Y_y * yp1 + position.Z_y * zp1, position.Z + position.X_z * xp1 + position.Y_z * yp1 + position.Z_z * zp1, ref dst1))

@@ -417,6 +417,9 @@ namespace DalroTix {
 				settings = new CreatorOptions();
 				settings.Save(settingsDir + "\\dalrotix.cfg");
 			}
+			// The VSD script and project exports start from these template files.
+			SCXTemplate.content = File.ReadAllBytes(Application.StartupPath + "\\Resources\\Templates\\Template.scx");
+			PYRTemplate.content = File.ReadAllBytes(Application.StartupPath + "\\Resources\\Templates\\Template.pyr");
 			// These three toolbars start hidden. The remaining toolbars keep the visibility set by
 			// the designer.
 			sceneCutTools_toolStrip.Visible = false;

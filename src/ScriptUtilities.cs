@@ -640,7 +640,9 @@ namespace DalroTix
                         currentCue = project.Script.InsertCue(totalTime);
                     }
 
-                    if (CheckForColumn(myReader, "WORLD"))
+                    // Rows that leave WORLD, Next or EVENT DESCRIPTION empty (effect and beam rows)
+                    // keep what the cue row set.
+                    if (CheckForColumn(myReader, "WORLD") && myReader["WORLD"].ToString().Length > 0)
                     {
                         currentCue.ModelName = myReader["WORLD"].ToString();
                     }
@@ -689,10 +691,10 @@ namespace DalroTix
                         }
                     }
 
-                    if (CheckForColumn(myReader, "next")) {
+                    if (CheckForColumn(myReader, "next") && myReader["next"].ToString().Length > 0) {
                         currentCue.SetAdditionalFieldValue("next", myReader["next"].ToString());
                     }
-                    if (CheckForColumn(myReader, "event description")) {
+                    if (CheckForColumn(myReader, "event description") && myReader["event description"].ToString().Length > 0) {
                         currentCue.SetAdditionalFieldValue("event description", myReader["event description"].ToString());
                     }
 
