@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace VSDSupport
+{
+	/// <summary>
+	/// The shells of an effect library; this is the root element of the .lib file.
+	/// </summary>
+	public class ShellLibrary
+	{
+		private List<Shell> shells = new List<Shell>();
+
+		[XmlElement("Shell")]
+		public List<Shell> Shells
+		{
+			get { return shells; }
+		}
+
+		// Names match case-insensitively, as the effect manager matches them; null when absent.
+		public Shell GetShell(string name)
+		{
+			foreach (Shell shell in shells)
+			{
+				if (string.Equals(shell.Name, name, StringComparison.OrdinalIgnoreCase))
+				{
+					return shell;
+				}
+			}
+			return null;
+		}
+
+		public Shell GetShell(int index)
+		{
+			return shells[index];
+		}
+
+		public int GetShellCount()
+		{
+			return shells.Count;
+		}
+	}
+}
