@@ -299,23 +299,23 @@ namespace DalroTix
                     line += cue.GetAdditionalFieldValue("next") + "^";
                     line += cue.GetAdditionalFieldValue("event description") + "^";
                     line += cue.GetAdditionalFieldValue("pft") + "^";
-                    line += cue.GetAdditionalFieldValue("addr") + "^";
-                    line += cue.GetAdditionalFieldValue("cghz") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("addr") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("cghz") + "^";
                     line += "\"" + cue.Effects[j].PositionName + "\"^";
-                    line += cue.GetAdditionalFieldValue("angle") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("angle") + "^";
                     line += "1^";
                     line += cue.Effects[j].Caliber + "^";
                     line += cue.GetAdditionalFieldValue("type") + "^";
                     line += Utilities.GetScriptDurationFromMillis(cue.Effects[j].Duration) + "^";
-                    line += cue.GetAdditionalFieldValue("effect description") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("effect description") + "^";
                     line += cue.GetAdditionalFieldValue("ref") + "^";
-                    line += cue.GetAdditionalFieldValue("mfg") + "^";
-                    line += cue.GetAdditionalFieldValue("magazine") + "^";
-                    line += cue.GetAdditionalFieldValue("price1") + "^";
-                    line += cue.GetAdditionalFieldValue("price2") + "^";
-                    line += cue.GetAdditionalFieldValue("price3") + "^";
-                    line += cue.GetAdditionalFieldValue("custom1") + "^";
-                    line += cue.GetAdditionalFieldValue("custom2") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("mfg") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("magazine") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("price1") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("price2") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("price3") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("custom1") + "^";
+                    line += cue.Effects[j].GetAdditionalFieldValue("custom2") + "^";
                     // Pan angles are joined with '-', for example "10-20-30". Import splits on the
                     // same character.
                     line += '\"';

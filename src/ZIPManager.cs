@@ -77,7 +77,7 @@ namespace DalroTix
             try
             {
                 string basePath = Path.GetFullPath(baseFolder + "\\");
-                if (!basePath.EndsWith("\\")) basePath += "\\";
+                if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString())) basePath += Path.DirectorySeparatorChar;
                 string fullPath = Path.GetFullPath(baseFolder + "\\" + entryName);
 
                 return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
