@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DalroTix.Tests
+{
+	/// <summary>
+	/// Runs every test body on one UI thread, gives each test a fresh settings folder, builds the
+	/// main window behind the licence check, and answers modal windows the way a user would.
+	/// </summary>
+	public static class Gui
+	{
+		private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+		static Gui()
+		{
+			Thread thread = new Thread(() =>
+			{
+				foreach (Action action in work.GetConsumingEnumerable())
+				{
+					action();
+				}
+			});
+			thread.IsBackground = true;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+		}
+
+		public static void Run(Action body)
+		{
+			Exception error = null;
+			using (ManualResetEvent done = new ManualResetEvent(false))
+			{
+				work.Add(() =>
+				{
+					try
+					{
+						NewSettingsFolder();
+						body();
+					}
+					catch (Exception e)
+					{
+						error = e;
+					}
+					finally
+					{
+						foreach (Form form in new List<Form>(OpenForms()))
+						{
+							form.Dispose();
+						}
+						done.Set();
+					}
+				});
+				done.WaitOne();
+			}
+			if (error != null)
+			{
+				ExceptionDispatchInfo.Capture(error).Throw();
+			}
+		}
+
+		/// <summary>
+		/// The program keeps its settings under APPDATA\ShowDirector; each test starts with that
+		/// folder empty.
+		/// </summary>
+		public static string NewSettingsFolder()
+		{
+			string appData = Path.Combine(Path.GetTempPath(), "dalrotix-tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(appData, "ShowDirector"));
+			Environment.SetEnvironmentVariable("APPDATA", appData);
+			return appData;
+		}
+
+		public static string NewFolder()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "dalrotix-tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			return folder;
+		}
+
+		/// <summary>
+		/// The main window as the program builds it, shown without its Load handler (the licence
+		/// check, which always refuses here).
+		/// </summary>
+		public static MainForm NewMainForm()
+		{
+			MainForm form = new MainForm(log4net.LogManager.GetLogger("tests"));
+			EventInfo load = typeof(Form).GetEvent("Load");
+			load.RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load"));
+			form.Show();
+			Application.DoEvents();
+			return form;
+		}
+
+		public static List<Form> OpenForms()
+		{
+			List<Form> forms = new List<Form>();
+			foreach (Form form in Application.OpenForms)
+			{
+				forms.Add(form);
+			}
+			return forms;
+		}
+
+		/// <summary>
+		/// Answers the next modal window: 'answer' receives it and closes it as a user would.
+		/// </summary>
+		public static void WhenModal(Action<Form> answer)
+		{
+			List<Form> before = OpenForms();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 50;
+			timer.Tick += (sender, e) =>
+			{
+				foreach (Form form in OpenForms())
+				{
+					if (form.Modal && form.Visible && !before.Contains(form))
+					{
+						timer.Stop();
+						timer.Dispose();
+						answer(form);
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		/// <summary>
+		/// Answers the next message box with the button whose text is given, and returns its text
+		/// through 'shown' once it has been answered.
+		/// </summary>
+		public static void AnswerMessageBox(string button, List<string> shown)
+		{
+			WhenModal(form =>
+			{
+				FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				shown.Add(text != null ? (string)text.GetValue(form) : form.Text);
+				Click(form, button);
+			});
+		}
+
+		public static void Click(Control parent, string text)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				Button b = control as Button;
+				if (b != null && b.Text.Replace("&", "") == text)
+				{
+					b.PerformClick();
+					return;
+				}
+				if (control.HasChildren)
+				{
+					Click(control, text);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DalroTix.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void StartCreatesTheSettingsAndIsRefusedByTheLicenceCheck()
+		{
+			Gui.Run(() =>
+			{
+				List<string> shown = new List<string>();
+				Gui.AnswerMessageBox("OK", shown);
+				MethodInfo main = typeof(MainForm).Assembly.GetType("DalroTix.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+				try
+				{
+					main.Invoke(null, null);
+				}
+				catch (TargetInvocationException e) when (e.InnerException is ObjectDisposedException)
+				{
+					// Mono ends Application.Run this way when the Load handler closes the window.
+				}
+				Assert.Single(shown);
+				Assert.Contains("not registered", shown[0]);
+				Assert.DoesNotContain(Gui.OpenForms(), f => f is MainForm && !f.IsDisposed);
+				Assert.True(File.Exists(Environment.GetEnvironmentVariable("APPDATA") + "/ShowDirector/dalrotix.cfg"));
+			});
+		}
+
+		[Fact]
+		public void MainWindowBehindTheCheckHasItsMenusToolbarsPanelsAndToolWindows()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				MenuStrip menu = (MenuStrip)form.Controls.Find("mainMenu_menuStrip", true)[0];
+				Assert.Equal("File", menu.Items[0].Text);
+				ToolStrip media = (ToolStrip)form.Controls.Find("mediaControlTools_toolStrip", true)[0];
+				Assert.True(media.Visible);
+				Assert.DoesNotContain(media.Items.Cast<ToolStripItem>(), i => i.Text == "[unassigned]");
+				Assert.NotNull(form.effectsForm);
+				Assert.NotNull(form.cueEffectsForm);
+				Assert.NotNull(form.modelListForm);
+				Assert.NotNull(form.cueListForm);
+				Assert.True(form.timer.Enabled);
+			});
+		}
+	}
+}
