@@ -1,0 +1,635 @@
+// Stands in for the 3D particle renderer and sound engine of the viewer. It keeps the state the
+// program reads back (camera, current site, show and music state, settings), answers picking by a
+// plain perspective projection of its camera onto the viewer window and the ground plane y = 0,
+// and draws only plain lines (grid, the current site's positions, the program's helpers) into the
+// viewer window. It renders no particles and plays no sound.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VSDSupport.VisualCreator
+{
+	public class VisualShowPlayer
+	{
+		// Vertical field of view of the camera, in degrees.
+		private const double FieldOfView = 45;
+		// Points nearer to the camera than this (in depth) are not projected.
+		private const float NearPlane = 1;
+		// Screen distance in pixels within which GetPosition finds a position.
+		private const int PickRadius = 8;
+		// Depth of a silhouette sample that hits nothing.
+		private const float NoSample = 100000000;
+
+		private Control viewer;
+		private int screenWidth = 640;
+		private int screenHeight = 480;
+		private Bitmap backBuffer;
+		private Graphics backGraphics;
+		private KeyState keyState;
+
+		private float cameraX;
+		private float cameraY;
+		private float cameraZ;
+		private float cameraRX;
+		private float cameraRY;
+		private float cameraRZ;
+
+		private List<VisualModel> sites = new List<VisualModel>();
+		private int currentSite = -1;
+
+		private short[] musicSamples;
+		private int musicChannels;
+		private int musicFrequency;
+
+		private bool showPlaying;
+		private int lastUpdateTicks;
+		private int lastFrameSkip;
+
+		// Kept as the program gives them; nothing in this stand-in reads them back.
+		internal int mode;
+		internal string particleLibraryFilename;
+		internal int maxTextureSize;
+		internal string effectLibraryFilename;
+		internal VisualCreatorProject project;
+		internal VisualScript script;
+		internal int showTime;
+		internal bool musicPlaying;
+		internal int musicTime;
+		internal bool soundEnabled;
+		internal int soundVolume;
+		internal int smokeEffect;
+		internal int coreLightEffect;
+		internal int windDirection;
+		internal int windForce;
+
+		public void Initialize(IntPtr windowHandle, int mode, string particleLibraryFilename, int maxTextureSize)
+		{
+			viewer = Control.FromHandle(windowHandle);
+			this.mode = mode;
+			this.particleLibraryFilename = particleLibraryFilename;
+			this.maxTextureSize = maxTextureSize;
+			keyState = new KeyState();
+			Application.AddMessageFilter(keyState);
+			ResizeScreen();
+		}
+
+		public void ResizeScreen()
+		{
+			screenWidth = viewer.ClientSize.Width;
+			screenHeight = viewer.ClientSize.Height;
+		}
+
+		#region Camera
+
+		public float GetCameraX()
+		{
+			return cameraX;
+		}
+
+		public float GetCameraY()
+		{
+			return cameraY;
+		}
+
+		public float GetCameraZ()
+		{
+			return cameraZ;
+		}
+
+		public float GetCameraRX()
+		{
+			return cameraRX;
+		}
+
+		public float GetCameraRY()
+		{
+			return cameraRY;
+		}
+
+		public void SetCameraX(float v)
+		{
+			cameraX = v;
+		}
+
+		public void SetCameraY(float v)
+		{
+			cameraY = v;
+		}
+
+		public void SetCameraZ(float v)
+		{
+			cameraZ = v;
+		}
+
+		public void SetCameraRX(float v)
+		{
+			cameraRX = v;
+		}
+
+		public void SetCameraRY(float v)
+		{
+			cameraRY = v;
+		}
+
+		// Moves the camera along its own axes: dx to the right, dy up, dz forward.
+		public void MoveCamera(float dx, float dy, float dz)
+		{
+			float[] right, up, forward;
+			CameraAxes(out right, out up, out forward);
+			cameraX += right[0] * dx + up[0] * dy + forward[0] * dz;
+			cameraY += right[1] * dx + up[1] * dy + forward[1] * dz;
+			cameraZ += right[2] * dx + up[2] * dy + forward[2] * dz;
+		}
+
+		public void RotateCamera(float rx, float ry, float rz)
+		{
+			cameraRX += rx;
+			cameraRY += ry;
+			cameraRZ += rz;
+		}
+
+		// The camera's axes. Y is up; at zero angles the camera looks along +Z with +X on its
+		// right. RX (degrees) tilts the view down, 90 looking straight down; RY turns it right, 90
+		// looking along +X. RZ is kept but not used.
+		private void CameraAxes(out float[] right, out float[] up, out float[] forward)
+		{
+			float sx = (float)Math.Sin(cameraRX * Math.PI / 180);
+			float cx = (float)Math.Cos(cameraRX * Math.PI / 180);
+			float sy = (float)Math.Sin(cameraRY * Math.PI / 180);
+			float cy = (float)Math.Cos(cameraRY * Math.PI / 180);
+			right = new float[] { cy, 0, -sy };
+			up = new float[] { sx * sy, cx, sx * cy };
+			forward = new float[] { cx * sy, -sx, cx * cy };
+		}
+
+		// Pixels per scene unit at depth 1.
+		private float Focal()
+		{
+			return (float)(screenHeight / 2.0 / Math.Tan(FieldOfView * Math.PI / 360));
+		}
+
+		#endregion
+
+		#region Picking
+
+		// Screen point of a scene point; false when it is behind the camera.
+		public bool ProjectVertexOnScreen(float x, float y, float z, ref Point screen)
+		{
+			float[] right, up, forward;
+			CameraAxes(out right, out up, out forward);
+			float dx = x - cameraX;
+			float dy = y - cameraY;
+			float dz = z - cameraZ;
+			float depth = dx * forward[0] + dy * forward[1] + dz * forward[2];
+			if (depth < NearPlane)
+			{
+				return false;
+			}
+			float scale = Focal() / depth;
+			screen.X = (int)Math.Round(screenWidth / 2f + (dx * right[0] + dy * right[1] + dz * right[2]) * scale);
+			screen.Y = (int)Math.Round(screenHeight / 2f - (dx * up[0] + dy * up[1] + dz * up[2]) * scale);
+			return true;
+		}
+
+		// The point of the ground plane y = 0 under the screen point, the inverse of
+		// ProjectVertexOnScreen there. The ground's U axis is +X and its V axis is -Z, so that
+		// U x V, the Y axis the program gives a position made from them, is up.
+		public SilhouetteSample GetSilhouetteSample(int x, int y)
+		{
+			float[] right, up, forward;
+			CameraAxes(out right, out up, out forward);
+			float a = (x - screenWidth / 2f) / Focal();
+			float b = (screenHeight / 2f - y) / Focal();
+			float rayX = forward[0] + right[0] * a + up[0] * b;
+			float rayY = forward[1] + right[1] * a + up[1] * b;
+			float rayZ = forward[2] + right[2] * a + up[2] * b;
+
+			SilhouetteSample sample = new SilhouetteSample();
+			sample.Ux = 1;
+			sample.Vz = -1;
+			float t = -cameraY / rayY;
+			if (rayY < 0 && t > 0)
+			{
+				sample.x = cameraX + rayX * t;
+				sample.z = cameraZ + rayZ * t;
+			}
+			else
+			{
+				sample.z = NoSample;
+			}
+			return sample;
+		}
+
+		// The silhouette is computed from the camera at each call, so there is nothing to update.
+		public void UpdateSilhouetteBuffer()
+		{
+		}
+
+		// The current site's position drawn nearest the screen point, within PickRadius pixels;
+		// null when there is none.
+		public VisualModelPosition GetPosition(VisualCreatorProject project, int x, int y)
+		{
+			VisualModelPosition nearest = null;
+			double nearestDistance = PickRadius * PickRadius;
+			if (currentSite < 0 || currentSite >= project.Environment.ModelCount)
+			{
+				return null;
+			}
+			VisualModelPositionCollection positions = project.Environment.get_Models(currentSite).PositionCollection;
+			for (int i = 0; i < positions.PositionCount; i++)
+			{
+				VisualModelPosition position = positions.get_Positions(i);
+				Point point = new Point();
+				if (ProjectVertexOnScreen(position.X, position.Y, position.Z, ref point))
+				{
+					double distance = (double)(point.X - x) * (point.X - x) + (double)(point.Y - y) * (point.Y - y);
+					if (distance <= nearestDistance)
+					{
+						nearest = position;
+						nearestDistance = distance;
+					}
+				}
+			}
+			return nearest;
+		}
+
+		// Indexes of the current site's positions drawn inside the rectangle of the two corners.
+		public List<int> GetPositionIndexes(VisualCreatorProject project, int x1, int y1, int x2, int y2)
+		{
+			List<int> indexes = new List<int>();
+			if (currentSite < 0 || currentSite >= project.Environment.ModelCount)
+			{
+				return indexes;
+			}
+			Rectangle area = Rectangle.FromLTRB(Math.Min(x1, x2), Math.Min(y1, y2), Math.Max(x1, x2) + 1, Math.Max(y1, y2) + 1);
+			VisualModelPositionCollection positions = project.Environment.get_Models(currentSite).PositionCollection;
+			for (int i = 0; i < positions.PositionCount; i++)
+			{
+				VisualModelPosition position = positions.get_Positions(i);
+				Point point = new Point();
+				if (ProjectVertexOnScreen(position.X, position.Y, position.Z, ref point) && area.Contains(point))
+				{
+					indexes.Add(i);
+				}
+			}
+			return indexes;
+		}
+
+		#endregion
+
+		#region Sites
+
+		public void ClearSites()
+		{
+			sites.Clear();
+			currentSite = -1;
+		}
+
+		public void UpdateSites(VisualCreatorProject project)
+		{
+			this.project = project;
+			sites.Clear();
+			for (int i = 0; i < project.Environment.ModelCount; i++)
+			{
+				sites.Add(project.Environment.get_Models(i));
+			}
+		}
+
+		// The index is kept as given; the program checks it against its model count.
+		public void SwitchSite(int index)
+		{
+			currentSite = index;
+		}
+
+		public int GetCurrentSite()
+		{
+			return currentSite;
+		}
+
+		public void UpdatePositions(VisualCreatorProject project, int site)
+		{
+			this.project = project;
+		}
+
+		public void UpdateStageSize(VisualCreatorProject project, int site)
+		{
+			this.project = project;
+		}
+
+		public void NormalizeEnvironments(VisualCreatorProject project)
+		{
+			this.project = project;
+		}
+
+		public void UpdateHierarchyTrees(VisualCreatorProject project)
+		{
+			this.project = project;
+		}
+
+		public void UpdateScript(VisualCreatorProject project)
+		{
+			this.project = project;
+			script = project.Script;
+		}
+
+		public void LoadEffectLibrary(string filename)
+		{
+			effectLibraryFilename = filename;
+		}
+
+		#endregion
+
+		#region Drawing
+
+		// Clears the back buffer and draws the ground grid (the stage spans -500..500 on X and Z)
+		// and the current site's positions with their axes.
+		public void Render(VisualCreatorProject project, float vectorsSize, bool showGrid, bool filtering, bool lighting, bool textureLowRes, bool showSkyAndTerrain)
+		{
+			if (!LockBackBuffer())
+			{
+				return;
+			}
+			backGraphics.Clear(showSkyAndTerrain ? Color.MidnightBlue : Color.Black);
+			if (showGrid)
+			{
+				for (int i = -500; i <= 500; i += 100)
+				{
+					DrawLine3D(i, 0, -500, i, 0, 500, 0x606060, 1);
+					DrawLine3D(-500, 0, i, 500, 0, i, 0x606060, 1);
+				}
+			}
+			if (currentSite >= 0 && currentSite < project.Environment.ModelCount)
+			{
+				VisualModel model = project.Environment.get_Models(currentSite);
+				float size = vectorsSize * 1000 / model.StageSize;
+				for (int i = 0; i < model.PositionCollection.PositionCount; i++)
+				{
+					VisualModelPosition p = model.PositionCollection.get_Positions(i);
+					DrawArrowModel(p.X, p.Y, p.Z, p.X_x * size, p.X_y * size, p.X_z * size, p.Y_x * size, p.Y_y * size, p.Y_z * size, p.Z_x * size, p.Z_y * size, p.Z_z * size, 0xFF0000, 0x00FF00, 0x0000FF);
+					Point point = new Point();
+					if (ProjectVertexOnScreen(p.X, p.Y, p.Z, ref point))
+					{
+						backGraphics.DrawEllipse(p.IsSelected ? Pens.Yellow : Pens.White, point.X - 4, point.Y - 4, 8, 8);
+					}
+				}
+			}
+			UnlockBackBuffer();
+		}
+
+		// Makes the back buffer the size of the viewer window; false when there is no window area.
+		public bool LockBackBuffer()
+		{
+			if (viewer == null || screenWidth <= 0 || screenHeight <= 0)
+			{
+				return false;
+			}
+			if (backBuffer == null || backBuffer.Width != screenWidth || backBuffer.Height != screenHeight)
+			{
+				if (backBuffer != null)
+				{
+					backGraphics.Dispose();
+					backBuffer.Dispose();
+				}
+				backBuffer = new Bitmap(screenWidth, screenHeight);
+				backGraphics = Graphics.FromImage(backBuffer);
+			}
+			return true;
+		}
+
+		public void UnlockBackBuffer()
+		{
+		}
+
+		public void ShowScreen()
+		{
+			if (backBuffer == null)
+			{
+				return;
+			}
+			using (Graphics g = viewer.CreateGraphics())
+			{
+				g.DrawImage(backBuffer, 0, 0);
+			}
+		}
+
+		public void DrawLine(int x1, int y1, int x2, int y2, int color)
+		{
+			using (Pen pen = new Pen(ToColor(color)))
+			{
+				backGraphics.DrawLine(pen, x1, y1, x2, y2);
+			}
+		}
+
+		public void DrawLine3D(float x1, float y1, float z1, float x2, float y2, float z2, int color, int width)
+		{
+			Point p1 = new Point();
+			Point p2 = new Point();
+			if (ProjectVertexOnScreen(x1, y1, z1, ref p1) && ProjectVertexOnScreen(x2, y2, z2, ref p2))
+			{
+				using (Pen pen = new Pen(ToColor(color), width))
+				{
+					backGraphics.DrawLine(pen, p1, p2);
+				}
+			}
+		}
+
+		// Draws the sphere's outline and returns its screen bounds (empty when behind the camera).
+		public Rectangle DrawSphere(float x, float y, float z, float radius, int color)
+		{
+			float[] right, up, forward;
+			CameraAxes(out right, out up, out forward);
+			Point centre = new Point();
+			if (!ProjectVertexOnScreen(x, y, z, ref centre))
+			{
+				return Rectangle.Empty;
+			}
+			float depth = (x - cameraX) * forward[0] + (y - cameraY) * forward[1] + (z - cameraZ) * forward[2];
+			int r = (int)Math.Round(radius * Focal() / depth);
+			Rectangle bounds = new Rectangle(centre.X - r, centre.Y - r, 2 * r, 2 * r);
+			using (Pen pen = new Pen(ToColor(color)))
+			{
+				backGraphics.DrawEllipse(pen, bounds);
+			}
+			return bounds;
+		}
+
+		// Draws the three axis vectors from the point, each in its own colour.
+		public void DrawArrowModel(float x, float y, float z, float xx, float xy, float xz, float yx, float yy, float yz, float zx, float zy, float zz, int colorX, int colorY, int colorZ)
+		{
+			DrawLine3D(x, y, z, x + xx, y + xy, z + xz, colorX, 2);
+			DrawLine3D(x, y, z, x + yx, y + yy, z + yz, colorY, 2);
+			DrawLine3D(x, y, z, x + zx, y + zy, z + zz, colorZ, 2);
+		}
+
+		private static Color ToColor(int color)
+		{
+			return Color.FromArgb((color >> 16) & 0xFF, (color >> 8) & 0xFF, color & 0xFF);
+		}
+
+		#endregion
+
+		#region Show and music
+
+		public void PlayShow(int time)
+		{
+			showPlaying = true;
+			showTime = time;
+		}
+
+		public void PauseShow()
+		{
+			showPlaying = false;
+		}
+
+		public void ResumeShow(int time)
+		{
+			showPlaying = true;
+			showTime = time;
+		}
+
+		public void StopShow()
+		{
+			showPlaying = false;
+			showTime = 0;
+		}
+
+		// Advances the show time by the real time since the last update, or sets it when time
+		// is not negative.
+		public void Update(int time)
+		{
+			int now = Environment.TickCount;
+			lastFrameSkip = (lastUpdateTicks == 0) ? 0 : now - lastUpdateTicks;
+			lastUpdateTicks = now;
+			if (time >= 0)
+			{
+				showTime = time;
+			}
+			else if (showPlaying)
+			{
+				showTime += lastFrameSkip;
+			}
+		}
+
+		// Milliseconds between the last two updates.
+		public int GetLastFrameSkip()
+		{
+			return lastFrameSkip;
+		}
+
+		// Shoots nothing: no particles are rendered.
+		public void ShootEffect(string effectName, float caliber, float height, int duration, int[] colors, float pan, float tilt, float x, float y, float z, float xx, float xy, float xz, float yx, float yy, float yz, float zx, float zy, float zz)
+		{
+		}
+
+		public void LoadMusic(string filename)
+		{
+			MusicFile.Read(filename, out musicSamples, out musicChannels, out musicFrequency);
+		}
+
+		// The loaded music resampled (linear interpolation) to the frequency; empty when no music
+		// is loaded.
+		public Waveform CreateWaveform(int frequency)
+		{
+			if (musicSamples == null || musicChannels == 0)
+			{
+				return new Waveform();
+			}
+			int sourceFrames = musicSamples.Length / musicChannels;
+			int frames = (int)((long)sourceFrames * frequency / musicFrequency);
+			short[] samples = new short[frames * musicChannels];
+			for (int k = 0; k < frames; k++)
+			{
+				double p = (double)k * musicFrequency / frequency;
+				int i0 = (int)p;
+				int i1 = Math.Min(i0 + 1, sourceFrames - 1);
+				double fraction = p - i0;
+				for (int c = 0; c < musicChannels; c++)
+				{
+					int s0 = musicSamples[i0 * musicChannels + c];
+					int s1 = musicSamples[i1 * musicChannels + c];
+					samples[k * musicChannels + c] = (short)Math.Round(s0 + (s1 - s0) * fraction);
+				}
+			}
+			return new Waveform(samples, musicChannels, frequency);
+		}
+
+		public void PlayMusic(int time)
+		{
+			musicPlaying = true;
+			musicTime = time;
+		}
+
+		public void StopMusic()
+		{
+			musicPlaying = false;
+		}
+
+		public void SetSoundProperties(bool enabled, int volume)
+		{
+			soundEnabled = enabled;
+			soundVolume = volume;
+		}
+
+		public void SetSmokeEffect(int mode)
+		{
+			smokeEffect = mode;
+		}
+
+		public void SetCoreLightEffect(int mode)
+		{
+			coreLightEffect = mode;
+		}
+
+		public void SetWindDirection(int direction)
+		{
+			windDirection = direction;
+		}
+
+		public void SetWindForce(int force)
+		{
+			windForce = force;
+		}
+
+		#endregion
+
+		#region Keys
+
+		// Shift, Ctrl and Alt from the modifier state, other keys from the key messages seen.
+		public bool IsKeyPressed(int virtualKey)
+		{
+			switch (virtualKey)
+			{
+				case 16:
+					return (Control.ModifierKeys & Keys.Shift) != 0;
+				case 17:
+					return (Control.ModifierKeys & Keys.Control) != 0;
+				case 18:
+					return (Control.ModifierKeys & Keys.Alt) != 0;
+			}
+			return keyState != null && keyState.pressed[virtualKey & 0xFF];
+		}
+
+		// Keeps which virtual keys are down from the application's WM_KEYDOWN/WM_KEYUP messages
+		// (and their WM_SYS forms).
+		private class KeyState : IMessageFilter
+		{
+			public bool[] pressed = new bool[256];
+
+			public bool PreFilterMessage(ref Message m)
+			{
+				if (m.Msg == 0x100 || m.Msg == 0x104)
+				{
+					pressed[m.WParam.ToInt32() & 0xFF] = true;
+				}
+				else if (m.Msg == 0x101 || m.Msg == 0x105)
+				{
+					pressed[m.WParam.ToInt32() & 0xFF] = false;
+				}
+				return false;
+			}
+		}
+
+		#endregion
+	}
+}

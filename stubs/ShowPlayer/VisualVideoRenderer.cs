@@ -1,0 +1,107 @@
+// Stands in for the video encoder: it renders no pictures and writes to the chosen file a plain
+// text record of the frames it is given (a header line, then one line per frame with the frame's
+// time in milliseconds and its caption, separated by a tab).
+using System;
+using System.IO;
+
+namespace VSDSupport.VisualCreator
+{
+	public class VisualVideoRendererParameters
+	{
+		public int codecIndex;
+		public int frameWidth;
+		public int frameHeight;
+		public int smokeEffect;
+		public int coreLightEffect;
+		public bool windEnabled;
+		public int windDirection;
+		public int windForce;
+	}
+
+	public class VisualVideoRenderer
+	{
+		private static readonly string[] videoCodecs = { "Frame record (text)" };
+
+		private VisualCreatorProject project;
+		private VisualVideoRendererParameters parameters;
+		private StreamWriter writer;
+		private int frameTime;
+
+		// Kept as the program gives it; nothing in this stand-in reads it back.
+		internal string particleLibraryFilename;
+
+		public int VideoCodecCount
+		{
+			get { return videoCodecs.Length; }
+		}
+
+		public string get_VideoCodecs(int index)
+		{
+			return videoCodecs[index];
+		}
+
+		public void Initialize(VisualCreatorProject project, VisualVideoRendererParameters parameters, string particleLibraryFilename)
+		{
+			this.project = project;
+			this.parameters = parameters;
+			this.particleLibraryFilename = particleLibraryFilename;
+		}
+
+		// The frame record has no codec settings, so no dialog is shown.
+		public unsafe void ConfigureVideoCodec(void* parentWindowHandle)
+		{
+		}
+
+		// Opens the file and returns the number of frames at fps that cover the show: the music
+		// and every cue up to the end of its longest effect.
+		public int Start(string filename, int fps)
+		{
+			writer = new StreamWriter(filename);
+			writer.WriteLine("video frames " + parameters.frameWidth + "x" + parameters.frameHeight + " at " + fps + " fps, codec " + videoCodecs[parameters.codecIndex]);
+			frameTime = 0;
+			return (int)((long)ShowDuration() * fps / 1000);
+		}
+
+		public void NextFrame(int durationMs, string text)
+		{
+			writer.WriteLine(frameTime + "\t" + text);
+			frameTime += durationMs;
+		}
+
+		public void End()
+		{
+			writer.Close();
+			writer = null;
+		}
+
+		public void Deinitialize()
+		{
+			project = null;
+			parameters = null;
+		}
+
+		// Length of the show in milliseconds.
+		private int ShowDuration()
+		{
+			int duration = 0;
+			if (File.Exists(project.MusicFilename))
+			{
+				short[] samples;
+				int channels, frequency;
+				MusicFile.Read(project.MusicFilename, out samples, out channels, out frequency);
+				duration = (int)((long)(samples.Length / channels) * 1000 / frequency);
+			}
+			for (int i = 0; i < project.Script.CueCount; i++)
+			{
+				VisualScriptCue cue = project.Script.get_Cues(i);
+				int end = cue.Time;
+				for (int j = 0; j < cue.Effects.Count; j++)
+				{
+					end = Math.Max(end, cue.Time + cue.Effects[j].Duration);
+				}
+				duration = Math.Max(duration, end);
+			}
+			return duration;
+		}
+	}
+}
