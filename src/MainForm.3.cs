@@ -334,7 +334,7 @@ namespace DalroTix
                     }
                 }
             }
-            else
+            else if (waveform.WaveformLength > 0)
             {
                 // When zoomed in, each sample gets a line segment to the next one. dsp is the
                 // fractional part of the start position in pixels, and it shifts the segments so
@@ -343,8 +343,8 @@ namespace DalroTix
                 float dsp = (float)((waveformStartTime - dssp) * waveformZoomingFactor);
                 for (float pn = 0; pn < ww+waveformZoomingFactor; pn += waveformZoomingFactor)
                 {
-                    w1 = ((int)(pn / waveformZoomingFactor + waveformStartTime) * chc) % cachedSample.Length;
-                    w2 = (((int)((pn + waveformZoomingFactor)/waveformZoomingFactor + waveformStartTime)) * chc) % cachedSample.Length;
+                    w1 = ((int)(pn / waveformZoomingFactor + waveformStartTime) * chc) % waveform.WaveformLength;
+                    w2 = (((int)((pn + waveformZoomingFactor)/waveformZoomingFactor + waveformStartTime)) * chc) % waveform.WaveformLength;
                     int wy = (waveform.WaveformSamples[w1] * (wh - cuesHeight) / (2 * maxab));
                     int hy = (waveform.WaveformSamples[w2] * (wh - cuesHeight) / (2 * maxab));
                     g.DrawLine(waveformPen, pn - dsp, wh / 2 - wy, pn + waveformZoomingFactor - dsp, wh / 2 - hy);
