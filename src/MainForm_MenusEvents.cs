@@ -179,8 +179,9 @@ namespace DalroTix
 
 		#region Edit Menu Handlers
         /// <summary>
-        /// Applies an undo or redo item by copying its stored state back into the project. Undo and
-        /// redo both call this, so the item must hold the state to restore, not the change.
+        /// Applies an undo or redo item by swapping its stored state with the project's: the state
+        /// is restored and the item keeps the state it replaced, so the same item serves both
+        /// Undo and Redo.
         /// </summary>
         private void DoUndoRedoOperation(CreatorURItem item)
         {
@@ -191,7 +192,9 @@ namespace DalroTix
                         this.timer.Enabled = false;
 
                         CreatorURItemModels urModels = (CreatorURItemModels)item;
+                        VisualModelCollection currentModels = this.project.Environment.CloneModelCollection();
                         this.project.Environment.CopyModelCollection(urModels.Models);
+                        urModels.Models.CopyModelCollection(currentModels);
                         // Snapshots, the model list and cues are rebuilt only when the undo item
                         // asks for it. A plain collection copy leaves them as they are.
                         if (urModels.NeedToRefreshSnapshots)
@@ -223,7 +226,9 @@ namespace DalroTix
                 case CreatorURItemType.Script:
                     {
                         CreatorURItemScript urScript = (CreatorURItemScript)item;
+                        VisualScript currentScript = this.project.Script.CloneScript();
                         this.project.Script.CopyScript(urScript.Script);
+                        urScript.Script.CopyScript(currentScript);
                         this.scriptIsChanged = true;
                         this.UpdateWaveformBackBuffer();
                         this.UpdateCuesBackBuffer();
