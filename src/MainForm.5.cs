@@ -730,15 +730,23 @@ namespace DalroTix
 					}
 					else
 					{
-						// Moving cues earlier edits Time in place without re-inserting them,
-						// unlike the right-arrow branch.
-						for (i = 0; i < project.Script.CueCount; i++)
+						// As in the right-arrow branch, selected cues are pulled out and re-added
+						// through InsertCue after their time drops by 10, so the script stays in
+						// time order.
+						List<VisualScriptCue> rearranging = new List<VisualScriptCue>();
+						for (i = project.Script.CueCount - 1; i >= 0; i--)
 						{
 							VisualScriptCue cue = project.Script.get_Cues(i);
 							if (cue.IsSelected)
 							{
 								cue.Time -= 10;
+								rearranging.Add(cue);
+								project.Script.RemoveCue(i);
 							}
+						}
+						for (i = 0; i < rearranging.Count; i++)
+						{
+							project.Script.InsertCue(rearranging[i]);
 						}
 						UpdateWaveformBackBuffer();
 						UpdateCuesBackBuffer();
