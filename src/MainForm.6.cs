@@ -619,6 +619,7 @@ namespace DalroTix
 						if (selectedGUIHelper is CreatorEffectGUIHelperSegment)
 						{
 							selectedGUIHelper.cueEffect.Height -= (curMouseY - oldMouseY);
+							projectModified = true;
 							Cursor = Cursors.SizeNS;
 						}
 						if (selectedGUIHelper is CreatorEffectGUIHelperCircle)
