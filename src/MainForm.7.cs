@@ -121,12 +121,16 @@ namespace DalroTix
         }
 
         /// <summary>
-        /// Unlike the keyboard shortcuts, the toolbar and menu cut, copy and paste handlers do not
-        /// redraw the waveform, cue or storyboard panels.
+        /// Like the keyboard shortcuts, the toolbar and menu cut and paste handlers redraw the
+        /// waveform, cue and storyboard panels.
         /// </summary>
         private void cut_toolStripButton_Click(object sender, System.EventArgs e)
         {
             CutCues();
+            UpdateWaveformBackBuffer();
+            UpdateCuesBackBuffer();
+            UpdateStoryboardBackBuffer();
+            RefreshWaveformPanels();
             projectModified = true;
         }
 
@@ -139,12 +143,20 @@ namespace DalroTix
         private void paste_toolStripButton_Click(object sender, System.EventArgs e)
         {
             PasteCues();
+            UpdateWaveformBackBuffer();
+            UpdateCuesBackBuffer();
+            UpdateStoryboardBackBuffer();
+            RefreshWaveformPanels();
             projectModified = true;
         }
 
         private void cutToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             CutCues();
+            UpdateWaveformBackBuffer();
+            UpdateCuesBackBuffer();
+            UpdateStoryboardBackBuffer();
+            RefreshWaveformPanels();
             projectModified = true;
         }
 
@@ -157,6 +169,10 @@ namespace DalroTix
         private void pasteToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             PasteCues();
+            UpdateWaveformBackBuffer();
+            UpdateCuesBackBuffer();
+            UpdateStoryboardBackBuffer();
+            RefreshWaveformPanels();
             projectModified = true;
         }
 
