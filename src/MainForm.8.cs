@@ -381,6 +381,7 @@ namespace DalroTix {
 					UpdateCuesBackBuffer();
 					UpdateStoryboardBackBuffer();
 					RefreshWaveformPanels();
+					UpdateToolState();
                     
 					// This counts the selected cues and keeps the first one. The effects panel
 					// shows only that first cue, or is given null when nothing is selected.
@@ -567,6 +568,7 @@ namespace DalroTix {
 					UpdateCuesBackBuffer();
 					UpdateStoryboardBackBuffer();
 					RefreshWaveformPanels();
+					UpdateToolState();
 				}
 			}            
 			waveformMovedCues = false;
