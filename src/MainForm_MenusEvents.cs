@@ -505,21 +505,30 @@ namespace DalroTix
             this.main_toolStripContainer.BottomToolStripPanel.SuspendLayout();
             this.main_toolStripContainer.RightToolStripPanel.SuspendLayout();
             
+            // Each toolbar's View menu item takes the restored visibility, since toggling the
+            // toolbar starts from the item's check state.
             VisualToolbarLayout toolbarLayout;
             toolbarLayout = layout.ToolbarLayouts["mediaControlsToolbarLayout"];
             this.RestoreToolbarLayout(this.mediaControlTools_toolStrip, toolbarLayout);
+            this.mediaControlToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["windowControlsToolbarLayout"];
             this.RestoreToolbarLayout(this.windowControlTools_toolStrip, toolbarLayout);
+            this.windowControlToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["generalToolsToolbarLayout"];
             this.RestoreToolbarLayout(this.generalTools_toolStrip, toolbarLayout);
+            this.generalToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["cameraToolsToolbarLayout"];
             this.RestoreToolbarLayout(this.cameraTools_toolStrip, toolbarLayout);
+            this.cameraToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["positionToolsToolbarLayout"];
             this.RestoreToolbarLayout(this.positionTools_toolStrip, toolbarLayout);
+            this.positionToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["sceneCutToolsToolbarLayout"];
             this.RestoreToolbarLayout(this.sceneCutTools_toolStrip, toolbarLayout);
+            this.sceneCutToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["modelToolsToolbarLayout"];
             this.RestoreToolbarLayout(this.modelTools_toolStrip, toolbarLayout);
+            this.modelToolsToolStripMenuItem.Checked = toolbarLayout.Visible;
             toolbarLayout = layout.ToolbarLayouts["mainMenuToolbarLayout"];
             this.RestoreToolbarLayout(this.mainMenu_menuStrip, toolbarLayout);
             
