@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace DalroTix.Tests
+{
+	public class OptionsLayoutsWindowsTests
+	{
+		// Calls a private handler as its menu item or button does.
+		private static void Invoke(object target, string name)
+		{
+			Call(target, name, null, EventArgs.Empty);
+		}
+
+		private static object Call(object target, string name, params object[] args)
+		{
+			return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+		}
+
+		private static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+		}
+
+		private static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		// Answers the next file dialog as a user does: types the path and presses the button.
+		private static void AnswerFileDialog(string path, string button)
+		{
+			Gui.WhenModal(dialog =>
+			{
+				FileName(dialog).Text = path;
+				Gui.Click(dialog, button);
+			});
+		}
+
+		// The file name box is the dialog's one plain, editable combo box.
+		private static ComboBox FileName(Form dialog)
+		{
+			return dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+		}
+
+		private static string SettingsFile()
+		{
+			return Environment.GetEnvironmentVariable("APPDATA") + "/ShowDirector/dalrotix.cfg";
+		}
+
+		[Fact]
+		public void OptionsApplySavesTheSettingsPassesThemToThePlayerAndTheyComeBackAtTheNextStart()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				Gui.WhenModal(options =>
+				{
+					Control grid = Find<Control>(options, "options_vsdPropertyGrid");
+					Find<TextBox>(grid, "WindForce").Text = "12";
+					options.ValidateChildren();
+					Find<ComboBox>(grid, "SmokeEffect").SelectedIndex = 2;
+					Find<ComboBox>(grid, "CoreLightEffect").SelectedIndex = 1;
+					UltraTabStripControl tabs = Find<UltraTabStripControl>(options, "settings_ultraTabStripControl");
+					tabs.SelectedTab = tabs.Tabs["SoundSettings"];
+					Find<CheckBox>(grid, "SoundEnabled").Checked = false;
+					Gui.Click(options, "Apply");
+				});
+				Invoke(form, "optionsToolStripMenuItem_Click");
+
+				foreach (MainForm started in new[] { form, Gui.NewMainForm() })
+				{
+					object player = started.showPlayer;
+					Assert.False(Field<bool>(player, "soundEnabled"));
+					Assert.Equal(3, Field<int>(player, "smokeEffect"));
+					Assert.Equal(2, Field<int>(player, "coreLightEffect"));
+					Assert.Equal(12, Field<int>(player, "windForce"));
+				}
+			});
+		}
+
+		[Fact]
+		public void OptionsRefuseAWrongNumberAndCancelKeepsTheSettings()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				string saved = File.ReadAllText(SettingsFile());
+				string shown = null;
+				Gui.WhenModal(options =>
+				{
+					TextBox windForce = Find<TextBox>(options, "WindForce");
+					windForce.Text = "strong";
+					options.ValidateChildren();
+					shown = windForce.Text;
+					windForce.Text = "9";
+					options.ValidateChildren();
+					Gui.Click(options, "Cancel");
+				});
+				Invoke(form, "optionsToolStripMenuItem_Click");
+				Assert.Equal("5", shown);
+				Assert.Equal(5, Field<int>(form.showPlayer, "windForce"));
+				Assert.Equal(saved, File.ReadAllText(SettingsFile()));
+			});
+		}
+
+		[Fact]
+		public void SaveLayoutAndLoadLayoutRestoreTheToolWindowsToolbarsAndMenu()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				ToolStripContainer container = Field<ToolStripContainer>(form, "main_toolStripContainer");
+				ToolStrip modelTools = Field<ToolStrip>(form, "modelTools_toolStrip");
+				Invoke(form, "modelListWindowToolStripMenuItem_Click");
+				form.modelListForm.Location = new System.Drawing.Point(300, 200);
+				Invoke(form, "modelToolsToolStripMenuItem_Click");
+				container.LeftToolStripPanel.Controls.Add(modelTools);
+				string filename = Path.Combine(Gui.NewFolder(), "mine.clayout");
+				AnswerFileDialog(filename, "Save");
+				Invoke(form, "saveLayoutToolStripMenuItem_Click");
+
+				Invoke(form, "modelListWindowToolStripMenuItem_Click");
+				form.modelListForm.Location = new System.Drawing.Point(10, 10);
+				Invoke(form, "modelToolsToolStripMenuItem_Click");
+				container.TopToolStripPanel.Controls.Add(modelTools);
+
+				AnswerFileDialog(filename, "Open");
+				Invoke(form, "loadLayoutToolStripMenuItem_Click");
+				Assert.True(form.modelListForm.Visible);
+				Assert.Equal(new System.Drawing.Point(300, 200), form.modelListForm.Location);
+				Assert.True(modelTools.Visible);
+				Assert.Same(container.LeftToolStripPanel, modelTools.Parent);
+				Assert.Same(container.TopToolStripPanel, Field<MenuStrip>(form, "mainMenu_menuStrip").Parent);
+			});
+		}
+
+		[Fact]
+		public void LoadLayoutOfAFileThatDoesNotExistIsRefusedAndChangesNothing()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				List<string> shown = new List<string>();
+				Gui.WhenModal(dialog =>
+				{
+					FileName(dialog).Text = Path.Combine(Gui.NewFolder(), "missing.clayout");
+					Gui.WhenModal(box =>
+					{
+						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+						Gui.Click(box, "OK");
+						Gui.Click(dialog, "Cancel");
+					});
+					Gui.Click(dialog, "Open");
+				});
+				Invoke(form, "loadLayoutToolStripMenuItem_Click");
+				Assert.Contains("does not exist", shown.Single());
+				Assert.True(Field<ToolStrip>(form, "generalTools_toolStrip").Visible);
+				Assert.False(Field<ToolStrip>(form, "modelTools_toolStrip").Visible);
+			});
+		}
+
+		[Fact]
+		public void TheFirstStartWritesTheDefaultLayoutAndSaveLayoutAsDefaultIsLoadedAtTheNextStart()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				string defaultLayout = Environment.GetEnvironmentVariable("APPDATA") + "/ShowDirector/dalrotix.layout";
+				Call(form, "LoadDefaultLayout");
+				Assert.True(File.Exists(defaultLayout));
+				Assert.True(Field<ToolStrip>(form, "generalTools_toolStrip").Visible);
+
+				Invoke(form, "generalToolsToolStripMenuItem_Click");
+				Invoke(form, "saveLayoutAsDefaultToolStripMenuItem_Click");
+				MainForm next = Gui.NewMainForm();
+				Call(next, "LoadDefaultLayout");
+				ToolStrip generalTools = Field<ToolStrip>(next, "generalTools_toolStrip");
+				Assert.False(generalTools.Visible);
+				// The View menu follows the restored toolbar, so one click shows it again.
+				Field<ToolStripMenuItem>(next, "generalToolsToolStripMenuItem").PerformClick();
+				Assert.True(generalTools.Visible);
+			});
+		}
+
+		[Fact]
+		public void WindowMenuShowsAndWindowToolbarHidesEachToolWindow()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				var windows = new[]
+				{
+					Tuple.Create("effectsLibraryWindowToolStripMenuItem", "bringEffectsFormToFront_toolStripButton", (Form)form.effectsForm),
+					Tuple.Create("cueEffectsWindowToolStripMenuItem", "bringCueEffectsFormToFront_toolStripButton", (Form)form.cueEffectsForm),
+					Tuple.Create("modelListWindowToolStripMenuItem", "bringModelListFormToFront_toolStripButton", (Form)form.modelListForm),
+					Tuple.Create("cueListWindowToolStripMenuItem", "bringCueListFormToFront_toolStripButton", (Form)form.cueListForm)
+				};
+				foreach (var window in windows)
+				{
+					ToolStripMenuItem menuItem = Field<ToolStripMenuItem>(form, window.Item1);
+					Invoke(form, window.Item1 + "_Click");
+					Assert.True(window.Item3.Visible && menuItem.Checked, window.Item1);
+					Invoke(form, window.Item2 + "_Click");
+					Assert.False(window.Item3.Visible || menuItem.Checked, window.Item2);
+				}
+			});
+		}
+
+		[Fact]
+		public void PanelsAreShownFromTheMenuAndRestoreButtonsAndHiddenByTheirCloseIcons()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				int width = Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
+				MouseEventArgs closeIcon = new MouseEventArgs(MouseButtons.Left, 1, width - 10, 8, 0);
+				var panels = new[]
+				{
+					Tuple.Create("splitContainer3", "storyboardPanelToolStripMenuItem", "button_restoreStoryboardPanel", "splitContainer3_Panel2_MouseDown"),
+					Tuple.Create("splitContainer1", "cuesPanelToolStripMenuItem", "button_restoreCuesPanel", "splitContainer1_Panel2_MouseDown"),
+					Tuple.Create("splitContainer2", "waveformPanelToolStripMenuItem", "button_restoreWaveformPanel", "splitContainer2_Panel2_MouseDown")
+				};
+				foreach (var panel in panels)
+				{
+					SplitContainer split = Field<SplitContainer>(form, panel.Item1);
+					ToolStripMenuItem menuItem = Field<ToolStripMenuItem>(form, panel.Item2);
+					Button restore = Field<Button>(form, panel.Item3);
+					if (split.Panel2Collapsed)
+					{
+						menuItem.PerformClick();
+					}
+					Assert.True(!split.Panel2Collapsed && menuItem.Checked && !restore.Visible, panel.Item2);
+					Call(form, panel.Item4, null, closeIcon);
+					Assert.True(split.Panel2Collapsed && !menuItem.Checked && restore.Visible, panel.Item4);
+					restore.PerformClick();
+					Assert.True(!split.Panel2Collapsed && menuItem.Checked && !restore.Visible, panel.Item3);
+				}
+			});
+		}
+
+		[Fact]
+		public void ToolbarsAreShownFromTheViewMenuAndHiddenFromTheirHideMenu()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				ToolStrip cameraTools = Field<ToolStrip>(form, "cameraTools_toolStrip");
+				ToolStripMenuItem menuItem = Field<ToolStripMenuItem>(form, "cameraToolsToolStripMenuItem");
+				Assert.False(cameraTools.Visible || menuItem.Checked);
+				menuItem.PerformClick();
+				Assert.True(cameraTools.Visible && menuItem.Checked);
+				cameraTools.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Hide").PerformClick();
+				Assert.False(cameraTools.Visible || menuItem.Checked);
+			});
+		}
+
+		[Fact]
+		public void HelpOpensTheHelpAddressInTheBrowser()
+		{
+			Gui.Run(() =>
+			{
+				string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+				Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+				string log = Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), "iexplore.log");
+				MainForm form = Gui.NewMainForm();
+				Field<ToolStripMenuItem>(form, "dalroTixHelpToolStripMenuItem").PerformClick();
+				for (int i = 0; i < 100 && !File.Exists(log); i++)
+				{
+					Thread.Sleep(50);
+				}
+				Assert.Equal("http://www.showvendor.example/help.html", File.ReadAllText(log).Trim());
+			});
+		}
+
+		[Fact]
+		public void AboutShowsTheVersionAndWhatTheLicenceCheckReports()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				string version = null, serial = null, installation = null;
+				Gui.WhenModal(about =>
+				{
+					version = Find<Label>(about, "version_label").Text;
+					serial = Find<TextBox>(about, "serialNumber_textBox").Text;
+					installation = Find<TextBox>(about, "installationID_textBox").Text;
+					Gui.Click(about, "Close");
+				});
+				Invoke(form, "aboutToolStripMenuItem_Click");
+				Assert.Equal("(8.2.5)", version);
+				Assert.Equal("", serial);
+				Assert.Equal(VSDSupport.General.GetHDSerialNumber().ToString(), installation);
+			});
+		}
+	}
+}
