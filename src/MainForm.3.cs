@@ -853,6 +853,7 @@ namespace DalroTix
                 scriptIsChanged = false;
             }
             showPlayer.PlayShow(time);
+            showPlayer.PlayMusic(time);
         }
 
         private void storyboardPanelToolStripMenuItem_Click(object sender, EventArgs e)

@@ -875,6 +875,7 @@ namespace DalroTix
 		{
 			waveformStatus = WAVEFORM_STATUS.STOP;
 			showPlayer.StopShow();
+			showPlayer.StopMusic();
 		}
 
 		private void pause_toolStripButton_Click(object sender, EventArgs e)
