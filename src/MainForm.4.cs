@@ -454,12 +454,14 @@ namespace DalroTix
 			if (e.X >= 2 && e.X <= 15 && e.Y < 18)
 			{
 				leftChannelActive = !leftChannelActive;
+				UpdateWaveformBackBuffer();
 				RefreshWaveformPanels();
 			}
 			// right channel activation
 			else if (e.X >= 16 && e.X <= 29 && e.Y < 18)
 			{
 				rightChannelActive = !rightChannelActive;
+				UpdateWaveformBackBuffer();
 				RefreshWaveformPanels();
 			}
 			// waveform filter menu
