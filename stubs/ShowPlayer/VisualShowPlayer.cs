@@ -62,6 +62,9 @@ namespace VSDSupport.VisualCreator
 		internal int coreLightEffect;
 		internal int windDirection;
 		internal int windForce;
+		// Each effect the program asks to shoot: its name and the point it is shot from.
+		internal List<string> shotEffects = new List<string>();
+		internal List<float[]> shotPoints = new List<float[]>();
 
 		public void Initialize(IntPtr windowHandle, int mode, string particleLibraryFilename, int maxTextureSize)
 		{
@@ -517,9 +520,11 @@ namespace VSDSupport.VisualCreator
 			return lastFrameSkip;
 		}
 
-		// Shoots nothing: no particles are rendered.
+		// Keeps the effect's name and point; no particles are rendered.
 		public void ShootEffect(string effectName, float caliber, float height, int duration, int[] colors, float pan, float tilt, float x, float y, float z, float xx, float xy, float xz, float yx, float yy, float yz, float zx, float zy, float zz)
 		{
+			shotEffects.Add(effectName);
+			shotPoints.Add(new float[] { x, y, z });
 		}
 
 		public void LoadMusic(string filename)
