@@ -54,8 +54,8 @@ namespace DalroTix
 
         public static string CheckAndCorrectFilename(string fileToCheck, string basePath)
         {
-            // A name without a backslash is taken as relative and prefixed with basePath.
-            int pathIndex = fileToCheck.IndexOf("\\");
+            // A name without a path separator is taken as relative and prefixed with basePath.
+            int pathIndex = fileToCheck.IndexOfAny(new char[] { '\\', '/' });
 
             if (pathIndex < 0 || pathIndex >= fileToCheck.Length)
             {

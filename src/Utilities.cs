@@ -120,7 +120,7 @@ namespace DalroTix
         {
             int pos;
 
-            pos = filename.LastIndexOf("\\");
+            pos = filename.LastIndexOfAny(new char[] { '\\', '/' });
             if ((pos >= 0) && (pos < filename.Length)) return filename.Substring(0, pos + 1);
 
             return filename;
@@ -130,7 +130,7 @@ namespace DalroTix
         {
             int pos;
 
-            pos = path.LastIndexOf("\\");
+            pos = path.LastIndexOfAny(new char[] { '\\', '/' });
             if ((pos >= 0) && (pos < path.Length)) path = path.Substring(pos + 1);
 
             return path;
@@ -140,7 +140,7 @@ namespace DalroTix
         {
             int pos;
 
-            pos = path.LastIndexOf("\\");
+            pos = path.LastIndexOfAny(new char[] { '\\', '/' });
             if ((pos >= 0) && (pos < path.Length)) path = path.Substring(pos + 1);
 
             pos = path.LastIndexOf(".");
