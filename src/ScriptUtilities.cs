@@ -196,6 +196,7 @@ namespace DalroTix
 
                 UltraGridExcelExporter exporter = new UltraGridExcelExporter();
                 exporter.Export(grid, outFile);
+                form.Close();
             }
 
             myReader.Close();
@@ -722,10 +723,12 @@ namespace DalroTix
                                 {
                                     string[] pans;
                                     string[] tilts;
-                                    // A missing pan or tilt list counts as a single 0 angle.
+                                    // A missing pan or tilt list counts as a single 0 angle. Only a '-'
+                                    // after a digit separates angles; any other '-' is a minus sign,
+                                    // so "-30--20" gives -30 and -20.
                                     if (panString.Length > 0)
                                     {
-                                        pans = panString.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                                        pans = System.Text.RegularExpressions.Regex.Split(panString, "(?<=[0-9])-");
                                     }
                                     else
                                     {
@@ -733,7 +736,7 @@ namespace DalroTix
                                     }
                                     if (tiltString.Length > 0)
                                     {
-                                        tilts = tiltString.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                                        tilts = System.Text.RegularExpressions.Regex.Split(tiltString, "(?<=[0-9])-");
                                     }
                                     else
                                     {
