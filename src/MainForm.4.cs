@@ -33,7 +33,7 @@ namespace DalroTix
 			if (projectPropertiesForm.ShowDialog() == DialogResult.OK)
 			{
 				// select a new name for the project
-				projectFilename = Utilities.SelectNewFilename(projectFilename, "Visual Show Creator project filename (*.vsc)|*.vsc");
+				projectFilename = Utilities.SelectNewFilename("", "Visual Show Creator project filename (*.vsc)|*.vsc");
 				// An empty name means the file dialog was cancelled. The project then stays
 				// cleared and unsaved.
 				if (projectFilename.Length > 0)
@@ -44,9 +44,10 @@ namespace DalroTix
 					project.Name = projectPropertiesForm.name_textBox.Text;
 					project.Author = projectPropertiesForm.author_textBox.Text;
 					project.Description = projectPropertiesForm.description_textBox.Text;
-					// set data filenames (music and effect library)
+					// set data filenames (music, effect library and effect manager)
 					project.MusicFilename = projectPropertiesForm.musicFilename_textBox.Text;
 					project.LibraryFilename = projectPropertiesForm.effectsLibraryFilename_textBox.Text;
+					project.EffectManagerFilename = projectPropertiesForm.effectManagerFilename_textBox.Text;
 					// save the new project in file
 					mru.AddItem(projectFilename);
 					UpdateMRU();
