@@ -665,6 +665,8 @@ namespace DalroTix
                 settings.Save(userAppPath + "\\dalrotix.cfg");
 				if (result == DialogResult.OK)
 				{
+					// the wizard starts a new project: nothing of the current one is kept
+					this.project.Clear();
 					this.project.Author = wizardForm.author_ultraTextEditor.Text;
 					this.project.Description = wizardForm.description_ultraTextEditor.Text;
 					this.project.EffectManagerFilename = wizardForm.effectManagerFilename_ultraTextEditor.Text;
