@@ -928,6 +928,8 @@ namespace DalroTix
             waveformPanelToolStripMenuItem.Checked = (!splitContainer2.Panel2Collapsed);
             storyboardPanelToolStripMenuItem.Checked = (!splitContainer3.Panel2Collapsed);
             UpdateWindowTitle();
+            // the project on screen is now the one in its file
+            projectModified = false;
             urStack.Clear();
             UpdateScriptTable();
             UpdateToolState();
