@@ -1,0 +1,588 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+using VSDSupport.VisualCreator;
+using Xunit;
+
+namespace DalroTix.Tests
+{
+	public class ProjectFilesTests
+	{
+		[Fact]
+		public void NewAsksToSaveThenSavesAndLoadsAnEmptyProjectWithTheDialogsFiles()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				byte[] before = File.ReadAllBytes(sample);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				form.projectModified = true;
+				List<string> shown = new List<string>();
+				Answers(
+					MessageBoxAnswer("No", shown),
+					properties =>
+					{
+						SetText(properties, "name_textBox", "Finale");
+						SetText(properties, "musicFilename_textBox", Path.Combine(folder, "music.wav"));
+						SetText(properties, "effectsLibraryFilename_textBox", Resources("Default.lib"));
+						SetText(properties, "effectManagerFilename_textBox", Resources("Default.efx"));
+						Gui.Click(properties, "OK");
+					},
+					FileAnswer(Path.Combine(folder, "new.vsc")));
+				Invoke(form, "newToolStripMenuItem_Click");
+
+				Assert.Single(shown);
+				Assert.Equal(before, File.ReadAllBytes(sample));
+				VisualCreatorProject saved = new VisualCreatorProject();
+				saved.Load(Path.Combine(folder, "new.vsc"));
+				Assert.Equal("Finale", saved.Name);
+				Assert.Equal(Resources("Default.efx"), saved.EffectManagerFilename);
+				Assert.Equal(1, saved.Script.CueCount);
+				Assert.Equal(0, saved.Environment.ModelCount);
+				Assert.Equal("Finale", form.project.Name);
+				Assert.Equal(1, form.project.Script.CueCount);
+				Assert.True(Waveform(form).WaveformLength > 0);
+				Assert.Equal(15, form.effectsForm.effectManager.EffectDescriptorCount);
+				Assert.EndsWith("new.vsc", form.Text);
+				Assert.False(form.projectModified);
+			});
+		}
+
+		[Fact]
+		public void NewCancelledAtTheFileNameLeavesTheOpenProjectsFileAsItWas()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				byte[] before = File.ReadAllBytes(sample);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				Answers(properties =>
+				{
+					SetText(properties, "musicFilename_textBox", Path.Combine(folder, "music.wav"));
+					SetText(properties, "effectsLibraryFilename_textBox", Resources("Default.lib"));
+					Gui.Click(properties, "OK");
+				}, dialog =>
+				{
+					WaitForListing(dialog);
+					Gui.Click(dialog, "Cancel");
+				});
+				Invoke(form, "newToolStripMenuItem_Click");
+
+				Assert.Equal(before, File.ReadAllBytes(sample));
+				Assert.EndsWith("no project", form.Text);
+			});
+		}
+
+		[Fact]
+		public void OpenBringsBackScriptSitesPositionsMusicLibraryAndLayout()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				string other = Path.Combine(folder, "other.vsc");
+				File.Copy(sample, other);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				form.project.Script.InsertCue(3000);
+				form.project.Environment.AddModel("Pier");
+				form.projectModified = true;
+				List<string> shown = new List<string>();
+				Answers(MessageBoxAnswer("No", shown), FileAnswer(other));
+				Invoke(form, "openToolStripMenuItem_Click");
+
+				VisualCreatorProject project = form.project;
+				Assert.Equal(4, project.Script.CueCount);
+				Assert.Equal("Q1", project.Script.get_Cues(3).Effects[0].PositionName);
+				Assert.Equal(2, project.Environment.ModelCount);
+				Assert.Equal(3, project.Environment.get_Models(0).PositionCollection.PositionCount);
+				Assert.Equal(12.5f, project.Environment.get_Models(1).PositionCollection.get_Positions("Q2").X);
+				Assert.Equal(0, Player(form).GetCurrentSite());
+				Assert.Equal(4000 * 300 / 1000, Waveform(form).WaveformLength);
+				Assert.Equal(8, form.effectLibrary.ShellLibrary.GetShellCount());
+				Assert.Equal(15, form.effectsForm.effectManager.EffectDescriptorCount);
+				Assert.True(form.effectsForm.Visible);
+				Assert.Equal(new System.Drawing.Point(50, 60), form.effectsForm.Location);
+				Assert.False(form.cueEffectsForm.Visible);
+				Assert.EndsWith("other.vsc", form.Text);
+				Assert.False(form.projectModified);
+				Assert.Single(shown);
+			});
+		}
+
+		[Fact]
+		public void RecentFilesSurviveARestartAndOpenTheChosenFile()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string first = SampleProject(folder);
+				string second = Path.Combine(folder, "second.vsc");
+				File.Copy(first, second);
+				MainForm form = Gui.NewMainForm();
+				Answers(FileAnswer(first));
+				Invoke(form, "openToolStripMenuItem_Click");
+				Answers(FileAnswer(second));
+				Invoke(form, "openToolStripMenuItem_Click");
+				form.Dispose();
+
+				form = Gui.NewMainForm();
+				ToolStripMenuItem recent = Field<ToolStripMenuItem>(form, "recentFilesToolStripMenuItem");
+				Assert.Equal(new[] { second, first }, recent.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+				recent.DropDownItems[1].PerformClick();
+				Assert.EndsWith("show.vsc", form.Text);
+				Assert.Equal(4, form.project.Script.CueCount);
+				Assert.Equal(2, form.project.Environment.ModelCount);
+			});
+		}
+
+		[Fact]
+		public void SaveWritesTheProjectOnScreenAndSaveAsMovesTheTitleToTheNewFile()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				form.project.Script.InsertCue(3000);
+				Invoke(form, "storyboardPanelToolStripMenuItem_Click");
+				Assert.True(form.projectModified);
+				Invoke(form, "saveToolStripMenuItem_Click");
+
+				VisualCreatorProject saved = new VisualCreatorProject();
+				saved.Load(sample);
+				Assert.Equal(5, saved.Script.CueCount);
+				Assert.True(saved.StoryboardIsVisible);
+				Assert.False(form.projectModified);
+
+				form.projectModified = true;
+				Answers(FileAnswer(Path.Combine(folder, "copy.vsc")));
+				Invoke(form, "saveAsToolStripMenuItem_Click");
+				saved.Load(Path.Combine(folder, "copy.vsc"));
+				Assert.Equal(5, saved.Script.CueCount);
+				Assert.Equal(2, saved.Environment.ModelCount);
+				Assert.EndsWith("copy.vsc", form.Text);
+				Assert.False(form.projectModified);
+			});
+		}
+
+		[Fact]
+		public void ClosePromptCancelKeepsTheProjectAndNoClearsItUnsaved()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				form.project.Script.InsertCue(3000);
+				form.projectModified = true;
+				List<string> shown = new List<string>();
+				Answers(MessageBoxAnswer("Cancel", shown));
+				Invoke(form, "closeToolStripMenuItem_Click");
+				Assert.Equal(5, form.project.Script.CueCount);
+				Assert.True(form.projectModified);
+
+				Answers(MessageBoxAnswer("No", shown));
+				Invoke(form, "closeToolStripMenuItem_Click");
+				Assert.Equal(2, shown.Count);
+				Assert.Equal(1, form.project.Script.CueCount);
+				Assert.Equal(0, form.project.Environment.ModelCount);
+				Assert.EndsWith("no project", form.Text);
+				Assert.False(form.projectModified);
+				VisualCreatorProject saved = new VisualCreatorProject();
+				saved.Load(sample);
+				Assert.Equal(4, saved.Script.CueCount);
+			});
+		}
+
+		[Fact]
+		public void QuitPromptCancelKeepsTheWindowAndYesSavesAndCloses()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				form.project.Script.InsertCue(3000);
+				form.projectModified = true;
+				List<string> shown = new List<string>();
+				Answers(MessageBoxAnswer("Cancel", shown));
+				Invoke(form, "quitToolStripMenuItem_Click");
+				Assert.True(form.Visible);
+
+				Answers(MessageBoxAnswer("Yes", shown));
+				form.Close();
+				Assert.Equal(2, shown.Count);
+				Assert.False(form.Visible);
+				VisualCreatorProject saved = new VisualCreatorProject();
+				saved.Load(sample);
+				Assert.Equal(5, saved.Script.CueCount);
+			});
+		}
+
+		[Fact]
+		public void ProjectPropertiesLoadTheChangedMusicAndEffectManager()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				WriteTone(Path.Combine(folder, "longer.wav"), 800);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				Answers(properties =>
+				{
+					SetText(properties, "author_textBox", "Someone Else");
+					SetText(properties, "musicFilename_textBox", Path.Combine(folder, "longer.wav"));
+					SetText(properties, "effectManagerFilename_textBox", "");
+					Gui.Click(properties, "OK");
+				});
+				Invoke(form, "projectPropertiesToolStripMenuItem_Click");
+
+				Assert.Equal("Someone Else", form.project.Author);
+				Assert.Equal(Path.Combine(folder, "longer.wav"), form.project.MusicFilename);
+				Assert.Equal(4000 * 800 / 1000, Waveform(form).WaveformLength);
+				Assert.Equal("", form.project.EffectManagerFilename);
+				Assert.Equal(3 * 8 + 3 * 8 + 2 * 9, form.effectsForm.effectManager.EffectDescriptorCount);
+				Assert.True(form.projectModified);
+			});
+		}
+
+		[Fact]
+		public void ExportProjectWritesAZipWithTheProjectAndItsFiles()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				Answers(FileAnswer(Path.Combine(folder, "show.zip")));
+				Invoke(form, "exportProjectToolStripMenuItem_Click");
+
+				List<string> entries = new List<string>();
+				using (ZipFile zip = new ZipFile(Path.Combine(folder, "show.zip")))
+				{
+					foreach (ZipEntry entry in zip)
+					{
+						entries.Add(entry.Name);
+					}
+				}
+				entries.Sort(StringComparer.Ordinal);
+				Assert.Equal(new[] { "Default.efx", "Default.lib", "Models/Bridge/bridge.jpg", "Models/Harbour/harbour.skp",
+					"Sky/sky.jpg", "music.wav", "show.vsc" }, entries);
+			});
+		}
+
+		[Fact]
+		public void ImportProjectIntoAnotherFolderGivesTheSameProjectThere()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				VisualCreatorProject original = new VisualCreatorProject();
+				original.Load(sample);
+				ZIPManager.ExportCreatorProject(Path.Combine(folder, "show.zip"), original, sample);
+				string destination = Gui.NewFolder();
+				MainForm form = Gui.NewMainForm();
+				Answers(FileAnswer(Path.Combine(folder, "show.zip")), FolderAnswer(destination));
+				Invoke(form, "importProjectToolStripMenuItem_Click");
+
+				VisualCreatorProject project = form.project;
+				Assert.EndsWith(destination + "\\show.vsc", form.Text);
+				Assert.Equal(destination + "\\music.wav", project.MusicFilename);
+				Assert.Equal(destination + "\\Default.efx", project.EffectManagerFilename);
+				Assert.Equal(destination + "\\Models\\Bridge\\bridge.jpg", project.Environment.get_Models(1).StageFilename);
+				Assert.Equal(destination + "\\Sky\\sky.jpg", project.Environment.get_Models(0).SkyFilename);
+				Assert.True(File.Exists(project.Environment.get_Models(0).StageFilename));
+				Assert.Equal(4, project.Script.CueCount);
+				Assert.Equal(2, project.Environment.get_Models(1).PositionCollection.PositionCount);
+				Assert.Equal(4000 * 300 / 1000, Waveform(form).WaveformLength);
+				Assert.Equal(15, form.effectsForm.effectManager.EffectDescriptorCount);
+			});
+		}
+
+		[Fact]
+		public void WizardPagesMakeASavedProjectWithMusicLibraryManagerAndASite()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				string sample = SampleProject(folder);
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				Answers(wizard =>
+				{
+					SetText(wizard, "projectName_ultraTextEditor", "Harbour night");
+					SetText(wizard, "projectFilename_ultraTextEditor", Path.Combine(folder, "wizard.vsc"));
+					Next(wizard);
+					SetText(wizard, "musicFilename_ultraTextEditor", Path.Combine(folder, "music.wav"));
+					Next(wizard);
+					SetText(wizard, "effectLibraryFilename_ultraTextEditor", Resources("Default.lib"));
+					SetText(wizard, "effectManagerFilename_ultraTextEditor", Resources("Default.efx"));
+					Next(wizard);
+					SetText(wizard, "siteModelFilename_ultraTextEditor", Path.Combine(folder, "bridge.jpg"));
+					SetText(wizard, "stageSize_ultraTextEditor", "250");
+					Next(wizard);
+					Next(wizard);
+				});
+				Invoke(form, "projectWizardToolStripMenuItem_Click");
+
+				VisualCreatorProject saved = new VisualCreatorProject();
+				saved.Load(Path.Combine(folder, "wizard.vsc"));
+				Assert.Equal("Harbour night", saved.Name);
+				Assert.Equal(Path.Combine(folder, "music.wav"), saved.MusicFilename);
+				Assert.Equal(Resources("Default.lib"), saved.LibraryFilename);
+				Assert.Equal(Resources("Default.efx"), saved.EffectManagerFilename);
+				Assert.Equal(1, saved.Environment.ModelCount);
+				Assert.Equal("bridge", saved.Environment.get_Models(0).Name);
+				Assert.Equal(250f, saved.Environment.get_Models(0).StageSize);
+				Assert.Equal(1, saved.Script.CueCount);
+				Assert.EndsWith("wizard.vsc", form.Text);
+				Assert.Equal(15, form.effectsForm.effectManager.EffectDescriptorCount);
+				Assert.True(Waveform(form).WaveformLength > 0);
+			});
+		}
+
+		[Fact]
+		public void WizardRefusesAnEmptyProjectFilenameAndKeepsTheStartupChoiceWhenCancelled()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				List<string> shown = new List<string>();
+				int page = -1;
+				Answers(wizard =>
+				{
+					Answers(MessageBoxAnswer("OK", shown));
+					Next(wizard);
+					page = ((Infragistics.Win.UltraWinTabControl.UltraTabControl)wizard.Controls.Find("wizard_ultraTabControl", true)[0]).SelectedTab.Index;
+					((CheckBox)wizard.Controls.Find("showWizard_checkBox", true)[0]).Checked = true;
+					Gui.Click(wizard, "Cancel");
+				});
+				Invoke(form, "projectWizardToolStripMenuItem_Click");
+
+				Assert.Equal(new[] { Utilities.messages.getMessage("vscFilenameError") }, shown);
+				Assert.Equal(0, page);
+				Assert.Equal(0, form.project.Environment.ModelCount);
+				form.Dispose();
+				form = Gui.NewMainForm();
+				Assert.True(Field<CreatorOptions>(form, "settings").GuiSettings.ShowWizardAtStartup);
+			});
+		}
+
+		// A project with four cues, effects at positions of two sites, music, the sample library and
+		// effect manager, and a layout with the effects window shown.
+		private static string SampleProject(string folder)
+		{
+			WriteTone(Path.Combine(folder, "music.wav"), 300);
+			File.WriteAllBytes(Path.Combine(folder, "harbour.skp"), new byte[] { 1, 2, 3 });
+			File.WriteAllBytes(Path.Combine(folder, "bridge.jpg"), new byte[] { 4, 5, 6 });
+			File.WriteAllBytes(Path.Combine(folder, "sky.jpg"), new byte[] { 7, 8, 9 });
+			VisualCreatorProject project = new VisualCreatorProject();
+			project.Name = "Harbour show";
+			project.Author = "Tester";
+			project.MusicFilename = Path.Combine(folder, "music.wav");
+			project.LibraryFilename = Resources("Default.lib");
+			project.EffectManagerFilename = Resources("Default.efx");
+			VisualModel harbour = project.Environment.AddModel("Harbour");
+			harbour.StageFilename = Path.Combine(folder, "harbour.skp");
+			harbour.SkyFilename = Path.Combine(folder, "sky.jpg");
+			harbour.RebuildHierarchyTreeFromStageFilename();
+			harbour.PositionCollection.AddPosition("P1");
+			harbour.PositionCollection.AddPosition("P2").X = 10.0f;
+			harbour.PositionCollection.AddPosition("P3").X = 20.0f;
+			VisualModel bridge = project.Environment.AddModel("Bridge");
+			bridge.StageFilename = Path.Combine(folder, "bridge.jpg");
+			bridge.RebuildHierarchyTreeFromStageFilename();
+			bridge.PositionCollection.AddPosition("Q1");
+			bridge.PositionCollection.AddPosition("Q2").X = 12.5f;
+			AddEffect(project.Script.InsertCue(1000), "Red Peony", "P1");
+			AddEffect(project.Script.InsertCue(1500), "Gold Willow", "P2");
+			VisualScriptCue cue = project.Script.InsertCue(2000);
+			cue.ModelName = "Bridge";
+			AddEffect(cue, "Green Comet", "Q1");
+			foreach (VisualWindowLayout window in project.Layout.Windows)
+			{
+				window.Width = 300;
+				window.Height = 400;
+			}
+			project.Layout.WindowLayouts["mainWindowLayout"].Visible = true;
+			project.Layout.WindowLayouts["mainWindowLayout"].Width = 1000;
+			project.Layout.WindowLayouts["mainWindowLayout"].Height = 700;
+			project.Layout.WindowLayouts["effectsWindowLayout"].Visible = true;
+			project.Layout.WindowLayouts["effectsWindowLayout"].X = 50;
+			project.Layout.WindowLayouts["effectsWindowLayout"].Y = 60;
+			foreach (VisualToolbarLayout toolbar in project.Layout.Toolbars)
+			{
+				toolbar.Visible = true;
+				toolbar.Width = 200;
+				toolbar.Height = 25;
+			}
+			string filename = Path.Combine(folder, "show.vsc");
+			project.Save(filename);
+			return filename;
+		}
+
+		private static void AddEffect(VisualScriptCue cue, string effect, string position)
+		{
+			VisualScriptCueEffect cueEffect = new VisualScriptCueEffect();
+			cueEffect.EffectName = effect;
+			cueEffect.PositionName = position;
+			cueEffect.Caliber = 100;
+			cueEffect.Height = 100;
+			cueEffect.Duration = 3000;
+			cueEffect.AddAngles(0, 0);
+			cue.Effects.Add(cueEffect);
+		}
+
+		// A mono 16-bit, 8000 Hz tone of the given length.
+		private static void WriteTone(string filename, int milliseconds)
+		{
+			int samples = 8000 * milliseconds / 1000;
+			using (BinaryWriter writer = new BinaryWriter(File.Create(filename)))
+			{
+				writer.Write("RIFF".ToCharArray());
+				writer.Write(36 + samples * 2);
+				writer.Write("WAVEfmt ".ToCharArray());
+				writer.Write(16);
+				writer.Write((short)1);
+				writer.Write((short)1);
+				writer.Write(8000);
+				writer.Write(8000 * 2);
+				writer.Write((short)2);
+				writer.Write((short)16);
+				writer.Write("data".ToCharArray());
+				writer.Write(samples * 2);
+				for (int i = 0; i < samples; i++)
+				{
+					writer.Write((short)(10000 * Math.Sin(2 * Math.PI * 440 * i / 8000)));
+				}
+			}
+		}
+
+		private static string Resources(string name)
+		{
+			return Path.Combine(Application.StartupPath, "Resources", "Effects", name);
+		}
+
+		private static void Invoke(MainForm form, string handler)
+		{
+			typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		// What File > Open hands the chosen file to.
+		private static void LoadProject(MainForm form, string filename)
+		{
+			typeof(MainForm).GetField("projectFilename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, filename);
+			typeof(MainForm).GetMethod("LoadProject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { filename });
+		}
+
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+		}
+
+		private static VSDSupport.VisualCreator.Waveform Waveform(MainForm form)
+		{
+			return Field<VSDSupport.VisualCreator.Waveform>(form, "waveform");
+		}
+
+		private static VisualShowPlayer Player(MainForm form)
+		{
+			return Field<VisualShowPlayer>(form, "showPlayer");
+		}
+
+		private static void SetText(Form form, string control, string text)
+		{
+			form.Controls.Find(control, true)[0].Text = text;
+		}
+
+		private static void Next(Form wizard)
+		{
+			((Button)wizard.Controls.Find("wizardNext_button", true)[0]).PerformClick();
+		}
+
+		// Answers the modal windows the handler opens, one after the other.
+		private static void Answers(params Action<Form>[] steps)
+		{
+			if (steps.Length > 0)
+			{
+				Gui.WhenModal(form =>
+				{
+					Answers(steps.Skip(1).ToArray());
+					steps[0](form);
+				});
+			}
+		}
+
+		private static Action<Form> MessageBoxAnswer(string button, List<string> shown)
+		{
+			return form =>
+			{
+				shown.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+				Gui.Click(form, button);
+			};
+		}
+
+		// Types the file name into the open or save dialog and confirms it.
+		private static Action<Form> FileAnswer(string filename)
+		{
+			return dialog =>
+			{
+				WaitForListing(dialog);
+				foreach (Control control in dialog.Controls)
+				{
+					ComboBox box = control as ComboBox;
+					if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown)
+					{
+						box.Text = filename;
+					}
+				}
+				Gui.Click(dialog, dialog.Text == "Save As" ? "Save" : "Open");
+			};
+		}
+
+		// Mono's file dialog lists its folder on a thread of its own, which fails if the dialog
+		// closes first.
+		private static void WaitForListing(Form dialog)
+		{
+			foreach (Control control in dialog.Controls)
+			{
+				if (control.GetType().Name == "MWFFileView")
+				{
+					object vfs = Field<object>(control, "vfs");
+					System.Threading.Thread worker = (System.Threading.Thread)vfs.GetType().GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vfs);
+					while (worker != null && worker.IsAlive)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(10);
+					}
+				}
+			}
+		}
+
+		// Picks the folder in the folder browser and confirms it.
+		private static Action<Form> FolderAnswer(string folder)
+		{
+			return dialog =>
+			{
+				FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+				browser.SelectedPath = folder;
+				Gui.Click(dialog, "OK");
+			};
+		}
+	}
+}
