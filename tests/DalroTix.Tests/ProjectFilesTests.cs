@@ -119,6 +119,30 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
+		public void OpenShowsTheWindowForAProjectSavedWithNoCapturedLayout()
+		{
+			Gui.Run(() =>
+			{
+				// A scene exported as a .vsc is saved from a new project, with no layout captured.
+				string folder = Gui.NewFolder();
+				WriteTone(Path.Combine(folder, "music.wav"), 300);
+				VisualCreatorProject scene = new VisualCreatorProject();
+				scene.MusicFilename = Path.Combine(folder, "music.wav");
+				scene.LibraryFilename = Resources("Default.lib");
+				scene.EffectManagerFilename = Resources("Default.efx");
+				scene.Save(Path.Combine(folder, "scene.vsc"));
+				MainForm form = Gui.NewMainForm();
+				LoadProject(form, Path.Combine(folder, "scene.vsc"));
+				Application.DoEvents();
+
+				Assert.True(form.Visible);
+				Assert.True(form.Controls.Find("mainMenu_menuStrip", true)[0].Height > 0);
+				Assert.True(form.Controls.Find("mediaControlTools_toolStrip", true)[0].Visible);
+				Assert.False(form.effectsForm.Visible);
+			});
+		}
+
+		[Fact]
 		public void RecentFilesSurviveARestartAndOpenTheChosenFile()
 		{
 			Gui.Run(() =>

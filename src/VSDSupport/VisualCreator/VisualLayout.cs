@@ -60,14 +60,25 @@ namespace VSDSupport.VisualCreator
 			toolbarLayouts = new Dictionary<string, VisualToolbarLayout>();
 			for (int i = 0; i < windowNames.Length; i++)
 			{
+				// Until a layout is captured into it, the main window is shown and the tool
+				// windows are hidden, each at a usable size.
 				VisualWindowLayout windowLayout = new VisualWindowLayout();
 				windowLayout.Name = windowNames[i];
+				windowLayout.Visible = i == 0;
+				windowLayout.Width = i == 0 ? 800 : 340;
+				windowLayout.Height = i == 0 ? 600 : 450;
 				windowLayouts[windowNames[i]] = windowLayout;
 			}
 			for (int i = 0; i < toolbarNames.Length; i++)
 			{
+				// As the editor starts: the toolbars in the bottom panel, the camera, scene cut and
+				// model tools hidden, and the menu in the top panel.
 				VisualToolbarLayout toolbarLayout = new VisualToolbarLayout();
 				toolbarLayout.Name = toolbarNames[i];
+				toolbarLayout.DockPosition = i == 7 ? VisualToolbarDockPosition.Top : VisualToolbarDockPosition.Bottom;
+				toolbarLayout.Visible = i != 3 && i != 5 && i != 6;
+				toolbarLayout.Width = i == 7 ? 800 : 200;
+				toolbarLayout.Height = 25;
 				toolbarLayouts[toolbarNames[i]] = toolbarLayout;
 			}
 		}
