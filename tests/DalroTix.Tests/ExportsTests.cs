@@ -30,44 +30,6 @@ namespace DalroTix.Tests
 			return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
 		}
 
-		// Answers the next file dialog as a user does: types the file name and clicks Save or Open.
-		// 'next' is called just before the click, to answer what the program shows after it.
-		private static void AnswerFileDialog(string filename, Action next = null)
-		{
-			Gui.WhenModal(dialog =>
-			{
-				ComboBox name = null;
-				ListView files = null;
-				foreach (Control c in dialog.Controls)
-				{
-					if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
-						name = (ComboBox)c;
-					if (c is ListView)
-						files = (ListView)c;
-				}
-				// The dialog lists its folder on a thread of its own; that is let finish first.
-				DateTime end = DateTime.Now.AddSeconds(5);
-				while (files.Items.Count == 0 && DateTime.Now < end)
-					Application.DoEvents();
-				name.Text = filename;
-				if (next != null)
-					next();
-				Gui.Click(dialog, dialog.Text == "Save As" ? "Save" : "Open");
-			});
-		}
-
-		// Answers the next folder dialog with this folder.
-		private static void AnswerFolderDialog(string folder)
-		{
-			Gui.WhenModal(dialog =>
-			{
-				foreach (Control c in dialog.Controls)
-					if (c is TreeView)
-						((FolderBrowserDialog)Field(c, "parentDialog")).SelectedPath = folder;
-				Gui.Click(dialog, "OK");
-			});
-		}
-
 		// A show made in the main window and saved (File > Save As), then opened (File > Open): music,
 		// the sample library and effect manager, a site with three positions, a cue at 0 with the
 		// scene, site and camera, a cue at 1 s with two effects (one panned to -30) and a cue at
@@ -107,9 +69,9 @@ namespace DalroTix.Tests
 			beam.PositionName = "P3";
 			beam.VisualString = "beam(FF0000*10*45)";
 			cue.Beams.Add(beam);
-			AnswerFileDialog(Path.Combine(folder, "show.vsc"));
+			Gui.AnswerFileDialog(Path.Combine(folder, "show.vsc"));
 			Invoke(form, "saveAsToolStripMenuItem_Click");
-			AnswerFileDialog(Path.Combine(folder, "show.vsc"));
+			Gui.AnswerFileDialog(Path.Combine(folder, "show.vsc"));
 			Invoke(form, "openToolStripMenuItem_Click");
 			return form;
 		}
@@ -158,7 +120,7 @@ namespace DalroTix.Tests
 				string video = Path.Combine(folder, "show.avi");
 				CreateVideo(form, dialog =>
 				{
-					AnswerFileDialog(video);
+					Gui.AnswerFileDialog(video);
 					((Button)Field(dialog, "createVideoOK_button")).PerformClick();
 				});
 
@@ -200,7 +162,7 @@ namespace DalroTix.Tests
 				};
 				CreateVideo(form, dialog =>
 				{
-					AnswerFileDialog(video, () => timer.Start());
+					Gui.AnswerFileDialog(video, () => timer.Start());
 					((Button)Field(dialog, "createVideoOK_button")).PerformClick();
 				});
 
@@ -240,7 +202,7 @@ namespace DalroTix.Tests
 				string folder = Gui.NewFolder();
 				MainForm form = OpenShow(folder);
 				string vfx = Path.Combine(folder, "show.vfx");
-				AnswerFileDialog(vfx);
+				Gui.AnswerFileDialog(vfx);
 				Invoke(form, "createPlayerFileToolStripMenuItem_Click");
 
 				VisualPlayerPackage package;
@@ -264,7 +226,7 @@ namespace DalroTix.Tests
 				string folder = Gui.NewFolder();
 				MainForm form = OpenShow(folder);
 				string target = Gui.NewFolder();
-				AnswerFolderDialog(target);
+				Gui.AnswerFolderDialog(target);
 				Invoke(form, "exportVSDProjectToolStripMenuItem_Click");
 
 				foreach (string name in new[] { "show.pyr", "show.scx", "show.chr", "show.pos", "Default.lib", "Default.efx", "Models/Field/field.bmp" })
@@ -280,7 +242,7 @@ namespace DalroTix.Tests
 				Assert.Equal(Path.Combine(folder, "Default.lib"), form.project.LibraryFilename);
 				Assert.Equal(Path.Combine(folder, "field.bmp"), form.project.Environment.get_Models(0).StageFilename);
 
-				AnswerFileDialog(Path.Combine(target, "show.pyr"), () => AnswerFileDialog(Path.Combine(target, "imported.vsc")));
+				Gui.AnswerFileDialog(Path.Combine(target, "show.pyr"), () => Gui.AnswerFileDialog(Path.Combine(target, "imported.vsc")));
 				Invoke(form, "importVSDProjectToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
@@ -305,12 +267,12 @@ namespace DalroTix.Tests
 				string folder = Gui.NewFolder();
 				MainForm form = OpenShow(folder);
 				string target = Gui.NewFolder();
-				AnswerFolderDialog(target);
+				Gui.AnswerFolderDialog(target);
 				Invoke(form, "exportVSDProjectToolStripMenuItem_Click");
 				File.Move(Path.Combine(folder, "music.wav"), Path.Combine(folder, "moved.wav"));
 
 				List<string> shown = new List<string>();
-				AnswerFileDialog(Path.Combine(target, "show.pyr"), () => AnswerFileDialog(Path.Combine(target, "imported.vsc"), () =>
+				Gui.AnswerFileDialog(Path.Combine(target, "show.pyr"), () => Gui.AnswerFileDialog(Path.Combine(target, "imported.vsc"), () =>
 					AnswerMessageBoxes(shown, "No", "OK")));
 				Invoke(form, "importVSDProjectToolStripMenuItem_Click");
 
@@ -330,7 +292,7 @@ namespace DalroTix.Tests
 				MainForm form = OpenShow(folder);
 				string scx = Path.Combine(folder, "out.scx");
 				List<string> shown = new List<string>();
-				AnswerFileDialog(scx, () => Gui.AnswerMessageBox("OK", shown));
+				Gui.AnswerFileDialog(scx, () => Gui.AnswerMessageBox("OK", shown));
 				Invoke(form, "exportVSDScriptToolStripMenuItem_Click");
 
 				Assert.Single(shown);
@@ -369,10 +331,10 @@ namespace DalroTix.Tests
 				string folder = Gui.NewFolder();
 				MainForm form = OpenShow(folder);
 				string chr = Path.Combine(folder, "out.chr");
-				AnswerFileDialog(chr);
+				Gui.AnswerFileDialog(chr);
 				Invoke(form.cueListForm, "export_button_Click");
 				string xls = Path.Combine(folder, "out.xls");
-				AnswerFileDialog(xls);
+				Gui.AnswerFileDialog(xls);
 				Invoke(form.cueListForm, "export_button_Click");
 
 				// One row for the cue at 0 (site, scene, camera), one per effect, one for the beam.

@@ -53,6 +53,7 @@ namespace DalroTix.Tests
 					{
 						foreach (Form form in new List<Form>(OpenForms()))
 						{
+							DisposeOwnedForms(form);
 							form.Dispose();
 						}
 						done.Set();
@@ -97,6 +98,20 @@ namespace DalroTix.Tests
 			form.Show();
 			Application.DoEvents();
 			return form;
+		}
+
+		/// <summary>
+		/// Under Mono the finalizer of a form left undisposed (a message box, a tool window)
+		/// detaches it from its owner, and ends the process when the owner is already disposed:
+		/// the forms an owner holds are disposed while it is whole.
+		/// </summary>
+		public static void DisposeOwnedForms(Form owner)
+		{
+			foreach (Form owned in owner.OwnedForms)
+			{
+				DisposeOwnedForms(owned);
+				owned.Dispose();
+			}
 		}
 
 		public static List<Form> OpenForms()
@@ -145,6 +160,69 @@ namespace DalroTix.Tests
 				shown.Add(text != null ? (string)text.GetValue(form) : form.Text);
 				Click(form, button);
 			});
+		}
+
+		/// <summary>
+		/// Answers the next open or save dialog as a user does: types the file name and clicks Open
+		/// or Save. 'before' runs just before, to answer what the program shows next.
+		/// </summary>
+		public static void AnswerFileDialog(string filename, Action before = null)
+		{
+			WhenModal(dialog =>
+			{
+				if (before != null)
+				{
+					before();
+				}
+				TypeFileName(dialog, filename);
+			});
+		}
+
+		public static void TypeFileName(Form dialog, string filename)
+		{
+			WaitForListing(dialog);
+			foreach (Control control in dialog.Controls)
+			{
+				ComboBox box = control as ComboBox;
+				if (box != null && box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown)
+				{
+					box.Text = filename;
+				}
+			}
+			Click(dialog, dialog.Text == "Save As" ? "Save" : "Open");
+		}
+
+		/// <summary>
+		/// Mono's file dialog lists its folder on a thread of its own, which ends the process if
+		/// the dialog closes first.
+		/// </summary>
+		public static void WaitForListing(Form dialog)
+		{
+			foreach (Control control in dialog.Controls)
+			{
+				if (control.GetType().Name == "MWFFileView")
+				{
+					object vfs = control.GetType().GetField("vfs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+					Thread worker = (Thread)vfs.GetType().GetField("worker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vfs);
+					while (worker != null && worker.IsAlive)
+					{
+						Application.DoEvents();
+						Thread.Sleep(10);
+					}
+				}
+			}
+		}
+
+		public static void AnswerFolderDialog(string folder)
+		{
+			WhenModal(dialog => ChooseFolder(dialog, folder));
+		}
+
+		public static void ChooseFolder(Form dialog, string folder)
+		{
+			FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+			browser.SelectedPath = folder;
+			Click(dialog, "OK");
 		}
 
 		public static void Click(Control parent, string text)

@@ -33,16 +33,6 @@ namespace DalroTix.Tests
 			return (T)parent.Controls.Find(name, true)[0];
 		}
 
-		// Answers the next file dialog as a user does: types the path and presses the button.
-		private static void AnswerFileDialog(string path, string button)
-		{
-			Gui.WhenModal(dialog =>
-			{
-				FileName(dialog).Text = path;
-				Gui.Click(dialog, button);
-			});
-		}
-
 		// The file name box is the dialog's one plain, editable combo box.
 		private static ComboBox FileName(Form dialog)
 		{
@@ -123,7 +113,7 @@ namespace DalroTix.Tests
 				Invoke(form, "modelToolsToolStripMenuItem_Click");
 				container.LeftToolStripPanel.Controls.Add(modelTools);
 				string filename = Path.Combine(Gui.NewFolder(), "mine.clayout");
-				AnswerFileDialog(filename, "Save");
+				Gui.AnswerFileDialog(filename);
 				Invoke(form, "saveLayoutToolStripMenuItem_Click");
 
 				Invoke(form, "modelListWindowToolStripMenuItem_Click");
@@ -131,7 +121,7 @@ namespace DalroTix.Tests
 				Invoke(form, "modelToolsToolStripMenuItem_Click");
 				container.TopToolStripPanel.Controls.Add(modelTools);
 
-				AnswerFileDialog(filename, "Open");
+				Gui.AnswerFileDialog(filename);
 				Invoke(form, "loadLayoutToolStripMenuItem_Click");
 				Assert.True(form.modelListForm.Visible);
 				Assert.Equal(new System.Drawing.Point(300, 200), form.modelListForm.Location);
@@ -150,6 +140,7 @@ namespace DalroTix.Tests
 				List<string> shown = new List<string>();
 				Gui.WhenModal(dialog =>
 				{
+					Gui.WaitForListing(dialog);
 					FileName(dialog).Text = Path.Combine(Gui.NewFolder(), "missing.clayout");
 					Gui.WhenModal(box =>
 					{

@@ -18,49 +18,6 @@ namespace DalroTix.Tests
 	/// </summary>
 	public class PositionsSitesScenesTests
 	{
-		private static readonly List<MainForm> forms = new List<MainForm>();
-
-		/// <summary>
-		/// Gui.Run, disposing the forms the main windows still own while those windows are whole:
-		/// under Mono the finalizer of an undisposed form (a message box, a tool window) detaches
-		/// it from its owner, and fails when the owner is already disposed. Message boxes over a
-		/// dialog are disposed by the test once answered, for the same reason.
-		/// </summary>
-		private static void Run(Action body)
-		{
-			Gui.Run(() =>
-			{
-				try
-				{
-					body();
-				}
-				finally
-				{
-					foreach (MainForm form in forms)
-					{
-						DisposeOwnedForms(form);
-					}
-					forms.Clear();
-				}
-			});
-		}
-
-		private static void DisposeOwnedForms(Form owner)
-		{
-			foreach (Form owned in owner.OwnedForms)
-			{
-				DisposeOwnedForms(owned);
-				owned.Dispose();
-			}
-		}
-
-		private static MainForm NewForm()
-		{
-			MainForm form = Gui.NewMainForm();
-			forms.Add(form);
-			return form;
-		}
-
 		private static object Invoke(object target, string name, params object[] args)
 		{
 			return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
@@ -82,7 +39,7 @@ namespace DalroTix.Tests
 		/// </summary>
 		private static MainForm NewFormWithSites(params string[] names)
 		{
-			MainForm form = NewForm();
+			MainForm form = Gui.NewMainForm();
 			foreach (string name in names)
 			{
 				form.project.Environment.AddModel(name);
@@ -120,29 +77,6 @@ namespace DalroTix.Tests
 		private static void Key(MainForm form, string handler, Keys keys)
 		{
 			Invoke(form, handler, null, new KeyEventArgs(keys));
-		}
-
-		/// <summary>
-		/// Answers the next file dialog (Mono's own) with the path and the button ("Open" or
-		/// "Save"); 'then' runs first, to answer what the program opens after it.
-		/// </summary>
-		private static void AnswerFileDialog(string path, string button, Action then = null)
-		{
-			Gui.WhenModal(dialog =>
-			{
-				if (then != null)
-				{
-					then();
-				}
-				foreach (Control control in dialog.Controls)
-				{
-					if (control.GetType() == typeof(ComboBox) && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
-					{
-						control.Text = path;
-					}
-				}
-				Gui.Click(dialog, button);
-			});
 		}
 
 		private static void AnswerPositionName(string name)
@@ -193,7 +127,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void CreatePositionPlacesNamedPositionsAtTheClickedPointsOfTheCurrentSite()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				form.showPlayer.SwitchSite(1);
@@ -232,7 +166,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void AnEmptyPositionNameIsRefusedAndCancelLeavesNoPosition()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				Handler(form, "createPosition_toolStripButton_Click");
@@ -243,7 +177,7 @@ namespace DalroTix.Tests
 					((SetPositionNameForm)dialog).positionName_textBox.Text = "";
 					Gui.AnswerMessageBox("OK", shown);
 					Gui.Click(dialog, "OK");
-					DisposeOwnedForms(dialog);
+					Gui.DisposeOwnedForms(dialog);
 					stayedOpen = dialog.Visible;
 					Gui.Click(dialog, "Cancel");
 				});
@@ -258,7 +192,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void RenamePositionRenamesTheClickedPosition()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -282,7 +216,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void RubberBandSelectsThePositionsInsideAndCtrlTogglesThem()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -309,7 +243,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void RemovePositionsByTheToolAndByTheDeleteKey()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -337,7 +271,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void TheDeleteKeyDeletesSelectedCuesBeforeSelectedPositions()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -356,7 +290,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void MoveAndRotateChangeOnlyTheSelectedPositions()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -396,7 +330,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void UniformVectorsGiveEverySelectedPositionTheFirstOnesAxes()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -428,7 +362,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void StageSizeIsSetByMeasuringTwoPointsAndAZeroMeasureIsRefused()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				form.showPlayer.SwitchSite(1);
@@ -444,7 +378,7 @@ namespace DalroTix.Tests
 					measure.measure_textBox.Text = "0";
 					Gui.AnswerMessageBox("OK", shown);
 					Gui.Click(dialog, "Apply");
-					DisposeOwnedForms(dialog);
+					Gui.DisposeOwnedForms(dialog);
 					stayedOpen = dialog.Visible;
 					measure.measure_textBox.Text = "12";
 					Gui.Click(dialog, "Apply");
@@ -463,7 +397,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ShowHideTogglesReachThePositionsAndTheSkyAndTerrain()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
@@ -491,7 +425,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ExportPosFileWritesTheCheckedSites()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				form.project.Environment.get_Models(1).PositionCollection.AddPosition("Tower").X = 5;
@@ -502,7 +436,7 @@ namespace DalroTix.Tests
 					Assert.Equal("Model Exporter", selection.Text);
 					selection.modelList_checkedListBox.SelectedIndex = 1;
 					selection.modelList_checkedListBox.SetItemChecked(0, false);
-					AnswerFileDialog(file, "Save");
+					Gui.AnswerFileDialog(file);
 					selection.modelApply_button.PerformClick();
 				});
 				Handler(form, "exportPOSFileToolStripMenuItem_Click");
@@ -518,7 +452,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ImportPosFileAddsTheCheckedSitesUnderUniqueNames()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				string file = Path.Combine(Gui.NewFolder(), "sites.pos");
 				VisualModelCollection sites = new VisualModelCollection();
@@ -527,7 +461,7 @@ namespace DalroTix.Tests
 				sites.AddModel("Lake");
 				sites.ExportModels(file);
 				MainForm form = NewFormWithSites("Harbour");
-				AnswerFileDialog(file, "Open", () => Gui.WhenModal(dialog =>
+				Gui.AnswerFileDialog(file, () => Gui.WhenModal(dialog =>
 				{
 					ModelImportExportForm selection = (ModelImportExportForm)dialog;
 					selection.modelList_checkedListBox.SetItemChecked(1, false);
@@ -546,7 +480,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ImportPosFileFromAZipAddsEverySiteOfItsProject()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				string folder = Gui.NewFolder();
 				File.WriteAllText(Path.Combine(folder, "Lake.skp"), "stage");
@@ -557,12 +491,7 @@ namespace DalroTix.Tests
 				ZIPManager.ExportCreatorProject(zip, exported, Path.Combine(folder, "show.vsc"));
 				string destination = Gui.NewFolder();
 				MainForm form = NewFormWithSites("Harbour");
-				AnswerFileDialog(zip, "Open", () => Gui.WhenModal(dialog =>
-				{
-					FieldInfo owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
-					((FolderBrowserDialog)owner.GetValue(dialog)).SelectedPath = destination;
-					Gui.Click(dialog, "OK");
-				}));
+				Gui.AnswerFileDialog(zip, () => Gui.AnswerFolderDialog(destination));
 				Handler(form, "importPOSFileToolStripMenuItem_Click");
 
 				Assert.Equal("Harbour,Lake,Bridge", SiteNames(form));
@@ -574,13 +503,13 @@ namespace DalroTix.Tests
 		[Fact]
 		public void PosFilesWithNothingToImportOrExportSaySo()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				string file = Path.Combine(Gui.NewFolder(), "empty.pos");
 				new VisualModelCollection().ExportModels(file);
 				MainForm form = NewFormWithSites("Harbour");
 				List<string> shown = new List<string>();
-				AnswerFileDialog(file, "Open", () => Gui.AnswerMessageBox("OK", shown));
+				Gui.AnswerFileDialog(file, () => Gui.AnswerMessageBox("OK", shown));
 				Handler(form, "importPOSFileToolStripMenuItem_Click");
 				Assert.False((bool)Field(form, "preventTimerNesting"));
 
@@ -601,16 +530,16 @@ namespace DalroTix.Tests
 		[Fact]
 		public void AddModelFromTheModelsMenuAndFromTheModelList()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				string folder = Gui.NewFolder();
 				File.WriteAllText(Path.Combine(folder, "Harbour.3ds"), "stage");
 				File.WriteAllText(Path.Combine(folder, "Bridge.jpg"), "picture");
-				MainForm form = NewForm();
-				AnswerFileDialog(Path.Combine(folder, "Harbour.3ds"), "Open");
+				MainForm form = Gui.NewMainForm();
+				Gui.AnswerFileDialog(Path.Combine(folder, "Harbour.3ds"));
 				Handler(form, "addModelToolStripMenuItem_Click");
 				Handler(form, "modelListWindowToolStripMenuItem_Click");
-				AnswerFileDialog(Path.Combine(folder, "Bridge.jpg"), "Open");
+				Gui.AnswerFileDialog(Path.Combine(folder, "Bridge.jpg"));
 				Invoke(form.modelListForm, "addModel_button_Click", null, EventArgs.Empty);
 
 				Assert.Equal("Harbour,Bridge", SiteNames(form));
@@ -639,7 +568,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ModelListEditsTheSelectedSitesNameTilingAndSky()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				ListView list = OpenModelList(form);
@@ -653,7 +582,7 @@ namespace DalroTix.Tests
 				form.modelListForm.ValidateChildren();
 				string sky = Path.Combine(Gui.NewFolder(), "night.jpg");
 				File.WriteAllText(sky, "picture");
-				AnswerFileDialog(sky, "Open");
+				Gui.AnswerFileDialog(sky);
 				((Button)grid.Controls.Find("skyFilename_button", true)[0]).PerformClick();
 
 				VisualModel fort = form.project.Environment.get_Models(1);
@@ -669,7 +598,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ModelListSwitchesAndRemovesSites()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle", "Lake");
 				VisualScriptCue castleCue = form.project.Script.InsertCue(1000);
@@ -709,7 +638,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void AssignToCueGivesTheFirstSelectedCueTheModel()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				form.showPlayer.SwitchSite(1);
@@ -733,7 +662,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void GetModelOpensTheModelWarehouseInTheBrowser()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				string stubs = Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../../../stubs"));
 				Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
@@ -770,7 +699,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void SceneSplitsAreAddedAndRemovedOnTheSelectedCues()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				VisualScript script = AddCues(form);
@@ -797,7 +726,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void CreateSceneNeedsSelectedCuesThenWritesThemToASceneFile()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				VisualScript script = AddCues(form);
@@ -809,7 +738,7 @@ namespace DalroTix.Tests
 					DataGridView grid = (DataGridView)dialog.Controls.Find("scenes_ultraGrid", true)[0];
 					Assert.Equal(3, grid.Rows.Count);
 					grid.Rows[0].Cells["Name"].Value = "Finale";
-					AnswerFileDialog(file, "Save");
+					Gui.AnswerFileDialog(file);
 					Gui.Click(dialog, "Create");
 				});
 				// With no cue selected nothing opens.
@@ -840,7 +769,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ImportSceneClonesItsCuesToThePausedTimeWithItsModels()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				string file = Path.Combine(Gui.NewFolder(), "finale.vss");
 				VisualCreatorProject scene = new VisualCreatorProject();
@@ -856,7 +785,7 @@ namespace DalroTix.Tests
 				MainForm form = NewFormWithSites("Castle");
 				form.project.Script.InsertCue(11500);
 				typeof(MainForm).GetField("waveformPausedTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 10000);
-				AnswerFileDialog(file, "Open", () => Gui.WhenModal(dialog =>
+				Gui.AnswerFileDialog(file, () => Gui.WhenModal(dialog =>
 				{
 					((SceneManagerForm)dialog).importModels_checkBox.Checked = true;
 					Gui.Click(dialog, "Import");
@@ -880,7 +809,7 @@ namespace DalroTix.Tests
 		[Fact]
 		public void ExportSceneWritesTheSelectedScenesUnderTheirGridNames()
 		{
-			Run(() =>
+			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				VisualScript script = AddCues(form);
@@ -896,7 +825,7 @@ namespace DalroTix.Tests
 					Assert.Equal(true, grid.Rows[3].Cells["Select"].Value);
 					Assert.Equal(false, grid.Rows[0].Cells["Select"].Value);
 					grid.Rows[3].Cells["Name"].Value = "Middle";
-					AnswerFileDialog(file, "Save");
+					Gui.AnswerFileDialog(file);
 					Gui.Click(dialog, "Export");
 				});
 				Handler(form, "exportingSceneToolStripMenuItem_Click");

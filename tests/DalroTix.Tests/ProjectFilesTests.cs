@@ -34,7 +34,7 @@ namespace DalroTix.Tests
 						SetText(properties, "effectManagerFilename_textBox", Resources("Default.efx"));
 						Gui.Click(properties, "OK");
 					},
-					FileAnswer(Path.Combine(folder, "new.vsc")));
+					dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "new.vsc")));
 				Invoke(form, "newToolStripMenuItem_Click");
 
 				Assert.Single(shown);
@@ -71,7 +71,7 @@ namespace DalroTix.Tests
 					Gui.Click(properties, "OK");
 				}, dialog =>
 				{
-					WaitForListing(dialog);
+					Gui.WaitForListing(dialog);
 					Gui.Click(dialog, "Cancel");
 				});
 				Invoke(form, "newToolStripMenuItem_Click");
@@ -96,7 +96,7 @@ namespace DalroTix.Tests
 				form.project.Environment.AddModel("Pier");
 				form.projectModified = true;
 				List<string> shown = new List<string>();
-				Answers(MessageBoxAnswer("No", shown), FileAnswer(other));
+				Answers(MessageBoxAnswer("No", shown), dialog => Gui.TypeFileName(dialog, other));
 				Invoke(form, "openToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
@@ -152,9 +152,9 @@ namespace DalroTix.Tests
 				string second = Path.Combine(folder, "second.vsc");
 				File.Copy(first, second);
 				MainForm form = Gui.NewMainForm();
-				Answers(FileAnswer(first));
+				Answers(dialog => Gui.TypeFileName(dialog, first));
 				Invoke(form, "openToolStripMenuItem_Click");
-				Answers(FileAnswer(second));
+				Answers(dialog => Gui.TypeFileName(dialog, second));
 				Invoke(form, "openToolStripMenuItem_Click");
 				form.Dispose();
 
@@ -189,7 +189,7 @@ namespace DalroTix.Tests
 				Assert.False(form.projectModified);
 
 				form.projectModified = true;
-				Answers(FileAnswer(Path.Combine(folder, "copy.vsc")));
+				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "copy.vsc")));
 				Invoke(form, "saveAsToolStripMenuItem_Click");
 				saved.Load(Path.Combine(folder, "copy.vsc"));
 				Assert.Equal(5, saved.Script.CueCount);
@@ -292,7 +292,7 @@ namespace DalroTix.Tests
 				string sample = SampleProject(folder);
 				MainForm form = Gui.NewMainForm();
 				LoadProject(form, sample);
-				Answers(FileAnswer(Path.Combine(folder, "show.zip")));
+				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "show.zip")));
 				Invoke(form, "exportProjectToolStripMenuItem_Click");
 
 				List<string> entries = new List<string>();
@@ -321,7 +321,7 @@ namespace DalroTix.Tests
 				ZIPManager.ExportCreatorProject(Path.Combine(folder, "show.zip"), original, sample);
 				string destination = Gui.NewFolder();
 				MainForm form = Gui.NewMainForm();
-				Answers(FileAnswer(Path.Combine(folder, "show.zip")), FolderAnswer(destination));
+				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "show.zip")), dialog => Gui.ChooseFolder(dialog, destination));
 				Invoke(form, "importProjectToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
@@ -561,52 +561,5 @@ namespace DalroTix.Tests
 			};
 		}
 
-		// Types the file name into the open or save dialog and confirms it.
-		private static Action<Form> FileAnswer(string filename)
-		{
-			return dialog =>
-			{
-				WaitForListing(dialog);
-				foreach (Control control in dialog.Controls)
-				{
-					ComboBox box = control as ComboBox;
-					if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown)
-					{
-						box.Text = filename;
-					}
-				}
-				Gui.Click(dialog, dialog.Text == "Save As" ? "Save" : "Open");
-			};
-		}
-
-		// Mono's file dialog lists its folder on a thread of its own, which fails if the dialog
-		// closes first.
-		private static void WaitForListing(Form dialog)
-		{
-			foreach (Control control in dialog.Controls)
-			{
-				if (control.GetType().Name == "MWFFileView")
-				{
-					object vfs = Field<object>(control, "vfs");
-					System.Threading.Thread worker = (System.Threading.Thread)vfs.GetType().GetField("worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vfs);
-					while (worker != null && worker.IsAlive)
-					{
-						Application.DoEvents();
-						System.Threading.Thread.Sleep(10);
-					}
-				}
-			}
-		}
-
-		// Picks the folder in the folder browser and confirms it.
-		private static Action<Form> FolderAnswer(string folder)
-		{
-			return dialog =>
-			{
-				FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-				browser.SelectedPath = folder;
-				Gui.Click(dialog, "OK");
-			};
-		}
 	}
 }

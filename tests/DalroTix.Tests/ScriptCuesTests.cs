@@ -376,7 +376,7 @@ namespace DalroTix.Tests
 				string scx = Path.Combine(Gui.NewFolder(), "show.scx");
 				ScriptUtilities.ExportVSDScriptFromProject(ShowWithOneCue(), scx);
 
-				AnswerOpenDialog(scx);
+				Gui.AnswerFileDialog(scx);
 				Click(form, "importVSDScriptToolStripMenuItem_Click");
 
 				Assert.Equal("0 2500", Times(form));
@@ -467,19 +467,9 @@ namespace DalroTix.Tests
 			string filename = Path.Combine(folder, "show.vsc");
 			project.Save(filename);
 
-			AnswerOpenDialog(filename);
+			Gui.AnswerFileDialog(filename);
 			Click(form, "openToolStripMenuItem_Click");
 			return form;
-		}
-
-		// Answers the next open dialog as a user would: the file name typed, then Open.
-		private static void AnswerOpenDialog(string filename)
-		{
-			Gui.WhenModal(dialog =>
-			{
-				AllControls(dialog).OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = filename;
-				Gui.Click(dialog, "Open");
-			});
 		}
 
 		// A 440 Hz mono tone, 16-bit PCM at 8000 samples a second.

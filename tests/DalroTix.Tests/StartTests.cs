@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,16 +17,23 @@ namespace DalroTix.Tests
 			Gui.Run(() =>
 			{
 				List<string> shown = new List<string>();
-				Gui.AnswerMessageBox("OK", shown);
 				MethodInfo main = typeof(MainForm).Assembly.GetType("DalroTix.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-				try
+				// The program runs on a thread of its own, as a process of its own would.
+				Thread program = new Thread(() =>
 				{
-					main.Invoke(null, null);
-				}
-				catch (TargetInvocationException e) when (e.InnerException is ObjectDisposedException)
-				{
-					// Mono ends Application.Run this way when the Load handler closes the window.
-				}
+					Gui.AnswerMessageBox("OK", shown);
+					try
+					{
+						main.Invoke(null, null);
+					}
+					catch (TargetInvocationException e) when (e.InnerException is ObjectDisposedException)
+					{
+						// Mono ends Application.Run this way when the Load handler closes the window.
+					}
+				});
+				program.SetApartmentState(ApartmentState.STA);
+				program.Start();
+				program.Join();
 				Assert.Single(shown);
 				Assert.Contains("not registered", shown[0]);
 				Assert.DoesNotContain(Gui.OpenForms(), f => f is MainForm && !f.IsDisposed);
