@@ -21,6 +21,9 @@ namespace DalroTix.Tests
 
 		static Gui()
 		{
+			// Mono's file dialogs fall back to the desktop folder, and stop at a message box when
+			// it does not exist.
+			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
 			Thread thread = new Thread(() =>
 			{
 				foreach (Action action in work.GetConsumingEnumerable())
