@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using VSDSupport.VisualCreator;
@@ -18,32 +16,9 @@ namespace DalroTix.Tests
 	/// </summary>
 	public class CameraPlaybackEffectsTests
 	{
-		private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-		private static void Invoke(object target, string name, params object[] args)
-		{
-			if (args.Length == 0)
-			{
-				args = new object[] { null, EventArgs.Empty };
-			}
-			try
-			{
-				target.GetType().GetMethod(name, Members).Invoke(target, args);
-			}
-			catch (TargetInvocationException e)
-			{
-				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-			}
-		}
-
 		private static void Mouse(object target, string name, int x, int y, MouseButtons button = MouseButtons.Left, int delta = 0)
 		{
-			Invoke(target, name, null, new MouseEventArgs(button, 1, x, y, delta));
-		}
-
-		private static T Field<T>(object target, string name)
-		{
-			return (T)target.GetType().GetField(name, Members).GetValue(target);
+			Gui.Call(target, name, null, new MouseEventArgs(button, 1, x, y, delta));
 		}
 
 		/// <summary>
@@ -89,7 +64,7 @@ namespace DalroTix.Tests
 				p.effectManagerFilename_textBox.Text = Application.StartupPath + "/Resources/Effects/Default.efx";
 				Gui.Click(f, "OK");
 			});
-			Invoke(form, "projectPropertiesToolStripMenuItem_Click");
+			Gui.Handler(form, "projectPropertiesToolStripMenuItem_Click");
 		}
 
 		/// <summary>
@@ -124,12 +99,12 @@ namespace DalroTix.Tests
 
 		private static Color WaveColor(MainForm form)
 		{
-			return Field<CreatorOptions>(form, "settings").GuiSettings.WaveformWaveColor;
+			return Gui.Field<CreatorOptions>(form, "settings").GuiSettings.WaveformWaveColor;
 		}
 
 		private static string[] Shots(MainForm form)
 		{
-			return Field<List<string>>(form.showPlayer, "shotEffects").ToArray();
+			return Gui.Field<List<string>>(form.showPlayer, "shotEffects").ToArray();
 		}
 
 		[Fact]
@@ -139,9 +114,9 @@ namespace DalroTix.Tests
 			{
 				MainForm form = Gui.NewMainForm();
 				VisualShowPlayer player = form.showPlayer;
-				Invoke(form, "positionSelection_toolStripButton_Click");
-				Invoke(form, "MainForm_KeyDown", null, new KeyEventArgs(Keys.Escape));
-				Assert.True(Field<ToolStripButton>(form, "cameraTool_toolStripButton").Checked);
+				Gui.Handler(form, "positionSelection_toolStripButton_Click");
+				Gui.Call(form, "MainForm_KeyDown", null, new KeyEventArgs(Keys.Escape));
+				Assert.True(Gui.Field<ToolStripButton>(form, "cameraTool_toolStripButton").Checked);
 
 				Mouse(form, "splitContainer3_Panel1_MouseDown", 100, 100);
 				Mouse(form, "splitContainer3_Panel1_MouseMove", 140, 120);
@@ -150,12 +125,12 @@ namespace DalroTix.Tests
 				Assert.Equal(10f, player.GetCameraRY());
 				Mouse(form, "splitContainer3_Panel1_MouseWheel", 0, 0, MouseButtons.None, 120);
 				Assert.Equal(-1970f, player.GetCameraZ());
-				Invoke(form, "leftView_toolStripButton_Click");
+				Gui.Handler(form, "leftView_toolStripButton_Click");
 				Assert.Equal(new[] { 0f, 90f }, new[] { player.GetCameraRX(), player.GetCameraRY() });
 
 				VisualScriptCue cue = form.project.Script.get_Cues(0);
 				cue.IsSelected = true;
-				Invoke(form, "captureToolStripMenuItem_Click");
+				Gui.Handler(form, "captureToolStripMenuItem_Click");
 				Assert.True(cue.CameraSet);
 				Assert.Equal(new[] { 0f, 500f, -1970f, 0f, 90f }, new[] { cue.CameraX, cue.CameraY, cue.CameraZ, cue.CameraRX, cue.CameraRY });
 				Assert.Equal(2000, cue.CameraTransitionTime);
@@ -163,7 +138,7 @@ namespace DalroTix.Tests
 
 				List<string> shown = new List<string>();
 				Gui.AnswerMessageBox("Yes", shown);
-				Invoke(form, "removeCamera_toolStripButton_Click");
+				Gui.Handler(form, "removeCamera_toolStripButton_Click");
 				Assert.Equal(new[] { "Remove the camera information from the selected cues?" }, shown);
 				Assert.False(cue.CameraSet);
 			});
@@ -177,41 +152,41 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				SetProjectFiles(form, WriteTone(20));
 				VisualShowPlayer player = form.showPlayer;
-				int width = Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
+				int width = Gui.Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
 				// Zoomed in until less than four seconds are visible, so that Forward leaves them.
-				while (width / Field<float>(form, "waveformZoomingFactor") > 4 * 4000)
+				while (width / Gui.Field<float>(form, "waveformZoomingFactor") > 4 * 4000)
 				{
 					Mouse(form, "splitContainer2_Panel2_MouseDown", width - 46, 5);
 				}
 
-				Invoke(form, "play_toolStripButton_Click");
-				Assert.True(Field<bool>(player, "musicPlaying"));
-				Assert.Equal(0, Field<int>(player, "musicTime"));
+				Gui.Handler(form, "play_toolStripButton_Click");
+				Assert.True(Gui.Field<bool>(player, "musicPlaying"));
+				Assert.Equal(0, Gui.Field<int>(player, "musicTime"));
 				Thread.Sleep(200);
-				Invoke(form, "timer_Tick");
-				Assert.InRange(Field<int>(form, "waveformPlayTime"), 200, 2000);
+				Gui.Handler(form, "timer_Tick");
+				Assert.InRange(Gui.Field<int>(form, "waveformPlayTime"), 200, 2000);
 
-				Invoke(form, "fastForward_toolStripButton_Click");
-				int time = Field<int>(form, "waveformPlayTime");
+				Gui.Handler(form, "fastForward_toolStripButton_Click");
+				int time = Gui.Field<int>(form, "waveformPlayTime");
 				Assert.InRange(time, 5200, 7000);
-				Assert.Equal(time, Field<int>(player, "showTime"));
-				Assert.Equal(time, Field<int>(player, "musicTime"));
-				Invoke(form, "timer_Tick");
-				Assert.InRange(Field<float>(form, "waveformStartTime"), time * 4, time * 4 + 4000);
+				Assert.Equal(time, Gui.Field<int>(player, "showTime"));
+				Assert.Equal(time, Gui.Field<int>(player, "musicTime"));
+				Gui.Handler(form, "timer_Tick");
+				Assert.InRange(Gui.Field<float>(form, "waveformStartTime"), time * 4, time * 4 + 4000);
 
-				Invoke(form, "rewind_toolStripButton_Click");
-				Assert.InRange(Field<int>(player, "musicTime"), time - 5000, time - 4000);
-				Invoke(form, "pause_toolStripButton_Click");
-				Assert.False(Field<bool>(player, "musicPlaying"));
-				Invoke(form, "play_toolStripButton_Click");
-				Assert.True(Field<bool>(player, "musicPlaying"));
-				Invoke(form, "stop_toolStripButton_Click");
-				Assert.False(Field<bool>(player, "musicPlaying"));
-				Assert.False(Field<bool>(player, "showPlaying"));
-				Invoke(form, "goToBegin_toolStripButton_Click");
-				Assert.True(Field<bool>(player, "showPlaying"));
-				Assert.True(Field<bool>(player, "musicPlaying"));
-				Assert.Equal(0, Field<int>(player, "musicTime"));
+				Gui.Handler(form, "rewind_toolStripButton_Click");
+				Assert.InRange(Gui.Field<int>(player, "musicTime"), time - 5000, time - 4000);
+				Gui.Handler(form, "pause_toolStripButton_Click");
+				Assert.False(Gui.Field<bool>(player, "musicPlaying"));
+				Gui.Handler(form, "play_toolStripButton_Click");
+				Assert.True(Gui.Field<bool>(player, "musicPlaying"));
+				Gui.Handler(form, "stop_toolStripButton_Click");
+				Assert.False(Gui.Field<bool>(player, "musicPlaying"));
+				Assert.False(Gui.Field<bool>(player, "showPlaying"));
+				Gui.Handler(form, "goToBegin_toolStripButton_Click");
+				Assert.True(Gui.Field<bool>(player, "showPlaying"));
+				Assert.True(Gui.Field<bool>(player, "musicPlaying"));
+				Assert.Equal(0, Gui.Field<int>(player, "musicTime"));
 			});
 		}
 
@@ -222,43 +197,43 @@ namespace DalroTix.Tests
 			{
 				MainForm form = Gui.NewMainForm();
 				SetProjectFiles(form, WriteTone(10));
-				Assert.True(CountPixels(Field<Bitmap>(form, "waveformBackBufferBack"), WaveColor(form)) > 1000);
+				Assert.True(CountPixels(Gui.Field<Bitmap>(form, "waveformBackBufferBack"), WaveColor(form)) > 1000);
 
 				// A click sets the time: x / zoom + start gives the sample, at 4000 samples a second.
-				float zoom = Field<float>(form, "waveformZoomingFactor");
+				float zoom = Gui.Field<float>(form, "waveformZoomingFactor");
 				Mouse(form, "splitContainer2_Panel2_MouseDown", 100, 30);
-				int time = Field<int>(form, "waveformPausedTime");
+				int time = Gui.Field<int>(form, "waveformPausedTime");
 				Assert.Equal((int)(100 / zoom * 1000 / 4000), time);
-				Assert.Equal("PAUSE", Field<object>(form, "waveformStatus").ToString());
+				Assert.Equal("PAUSE", Gui.Field<object>(form, "waveformStatus").ToString());
 
 				// A camera cue made there is drawn; filtering camera cues out hides it.
-				Invoke(form, "captureCamera_toolStripButton_Click");
+				Gui.Handler(form, "captureCamera_toolStripButton_Click");
 				int x = (int)(time * 4 * zoom);
-				Color marker = Field<CreatorOptions>(form, "settings").GuiSettings.WaveformCueMarkerColor;
-				Assert.Equal(marker.ToArgb(), Field<Bitmap>(form, "waveformBackBufferBack").GetPixel(x, 5).ToArgb());
-				ToolStripMenuItem filterCamera = Field<ToolStripMenuItem>(form, "filterCameraToolStripMenuItem");
-				Invoke(form, "filterWaveform_contextMenuStrip_ItemClicked", null, new ToolStripItemClickedEventArgs(filterCamera));
+				Color marker = Gui.Field<CreatorOptions>(form, "settings").GuiSettings.WaveformCueMarkerColor;
+				Assert.Equal(marker.ToArgb(), Gui.Field<Bitmap>(form, "waveformBackBufferBack").GetPixel(x, 5).ToArgb());
+				ToolStripMenuItem filterCamera = Gui.Field<ToolStripMenuItem>(form, "filterCameraToolStripMenuItem");
+				Gui.Call(form, "filterWaveform_contextMenuStrip_ItemClicked", null, new ToolStripItemClickedEventArgs(filterCamera));
 				Assert.False(filterCamera.Checked);
-				Assert.NotEqual(marker.ToArgb(), Field<Bitmap>(form, "waveformBackBufferBack").GetPixel(x, 5).ToArgb());
+				Assert.NotEqual(marker.ToArgb(), Gui.Field<Bitmap>(form, "waveformBackBufferBack").GetPixel(x, 5).ToArgb());
 
 				// A double-click plays from where it is made.
-				Control control = Field<Control>(form, "waveform_userControl");
+				Control control = Gui.Field<Control>(form, "waveform_userControl");
 				Cursor.Position = control.PointToScreen(new Point(200, 30));
-				Invoke(form, "waveform_userControl_DoubleClick");
-				Assert.Equal("PLAY", Field<object>(form, "waveformStatus").ToString());
-				Assert.Equal((int)(200 / zoom * 1000 / 4000), Field<int>(form.showPlayer, "musicTime"));
+				Gui.Handler(form, "waveform_userControl_DoubleClick");
+				Assert.Equal("PLAY", Gui.Field<object>(form, "waveformStatus").ToString());
+				Assert.Equal((int)(200 / zoom * 1000 / 4000), Gui.Field<int>(form.showPlayer, "musicTime"));
 
 				// The wheel and the zoom-out icon zoom.
 				Mouse(form, "waveform_userControl_MouseWheel", 0, 0, MouseButtons.None, 120);
-				Assert.Equal(zoom + 120 * 0.00001f, Field<float>(form, "waveformZoomingFactor"));
-				int width = Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
+				Assert.Equal(zoom + 120 * 0.00001f, Gui.Field<float>(form, "waveformZoomingFactor"));
+				int width = Gui.Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
 				Mouse(form, "splitContainer2_Panel2_MouseDown", width - 64, 5);
-				Assert.Equal((zoom + 120 * 0.00001f) / 2, Field<float>(form, "waveformZoomingFactor"));
+				Assert.Equal((zoom + 120 * 0.00001f) / 2, Gui.Field<float>(form, "waveformZoomingFactor"));
 
 				// The close icon closes the panel.
 				Mouse(form, "splitContainer2_Panel2_MouseDown", width - 10, 5);
-				Assert.True(Field<SplitContainer>(form, "splitContainer2").Panel2Collapsed);
-				Assert.False(Field<ToolStripMenuItem>(form, "waveformPanelToolStripMenuItem").Checked);
+				Assert.True(Gui.Field<SplitContainer>(form, "splitContainer2").Panel2Collapsed);
+				Assert.False(Gui.Field<ToolStripMenuItem>(form, "waveformPanelToolStripMenuItem").Checked);
 			});
 		}
 
@@ -270,14 +245,14 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				SetProjectFiles(form, WriteTone(10));
 				Color wave = WaveColor(form);
-				int both = CountPixels(Field<Bitmap>(form, "waveformBackBufferBack"), wave);
+				int both = CountPixels(Gui.Field<Bitmap>(form, "waveformBackBufferBack"), wave);
 
 				// The left channel holds the tone, the right one silence.
 				Mouse(form, "splitContainer2_Panel2_MouseDown", 5, 5);
-				Assert.False(Field<bool>(form, "leftChannelActive"));
-				Assert.True(CountPixels(Field<Bitmap>(form, "waveformBackBufferBack"), wave) < both / 10);
+				Assert.False(Gui.Field<bool>(form, "leftChannelActive"));
+				Assert.True(CountPixels(Gui.Field<Bitmap>(form, "waveformBackBufferBack"), wave) < both / 10);
 				Mouse(form, "splitContainer2_Panel2_MouseDown", 5, 5);
-				Assert.Equal(both, CountPixels(Field<Bitmap>(form, "waveformBackBufferBack"), wave));
+				Assert.Equal(both, CountPixels(Gui.Field<Bitmap>(form, "waveformBackBufferBack"), wave));
 			});
 		}
 
@@ -289,28 +264,28 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				SetProjectFiles(form, WriteTone(2));
 				AddSite(form);
-				Invoke(form, "effectsLibraryWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "effectsLibraryWindowToolStripMenuItem_Click");
 				EffectsForm effects = form.effectsForm;
-				ListView thumbnails = Field<ListView>(effects, "effectList_listView");
+				ListView thumbnails = Gui.Field<ListView>(effects, "effectList_listView");
 				thumbnails.Items[0].Selected = true;
 				Mouse(effects, "effectList_listView_MouseDoubleClick", 10, 10);
 				Assert.Equal(new[] { "Red Peony" }, Shots(form));
-				Assert.Equal(new[] { 10f, 0f, 20f }, Field<List<float[]>>(form.showPlayer, "shotPoints")[0]);
+				Assert.Equal(new[] { 10f, 0f, 20f }, Gui.Field<List<float[]>>(form.showPlayer, "shotPoints")[0]);
 
-				DataGridView grid = Field<DataGridView>(effects, "effectList_dataGridView");
+				DataGridView grid = Gui.Field<DataGridView>(effects, "effectList_dataGridView");
 				grid.ClearSelection();
 				grid.Rows[3].Selected = true;
 				Mouse(effects, "effectList_dataGridView_MouseDoubleClick", 10, 10);
 				Assert.Equal(new[] { "Red Peony", "Gold Willow" }, Shots(form));
 
-				Invoke(form, "markCue_toolStripButton_Click");
-				Invoke(form, "cueEffectsWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "markCue_toolStripButton_Click");
+				Gui.Handler(form, "cueEffectsWindowToolStripMenuItem_Click");
 				form.cueEffectsForm.ShowCueEffects(form.project.Script.Cues.Single(c => c.IsSelected));
-				ListView cueEffects = Field<ListView>(form.cueEffectsForm, "cueEffects_listView");
+				ListView cueEffects = Gui.Field<ListView>(form.cueEffectsForm, "cueEffects_listView");
 				cueEffects.Items[0].Selected = true;
 				Mouse(form.cueEffectsForm, "cueEffects_listView_MouseDoubleClick", 10, 10);
 				Assert.Equal(new[] { "Red Peony", "Gold Willow", "Red Peony" }, Shots(form));
-				Assert.Equal(new[] { 10f, 0f, 20f }, Field<List<float[]>>(form.showPlayer, "shotPoints")[2]);
+				Assert.Equal(new[] { 10f, 0f, 20f }, Gui.Field<List<float[]>>(form.showPlayer, "shotPoints")[2]);
 			});
 		}
 
@@ -322,10 +297,10 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				SetProjectFiles(form, WriteTone(2));
 				AddSite(form);
-				Invoke(form, "effectsLibraryWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "effectsLibraryWindowToolStripMenuItem_Click");
 				EffectsForm effects = form.effectsForm;
-				Field<ListView>(effects, "effectList_listView").Items[0].Selected = true;
-				Field<ComboBox>(effects, "caliber_ultraComboEditor").Text = "0";
+				Gui.Field<ListView>(effects, "effectList_listView").Items[0].Selected = true;
+				Gui.Field<ComboBox>(effects, "caliber_ultraComboEditor").Text = "0";
 				List<string> shown = new List<string>();
 				Gui.AnswerMessageBox("OK", shown);
 				Mouse(effects, "effectList_listView_MouseDoubleClick", 10, 10);
@@ -341,16 +316,16 @@ namespace DalroTix.Tests
 			{
 				MainForm form = Gui.NewMainForm();
 				SetProjectFiles(form, WriteTone(2));
-				Invoke(form, "effectsLibraryWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "effectsLibraryWindowToolStripMenuItem_Click");
 				EffectsForm effects = form.effectsForm;
 				Assert.True(effects.Visible);
-				ListView thumbnails = Field<ListView>(effects, "effectList_listView");
+				ListView thumbnails = Gui.Field<ListView>(effects, "effectList_listView");
 				Assert.Equal(8, thumbnails.Items.Count);
 				thumbnails.Items[0].Selected = true;
-				ComboBox calibers = Field<ComboBox>(effects, "caliber_ultraComboEditor");
+				ComboBox calibers = Gui.Field<ComboBox>(effects, "caliber_ultraComboEditor");
 				Assert.Equal(new[] { "75", "100", "125" }, calibers.Items.Cast<object>().Select(i => i.ToString()));
 				Assert.Equal("125", calibers.Text);
-				Field<RadioButton>(effects, "largeIcons_radioButton").Checked = true;
+				Gui.Field<RadioButton>(effects, "largeIcons_radioButton").Checked = true;
 				Assert.Equal(new Size(128, 128), thumbnails.LargeImageList.ImageSize);
 
 				Gui.WhenModal(f =>
@@ -362,7 +337,7 @@ namespace DalroTix.Tests
 					filter.caliberTo_textBox.Text = "100";
 					Gui.Click(f, "Apply");
 				});
-				Invoke(effects, "filter_button_Click");
+				Gui.Handler(effects, "filter_button_Click");
 				Gui.WhenModal(f =>
 				{
 					SortForm sort = (SortForm)f;
@@ -371,8 +346,8 @@ namespace DalroTix.Tests
 					sort.fieldCaliber_checkBox.Checked = true;
 					Gui.Click(f, "Apply");
 				});
-				Invoke(effects, "sort_button_Click");
-				DataGridView grid = Field<DataGridView>(effects, "effectList_dataGridView");
+				Gui.Handler(effects, "sort_button_Click");
+				DataGridView grid = Gui.Field<DataGridView>(effects, "effectList_dataGridView");
 				Assert.Equal(
 					new[] { "Blue Chrysanthemum 75", "Blue Chrysanthemum 100", "Gold Mine 75", "Gold Willow 100", "Red Peony 75", "Red Peony 100" },
 					grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["nameDataGridViewTextBoxColumn"].Value + " " + r.Cells["caliberDataGridViewTextBoxColumn"].Value));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -20,16 +19,6 @@ namespace DalroTix.Tests
 	/// </summary>
 	public class ExportsTests
 	{
-		private static void Invoke(object target, string name)
-		{
-			target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
-		}
-
-		private static object Field(object target, string name)
-		{
-			return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-		}
-
 		// A show made in the main window and saved (File > Save As), then opened (File > Open): music,
 		// the sample library and effect manager, a site with three positions, a cue at 0 with the
 		// scene, site and camera, a cue at 1 s with two effects (one panned to -30) and a cue at
@@ -70,9 +59,9 @@ namespace DalroTix.Tests
 			beam.VisualString = "beam(FF0000*10*45)";
 			cue.Beams.Add(beam);
 			Gui.AnswerFileDialog(Path.Combine(folder, "show.vsc"));
-			Invoke(form, "saveAsToolStripMenuItem_Click");
+			Gui.Handler(form, "saveAsToolStripMenuItem_Click");
 			Gui.AnswerFileDialog(Path.Combine(folder, "show.vsc"));
-			Invoke(form, "openToolStripMenuItem_Click");
+			Gui.Handler(form, "openToolStripMenuItem_Click");
 			return form;
 		}
 
@@ -96,7 +85,7 @@ namespace DalroTix.Tests
 		{
 			Gui.WhenModal(box =>
 			{
-				shown.Add((string)Field(box, "msgbox_text"));
+				shown.Add(Gui.Field<string>(box, "msgbox_text"));
 				if (buttons.Length > 1)
 					AnswerMessageBoxes(shown, buttons[1]);
 				Gui.Click(box, buttons[0]);
@@ -107,7 +96,7 @@ namespace DalroTix.Tests
 		private static void CreateVideo(MainForm form, Action<CreateVideoForm> answer)
 		{
 			Gui.WhenModal(dialog => answer((CreateVideoForm)dialog));
-			Invoke(form, "createVideoToolStripMenuItem_Click");
+			Gui.Handler(form, "createVideoToolStripMenuItem_Click");
 		}
 
 		[Fact]
@@ -121,7 +110,7 @@ namespace DalroTix.Tests
 				CreateVideo(form, dialog =>
 				{
 					Gui.AnswerFileDialog(video);
-					((Button)Field(dialog, "createVideoOK_button")).PerformClick();
+					Gui.Field<Button>(dialog, "createVideoOK_button").PerformClick();
 				});
 
 				// The show lasts 5 s: 125 frames of 40 ms at the 25 frames per second the window
@@ -163,7 +152,7 @@ namespace DalroTix.Tests
 				CreateVideo(form, dialog =>
 				{
 					Gui.AnswerFileDialog(video, () => timer.Start());
-					((Button)Field(dialog, "createVideoOK_button")).PerformClick();
+					Gui.Field<Button>(dialog, "createVideoOK_button").PerformClick();
 				});
 
 				Assert.True(cancelled);
@@ -184,9 +173,9 @@ namespace DalroTix.Tests
 				{
 					dialog.codec_comboBox.SelectedIndex = -1;
 					Gui.AnswerMessageBox("OK", shown);
-					((Button)Field(dialog, "createVideoOK_button")).PerformClick();
+					Gui.Field<Button>(dialog, "createVideoOK_button").PerformClick();
 					Assert.True(dialog.Visible);
-					((Button)Field(dialog, "createVideoCancel_button")).PerformClick();
+					Gui.Field<Button>(dialog, "createVideoCancel_button").PerformClick();
 				});
 
 				Assert.Equal(new[] { "Please select a video codec." }, shown);
@@ -203,7 +192,7 @@ namespace DalroTix.Tests
 				MainForm form = OpenShow(folder);
 				string vfx = Path.Combine(folder, "show.vfx");
 				Gui.AnswerFileDialog(vfx);
-				Invoke(form, "createPlayerFileToolStripMenuItem_Click");
+				Gui.Handler(form, "createPlayerFileToolStripMenuItem_Click");
 
 				VisualPlayerPackage package;
 				using (FileStream stream = File.OpenRead(vfx))
@@ -227,7 +216,7 @@ namespace DalroTix.Tests
 				MainForm form = OpenShow(folder);
 				string target = Gui.NewFolder();
 				Gui.AnswerFolderDialog(target);
-				Invoke(form, "exportVSDProjectToolStripMenuItem_Click");
+				Gui.Handler(form, "exportVSDProjectToolStripMenuItem_Click");
 
 				foreach (string name in new[] { "show.pyr", "show.scx", "show.chr", "show.pos", "Default.lib", "Default.efx", "Models/Field/field.bmp" })
 					Assert.True(File.Exists(Path.Combine(target, name)), name);
@@ -243,7 +232,7 @@ namespace DalroTix.Tests
 				Assert.Equal(Path.Combine(folder, "field.bmp"), form.project.Environment.get_Models(0).StageFilename);
 
 				Gui.AnswerFileDialog(Path.Combine(target, "show.pyr"), () => Gui.AnswerFileDialog(Path.Combine(target, "imported.vsc")));
-				Invoke(form, "importVSDProjectToolStripMenuItem_Click");
+				Gui.Handler(form, "importVSDProjectToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
 				Assert.True(File.Exists(Path.Combine(target, "imported.vsc")));
@@ -268,13 +257,13 @@ namespace DalroTix.Tests
 				MainForm form = OpenShow(folder);
 				string target = Gui.NewFolder();
 				Gui.AnswerFolderDialog(target);
-				Invoke(form, "exportVSDProjectToolStripMenuItem_Click");
+				Gui.Handler(form, "exportVSDProjectToolStripMenuItem_Click");
 				File.Move(Path.Combine(folder, "music.wav"), Path.Combine(folder, "moved.wav"));
 
 				List<string> shown = new List<string>();
 				Gui.AnswerFileDialog(Path.Combine(target, "show.pyr"), () => Gui.AnswerFileDialog(Path.Combine(target, "imported.vsc"), () =>
 					AnswerMessageBoxes(shown, "No", "OK")));
-				Invoke(form, "importVSDProjectToolStripMenuItem_Click");
+				Gui.Handler(form, "importVSDProjectToolStripMenuItem_Click");
 
 				Assert.Equal(2, shown.Count);
 				Assert.Contains("music.wav', referenced in the importing project, doesn't exist!", shown[0]);
@@ -293,7 +282,7 @@ namespace DalroTix.Tests
 				string scx = Path.Combine(folder, "out.scx");
 				List<string> shown = new List<string>();
 				Gui.AnswerFileDialog(scx, () => Gui.AnswerMessageBox("OK", shown));
-				Invoke(form, "exportVSDScriptToolStripMenuItem_Click");
+				Gui.Handler(form, "exportVSDScriptToolStripMenuItem_Click");
 
 				Assert.Single(shown);
 				List<string> rows = new List<string>();
@@ -332,10 +321,10 @@ namespace DalroTix.Tests
 				MainForm form = OpenShow(folder);
 				string chr = Path.Combine(folder, "out.chr");
 				Gui.AnswerFileDialog(chr);
-				Invoke(form.cueListForm, "export_button_Click");
+				Gui.Handler(form.cueListForm, "export_button_Click");
 				string xls = Path.Combine(folder, "out.xls");
 				Gui.AnswerFileDialog(xls);
-				Invoke(form.cueListForm, "export_button_Click");
+				Gui.Handler(form.cueListForm, "export_button_Click");
 
 				// One row for the cue at 0 (site, scene, camera), one per effect, one for the beam.
 				string[] lines = File.ReadAllText(chr, Encoding.GetEncoding(1252)).Split('\n');

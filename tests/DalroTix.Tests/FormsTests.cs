@@ -70,9 +70,9 @@ namespace DalroTix.Tests
 			{
 				MainForm main = Gui.NewMainForm();
 				Assert.Equal(2, ImageList(main, "fixed_imageList").Images.Count);
-				Assert.NotNull(((ToolStripMenuItem)Field(main, "newToolStripMenuItem")).Image);
+				Assert.NotNull(Gui.Field<ToolStripMenuItem>(main, "newToolStripMenuItem").Image);
 				Assert.Equal(4, ImageList(main.cueEffectsForm, "fixed_imageList").Images.Count);
-				Assert.NotNull(((ToolStripMenuItem)Field(main.cueEffectsForm, "anglePreset90_toolStripMenuItem")).Image);
+				Assert.NotNull(Gui.Field<ToolStripMenuItem>(main.cueEffectsForm, "anglePreset90_toolStripMenuItem").Image);
 
 				List<Form> forms = new List<Form>();
 				forms.Add(main);
@@ -160,14 +160,9 @@ namespace DalroTix.Tests
 			Assert.True(form.ClientRectangle.Contains(bounds.Location), name + " is outside the form at " + bounds.Location);
 		}
 
-		private static object Field(object form, string name)
-		{
-			return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-		}
-
 		private static ImageList ImageList(Form form, string name)
 		{
-			ImageList list = (ImageList)Field(form, name);
+			ImageList list = Gui.Field<ImageList>(form, name);
 			foreach (Image image in list.Images)
 			{
 				Assert.True(image.Width > 0);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -17,6 +18,8 @@ namespace DalroTix.Tests
 	/// </summary>
 	public static class Gui
 	{
+		private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
 		private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
 
 		static Gui()
@@ -104,6 +107,37 @@ namespace DalroTix.Tests
 		}
 
 		/// <summary>
+		/// Calls a method of the program by name and argument count, private ones included; what it
+		/// throws comes out as itself.
+		/// </summary>
+		public static object Call(object target, string name, params object[] args)
+		{
+			MethodInfo method = target.GetType().GetMethods(Members).First(m => m.Name == name && m.GetParameters().Length == args.Length);
+			try
+			{
+				return method.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Calls an event handler as its menu item, button or timer does.
+		/// </summary>
+		public static void Handler(object target, string name)
+		{
+			Call(target, name, null, EventArgs.Empty);
+		}
+
+		public static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+		}
+
+		/// <summary>
 		/// Under Mono the finalizer of a form left undisposed (a message box, a tool window)
 		/// detaches it from its owner, and ends the process when the owner is already disposed:
 		/// the forms an owner holds are disposed while it is whole.
@@ -114,6 +148,33 @@ namespace DalroTix.Tests
 			{
 				DisposeOwnedForms(owned);
 				owned.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Music for a project: a 440 Hz mono tone, 16-bit PCM at 8000 samples a second.
+		/// </summary>
+		public static void WriteTone(string filename, int milliseconds)
+		{
+			int samples = 8000 * milliseconds / 1000;
+			using (BinaryWriter writer = new BinaryWriter(File.Create(filename)))
+			{
+				writer.Write("RIFF".ToCharArray());
+				writer.Write(36 + samples * 2);
+				writer.Write("WAVEfmt ".ToCharArray());
+				writer.Write(16);
+				writer.Write((short)1);
+				writer.Write((short)1);
+				writer.Write(8000);
+				writer.Write(8000 * 2);
+				writer.Write((short)2);
+				writer.Write((short)16);
+				writer.Write("data".ToCharArray());
+				writer.Write(samples * 2);
+				for (int i = 0; i < samples; i++)
+				{
+					writer.Write((short)(10000 * Math.Sin(2 * Math.PI * 440 * i / 8000)));
+				}
 			}
 		}
 

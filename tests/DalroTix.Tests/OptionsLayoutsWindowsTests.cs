@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
@@ -12,22 +11,6 @@ namespace DalroTix.Tests
 {
 	public class OptionsLayoutsWindowsTests
 	{
-		// Calls a private handler as its menu item or button does.
-		private static void Invoke(object target, string name)
-		{
-			Call(target, name, null, EventArgs.Empty);
-		}
-
-		private static object Call(object target, string name, params object[] args)
-		{
-			return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-		}
-
-		private static T Field<T>(object target, string name)
-		{
-			return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-		}
-
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true)[0];
@@ -62,15 +45,15 @@ namespace DalroTix.Tests
 					Find<CheckBox>(grid, "SoundEnabled").Checked = false;
 					Gui.Click(options, "Apply");
 				});
-				Invoke(form, "optionsToolStripMenuItem_Click");
+				Gui.Handler(form, "optionsToolStripMenuItem_Click");
 
 				foreach (MainForm started in new[] { form, Gui.NewMainForm() })
 				{
 					object player = started.showPlayer;
-					Assert.False(Field<bool>(player, "soundEnabled"));
-					Assert.Equal(3, Field<int>(player, "smokeEffect"));
-					Assert.Equal(2, Field<int>(player, "coreLightEffect"));
-					Assert.Equal(12, Field<int>(player, "windForce"));
+					Assert.False(Gui.Field<bool>(player, "soundEnabled"));
+					Assert.Equal(3, Gui.Field<int>(player, "smokeEffect"));
+					Assert.Equal(2, Gui.Field<int>(player, "coreLightEffect"));
+					Assert.Equal(12, Gui.Field<int>(player, "windForce"));
 				}
 			});
 		}
@@ -93,9 +76,9 @@ namespace DalroTix.Tests
 					options.ValidateChildren();
 					Gui.Click(options, "Cancel");
 				});
-				Invoke(form, "optionsToolStripMenuItem_Click");
+				Gui.Handler(form, "optionsToolStripMenuItem_Click");
 				Assert.Equal("5", shown);
-				Assert.Equal(5, Field<int>(form.showPlayer, "windForce"));
+				Assert.Equal(5, Gui.Field<int>(form.showPlayer, "windForce"));
 				Assert.Equal(saved, File.ReadAllText(SettingsFile()));
 			});
 		}
@@ -106,28 +89,28 @@ namespace DalroTix.Tests
 			Gui.Run(() =>
 			{
 				MainForm form = Gui.NewMainForm();
-				ToolStripContainer container = Field<ToolStripContainer>(form, "main_toolStripContainer");
-				ToolStrip modelTools = Field<ToolStrip>(form, "modelTools_toolStrip");
-				Invoke(form, "modelListWindowToolStripMenuItem_Click");
+				ToolStripContainer container = Gui.Field<ToolStripContainer>(form, "main_toolStripContainer");
+				ToolStrip modelTools = Gui.Field<ToolStrip>(form, "modelTools_toolStrip");
+				Gui.Handler(form, "modelListWindowToolStripMenuItem_Click");
 				form.modelListForm.Location = new System.Drawing.Point(300, 200);
-				Invoke(form, "modelToolsToolStripMenuItem_Click");
+				Gui.Handler(form, "modelToolsToolStripMenuItem_Click");
 				container.LeftToolStripPanel.Controls.Add(modelTools);
 				string filename = Path.Combine(Gui.NewFolder(), "mine.clayout");
 				Gui.AnswerFileDialog(filename);
-				Invoke(form, "saveLayoutToolStripMenuItem_Click");
+				Gui.Handler(form, "saveLayoutToolStripMenuItem_Click");
 
-				Invoke(form, "modelListWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "modelListWindowToolStripMenuItem_Click");
 				form.modelListForm.Location = new System.Drawing.Point(10, 10);
-				Invoke(form, "modelToolsToolStripMenuItem_Click");
+				Gui.Handler(form, "modelToolsToolStripMenuItem_Click");
 				container.TopToolStripPanel.Controls.Add(modelTools);
 
 				Gui.AnswerFileDialog(filename);
-				Invoke(form, "loadLayoutToolStripMenuItem_Click");
+				Gui.Handler(form, "loadLayoutToolStripMenuItem_Click");
 				Assert.True(form.modelListForm.Visible);
 				Assert.Equal(new System.Drawing.Point(300, 200), form.modelListForm.Location);
 				Assert.True(modelTools.Visible);
 				Assert.Same(container.LeftToolStripPanel, modelTools.Parent);
-				Assert.Same(container.TopToolStripPanel, Field<MenuStrip>(form, "mainMenu_menuStrip").Parent);
+				Assert.Same(container.TopToolStripPanel, Gui.Field<MenuStrip>(form, "mainMenu_menuStrip").Parent);
 			});
 		}
 
@@ -144,16 +127,16 @@ namespace DalroTix.Tests
 					FileName(dialog).Text = Path.Combine(Gui.NewFolder(), "missing.clayout");
 					Gui.WhenModal(box =>
 					{
-						shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+						shown.Add(Gui.Field<string>(box, "msgbox_text"));
 						Gui.Click(box, "OK");
 						Gui.Click(dialog, "Cancel");
 					});
 					Gui.Click(dialog, "Open");
 				});
-				Invoke(form, "loadLayoutToolStripMenuItem_Click");
+				Gui.Handler(form, "loadLayoutToolStripMenuItem_Click");
 				Assert.Contains("does not exist", shown.Single());
-				Assert.True(Field<ToolStrip>(form, "generalTools_toolStrip").Visible);
-				Assert.False(Field<ToolStrip>(form, "modelTools_toolStrip").Visible);
+				Assert.True(Gui.Field<ToolStrip>(form, "generalTools_toolStrip").Visible);
+				Assert.False(Gui.Field<ToolStrip>(form, "modelTools_toolStrip").Visible);
 			});
 		}
 
@@ -164,18 +147,18 @@ namespace DalroTix.Tests
 			{
 				MainForm form = Gui.NewMainForm();
 				string defaultLayout = Environment.GetEnvironmentVariable("APPDATA") + "/ShowDirector/dalrotix.layout";
-				Call(form, "LoadDefaultLayout");
+				Gui.Call(form, "LoadDefaultLayout");
 				Assert.True(File.Exists(defaultLayout));
-				Assert.True(Field<ToolStrip>(form, "generalTools_toolStrip").Visible);
+				Assert.True(Gui.Field<ToolStrip>(form, "generalTools_toolStrip").Visible);
 
-				Invoke(form, "generalToolsToolStripMenuItem_Click");
-				Invoke(form, "saveLayoutAsDefaultToolStripMenuItem_Click");
+				Gui.Handler(form, "generalToolsToolStripMenuItem_Click");
+				Gui.Handler(form, "saveLayoutAsDefaultToolStripMenuItem_Click");
 				MainForm next = Gui.NewMainForm();
-				Call(next, "LoadDefaultLayout");
-				ToolStrip generalTools = Field<ToolStrip>(next, "generalTools_toolStrip");
+				Gui.Call(next, "LoadDefaultLayout");
+				ToolStrip generalTools = Gui.Field<ToolStrip>(next, "generalTools_toolStrip");
 				Assert.False(generalTools.Visible);
 				// The View menu follows the restored toolbar, so one click shows it again.
-				Field<ToolStripMenuItem>(next, "generalToolsToolStripMenuItem").PerformClick();
+				Gui.Field<ToolStripMenuItem>(next, "generalToolsToolStripMenuItem").PerformClick();
 				Assert.True(generalTools.Visible);
 			});
 		}
@@ -195,10 +178,10 @@ namespace DalroTix.Tests
 				};
 				foreach (var window in windows)
 				{
-					ToolStripMenuItem menuItem = Field<ToolStripMenuItem>(form, window.Item1);
-					Invoke(form, window.Item1 + "_Click");
+					ToolStripMenuItem menuItem = Gui.Field<ToolStripMenuItem>(form, window.Item1);
+					Gui.Handler(form, window.Item1 + "_Click");
 					Assert.True(window.Item3.Visible && menuItem.Checked, window.Item1);
-					Invoke(form, window.Item2 + "_Click");
+					Gui.Handler(form, window.Item2 + "_Click");
 					Assert.False(window.Item3.Visible || menuItem.Checked, window.Item2);
 				}
 			});
@@ -210,7 +193,7 @@ namespace DalroTix.Tests
 			Gui.Run(() =>
 			{
 				MainForm form = Gui.NewMainForm();
-				int width = Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
+				int width = Gui.Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
 				MouseEventArgs closeIcon = new MouseEventArgs(MouseButtons.Left, 1, width - 10, 8, 0);
 				var panels = new[]
 				{
@@ -220,15 +203,15 @@ namespace DalroTix.Tests
 				};
 				foreach (var panel in panels)
 				{
-					SplitContainer split = Field<SplitContainer>(form, panel.Item1);
-					ToolStripMenuItem menuItem = Field<ToolStripMenuItem>(form, panel.Item2);
-					Button restore = Field<Button>(form, panel.Item3);
+					SplitContainer split = Gui.Field<SplitContainer>(form, panel.Item1);
+					ToolStripMenuItem menuItem = Gui.Field<ToolStripMenuItem>(form, panel.Item2);
+					Button restore = Gui.Field<Button>(form, panel.Item3);
 					if (split.Panel2Collapsed)
 					{
 						menuItem.PerformClick();
 					}
 					Assert.True(!split.Panel2Collapsed && menuItem.Checked && !restore.Visible, panel.Item2);
-					Call(form, panel.Item4, null, closeIcon);
+					Gui.Call(form, panel.Item4, null, closeIcon);
 					Assert.True(split.Panel2Collapsed && !menuItem.Checked && restore.Visible, panel.Item4);
 					restore.PerformClick();
 					Assert.True(!split.Panel2Collapsed && menuItem.Checked && !restore.Visible, panel.Item3);
@@ -242,8 +225,8 @@ namespace DalroTix.Tests
 			Gui.Run(() =>
 			{
 				MainForm form = Gui.NewMainForm();
-				ToolStrip cameraTools = Field<ToolStrip>(form, "cameraTools_toolStrip");
-				ToolStripMenuItem menuItem = Field<ToolStripMenuItem>(form, "cameraToolsToolStripMenuItem");
+				ToolStrip cameraTools = Gui.Field<ToolStrip>(form, "cameraTools_toolStrip");
+				ToolStripMenuItem menuItem = Gui.Field<ToolStripMenuItem>(form, "cameraToolsToolStripMenuItem");
 				Assert.False(cameraTools.Visible || menuItem.Checked);
 				menuItem.PerformClick();
 				Assert.True(cameraTools.Visible && menuItem.Checked);
@@ -261,7 +244,7 @@ namespace DalroTix.Tests
 				Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 				string log = Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), "iexplore.log");
 				MainForm form = Gui.NewMainForm();
-				Field<ToolStripMenuItem>(form, "dalroTixHelpToolStripMenuItem").PerformClick();
+				Gui.Field<ToolStripMenuItem>(form, "dalroTixHelpToolStripMenuItem").PerformClick();
 				for (int i = 0; i < 100 && !File.Exists(log); i++)
 				{
 					Thread.Sleep(50);
@@ -284,7 +267,7 @@ namespace DalroTix.Tests
 					installation = Find<TextBox>(about, "installationID_textBox").Text;
 					Gui.Click(about, "Close");
 				});
-				Invoke(form, "aboutToolStripMenuItem_Click");
+				Gui.Handler(form, "aboutToolStripMenuItem_Click");
 				Assert.Equal("(8.2.5)", version);
 				Assert.Equal("", serial);
 				Assert.Equal(VSDSupport.General.GetHDSerialNumber().ToString(), installation);

@@ -18,21 +18,6 @@ namespace DalroTix.Tests
 	/// </summary>
 	public class PositionsSitesScenesTests
 	{
-		private static object Invoke(object target, string name, params object[] args)
-		{
-			return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
-		}
-
-		private static void Handler(object target, string name)
-		{
-			Invoke(target, name, null, EventArgs.Empty);
-		}
-
-		private static object Field(object target, string name)
-		{
-			return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-		}
-
 		/// <summary>
 		/// The main window with a project holding these sites, as importing them leaves it; the
 		/// current site is the first.
@@ -58,7 +43,7 @@ namespace DalroTix.Tests
 
 		private static void Mouse(MainForm form, string what, Point point)
 		{
-			Invoke(form, "splitContainer3_Panel1_Mouse" + what, null, new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+			Gui.Call(form, "splitContainer3_Panel1_Mouse" + what, null, new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
 		}
 
 		private static void ClickViewer(MainForm form, Point point)
@@ -76,7 +61,7 @@ namespace DalroTix.Tests
 
 		private static void Key(MainForm form, string handler, Keys keys)
 		{
-			Invoke(form, handler, null, new KeyEventArgs(keys));
+			Gui.Call(form, handler, null, new KeyEventArgs(keys));
 		}
 
 		private static void AnswerPositionName(string name)
@@ -99,7 +84,7 @@ namespace DalroTix.Tests
 		/// </summary>
 		private static void CreateTwoPositions(MainForm form)
 		{
-			Handler(form, "createPosition_toolStripButton_Click");
+			Gui.Handler(form, "createPosition_toolStripButton_Click");
 			AnswerPositionName("Left");
 			ClickViewer(form, Ground(form, -100, 200));
 			AnswerPositionName("Right");
@@ -108,7 +93,7 @@ namespace DalroTix.Tests
 
 		private static void SelectAllPositions(MainForm form)
 		{
-			Handler(form, "positionSelection_toolStripButton_Click");
+			Gui.Handler(form, "positionSelection_toolStripButton_Click");
 			DragViewer(form, Ground(form, -300, 100), Ground(form, 300, 300));
 		}
 
@@ -131,7 +116,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				form.showPlayer.SwitchSite(1);
-				Handler(form, "addNewToolStripMenuItem_Click");
+				Gui.Handler(form, "addNewToolStripMenuItem_Click");
 				Point first = Ground(form, -100, 200);
 				Point second = Ground(form, 100, 300);
 				AnswerPositionName("Left");
@@ -169,7 +154,7 @@ namespace DalroTix.Tests
 			Gui.Run(() =>
 			{
 				MainForm form = NewFormWithSites("Harbour");
-				Handler(form, "createPosition_toolStripButton_Click");
+				Gui.Handler(form, "createPosition_toolStripButton_Click");
 				List<string> shown = new List<string>();
 				bool stayedOpen = false;
 				Gui.WhenModal(dialog =>
@@ -196,7 +181,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
-				Handler(form, "renameToolStripMenuItem_Click");
+				Gui.Handler(form, "renameToolStripMenuItem_Click");
 				string offered = null;
 				Gui.WhenModal(dialog =>
 				{
@@ -223,7 +208,7 @@ namespace DalroTix.Tests
 				VisualModelPosition left = Positions(form, 0).get_Positions(0);
 				VisualModelPosition right = Positions(form, 0).get_Positions(1);
 
-				Handler(form, "positionSelection_toolStripButton_Click");
+				Gui.Handler(form, "positionSelection_toolStripButton_Click");
 				DragViewer(form, Ground(form, -150, 150), Ground(form, -50, 250));
 				Assert.True(left.IsSelected);
 				Assert.False(right.IsSelected);
@@ -247,15 +232,15 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
-				Handler(form, "positionSelection_toolStripButton_Click");
+				Gui.Handler(form, "positionSelection_toolStripButton_Click");
 				DragViewer(form, Ground(form, 50, 150), Ground(form, 150, 250));
 				List<string> shown = new List<string>();
 
 				Gui.AnswerMessageBox("No", shown);
-				Handler(form, "removePosition_toolStripButton_Click");
+				Gui.Handler(form, "removePosition_toolStripButton_Click");
 				Assert.Equal(2, Positions(form, 0).PositionCount);
 				Gui.AnswerMessageBox("Yes", shown);
-				Handler(form, "deleteToolStripMenuItem_Click");
+				Gui.Handler(form, "deleteToolStripMenuItem_Click");
 				Assert.Equal("Left", Positions(form, 0).get_Positions(0).Name);
 				Assert.Equal(1, Positions(form, 0).PositionCount);
 
@@ -294,7 +279,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
-				Handler(form, "positionSelection_toolStripButton_Click");
+				Gui.Handler(form, "positionSelection_toolStripButton_Click");
 				DragViewer(form, Ground(form, 50, 150), Ground(form, 150, 250));
 				VisualModelPosition left = Positions(form, 0).get_Positions(0);
 				VisualModelPosition right = Positions(form, 0).get_Positions(1);
@@ -303,17 +288,17 @@ namespace DalroTix.Tests
 				float rightZ = right.Z;
 
 				// The arrows stand at the centre of the selection, drawn on the timer's frame.
-				Handler(form, "movePositionsToolStripMenuItem_Click");
-				Handler(form, "timer_Tick");
-				float size = (float)Field(form, "movePositions_vectorSize");
+				Gui.Handler(form, "movePositionsToolStripMenuItem_Click");
+				Gui.Handler(form, "timer_Tick");
+				float size = Gui.Field<float>(form, "movePositions_vectorSize");
 				Point onXArrow = Ground(form, right.X + size / 2, right.Z);
 				DragViewer(form, onXArrow, new Point(onXArrow.X + 100, onXArrow.Y));
 				Assert.InRange(right.X - rightX, 0.9f, 1.1f);
 				Assert.Equal(leftX, left.X);
 				Assert.Equal(rightZ, right.Z);
 
-				Handler(form, "rotatePositionsToolStripMenuItem_Click");
-				Handler(form, "timer_Tick");
+				Gui.Handler(form, "rotatePositionsToolStripMenuItem_Click");
+				Gui.Handler(form, "timer_Tick");
 				Point onYArrow = new Point();
 				form.showPlayer.ProjectVertexOnScreen(right.X, size * 2, right.Z, ref onYArrow);
 				DragViewer(form, onYArrow, new Point(onYArrow.X + 180, onYArrow.Y));
@@ -334,7 +319,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
-				Handler(form, "createPosition_toolStripButton_Click");
+				Gui.Handler(form, "createPosition_toolStripButton_Click");
 				AnswerPositionName("Third");
 				ClickViewer(form, Ground(form, 0, 400));
 				VisualModelPosition left = Positions(form, 0).get_Positions(0);
@@ -347,7 +332,7 @@ namespace DalroTix.Tests
 				SelectAllPositions(form);
 				Assert.False(third.IsSelected);
 
-				Handler(form, "uniformVectorsToolStripMenuItem_Click");
+				Gui.Handler(form, "uniformVectorsToolStripMenuItem_Click");
 
 				Assert.Equal(new float[] { 0, 1, 0, 1, 0, 0, 0, 0, -1 }, Axes(right));
 				Assert.Equal(new float[] { 1, 0, 0, 0, 1, 0, 0, 0, -1 }, Axes(third));
@@ -366,7 +351,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour", "Castle");
 				form.showPlayer.SwitchSite(1);
-				Handler(form, "setStageSizeToolStripMenuItem_Click");
+				Gui.Handler(form, "setStageSizeToolStripMenuItem_Click");
 				Point first = Ground(form, -150, 200);
 				Point second = Ground(form, 150, 200);
 				ClickViewer(form, first);
@@ -401,20 +386,20 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewFormWithSites("Harbour");
 				CreateTwoPositions(form);
-				Handler(form, "showHidePositions_toolStripButton_Click");
-				Handler(form, "showHidePositionNames_toolStripButton_Click");
-				Handler(form, "toggleSky_toolStripButton_Click");
-				Handler(form, "timer_Tick");
+				Gui.Handler(form, "showHidePositions_toolStripButton_Click");
+				Gui.Handler(form, "showHidePositionNames_toolStripButton_Click");
+				Gui.Handler(form, "toggleSky_toolStripButton_Click");
+				Gui.Handler(form, "timer_Tick");
 
 				foreach (VisualModelPosition position in Positions(form, 0).Positions)
 				{
 					Assert.False(position.IsVisible);
 					Assert.False(position.IsNameVisible);
 				}
-				Assert.False(((ToolStripButton)Field(form, "toggleSkyAndTerrain_toolStripButton")).Checked);
+				Assert.False(Gui.Field<ToolStripButton>(form, "toggleSkyAndTerrain_toolStripButton").Checked);
 
-				Handler(form, "showHidePositionNames_toolStripButton_Click");
-				Handler(form, "timer_Tick");
+				Gui.Handler(form, "showHidePositionNames_toolStripButton_Click");
+				Gui.Handler(form, "timer_Tick");
 				Assert.True(Positions(form, 0).get_Positions(1).IsNameVisible);
 				Assert.False(Positions(form, 0).get_Positions(1).IsVisible);
 			});
@@ -439,7 +424,7 @@ namespace DalroTix.Tests
 					Gui.AnswerFileDialog(file);
 					selection.modelApply_button.PerformClick();
 				});
-				Handler(form, "exportPOSFileToolStripMenuItem_Click");
+				Gui.Handler(form, "exportPOSFileToolStripMenuItem_Click");
 
 				VisualModelCollection written = new VisualModelCollection();
 				written.ImportModels(file);
@@ -467,12 +452,12 @@ namespace DalroTix.Tests
 					selection.modelList_checkedListBox.SetItemChecked(1, false);
 					selection.modelApply_button.PerformClick();
 				}));
-				Handler(form, "importPOSFileToolStripMenuItem_Click");
+				Gui.Handler(form, "importPOSFileToolStripMenuItem_Click");
 
 				Assert.Equal("Harbour,Harbour (2),Lake", SiteNames(form));
 				Assert.Equal("Pier", form.project.Environment.get_Models(1).PositionCollection.get_Positions(0).Name);
 				Assert.Equal(3, form.modelsSnapshots.Length);
-				Assert.False((bool)Field(form, "preventTimerNesting"));
+				Assert.False(Gui.Field<bool>(form, "preventTimerNesting"));
 				Assert.True(form.timer.Enabled);
 			});
 		}
@@ -492,7 +477,7 @@ namespace DalroTix.Tests
 				string destination = Gui.NewFolder();
 				MainForm form = NewFormWithSites("Harbour");
 				Gui.AnswerFileDialog(zip, () => Gui.AnswerFolderDialog(destination));
-				Handler(form, "importPOSFileToolStripMenuItem_Click");
+				Gui.Handler(form, "importPOSFileToolStripMenuItem_Click");
 
 				Assert.Equal("Harbour,Lake,Bridge", SiteNames(form));
 				Assert.Equal("stage", File.ReadAllText(form.project.Environment.get_Models(1).StageFilename));
@@ -510,8 +495,8 @@ namespace DalroTix.Tests
 				MainForm form = NewFormWithSites("Harbour");
 				List<string> shown = new List<string>();
 				Gui.AnswerFileDialog(file, () => Gui.AnswerMessageBox("OK", shown));
-				Handler(form, "importPOSFileToolStripMenuItem_Click");
-				Assert.False((bool)Field(form, "preventTimerNesting"));
+				Gui.Handler(form, "importPOSFileToolStripMenuItem_Click");
+				Assert.False(Gui.Field<bool>(form, "preventTimerNesting"));
 
 				Gui.WhenModal(dialog =>
 				{
@@ -520,7 +505,7 @@ namespace DalroTix.Tests
 					Gui.AnswerMessageBox("OK", shown);
 					selection.modelApply_button.PerformClick();
 				});
-				Handler(form, "exportPOSFileToolStripMenuItem_Click");
+				Gui.Handler(form, "exportPOSFileToolStripMenuItem_Click");
 
 				Assert.Equal(new[] { "The file holds no sites to import.", "There are no models to export." }, shown);
 				Assert.Equal("Harbour", SiteNames(form));
@@ -537,10 +522,10 @@ namespace DalroTix.Tests
 				File.WriteAllText(Path.Combine(folder, "Bridge.jpg"), "picture");
 				MainForm form = Gui.NewMainForm();
 				Gui.AnswerFileDialog(Path.Combine(folder, "Harbour.3ds"));
-				Handler(form, "addModelToolStripMenuItem_Click");
-				Handler(form, "modelListWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "addModelToolStripMenuItem_Click");
+				Gui.Handler(form, "modelListWindowToolStripMenuItem_Click");
 				Gui.AnswerFileDialog(Path.Combine(folder, "Bridge.jpg"));
-				Invoke(form.modelListForm, "addModel_button_Click", null, EventArgs.Empty);
+				Gui.Call(form.modelListForm, "addModel_button_Click", null, EventArgs.Empty);
 
 				Assert.Equal("Harbour,Bridge", SiteNames(form));
 				VisualModel harbour = form.project.Environment.get_Models(0);
@@ -555,7 +540,7 @@ namespace DalroTix.Tests
 
 		private static ListView OpenModelList(MainForm form)
 		{
-			Handler(form, "modelListWindowToolStripMenuItem_Click");
+			Gui.Handler(form, "modelListWindowToolStripMenuItem_Click");
 			return (ListView)form.modelListForm.Controls.Find("models_listView", true)[0];
 		}
 
@@ -608,24 +593,24 @@ namespace DalroTix.Tests
 				form.project.Environment.get_Models(2).StageFilename = Path.Combine(Gui.NewFolder(), "Lake.skp");
 				ListView list = OpenModelList(form);
 				SelectInList(list, 2);
-				Invoke(form.modelListForm, "switchModel_button_Click", null, EventArgs.Empty);
+				Gui.Call(form.modelListForm, "switchModel_button_Click", null, EventArgs.Empty);
 				Assert.Equal(2, form.showPlayer.GetCurrentSite());
-				Assert.Equal("Lake", ((ToolStripStatusLabel)Field(form, "currentSite_toolStripStatusLabel")).Text);
-				Assert.Equal("Lake.skp", ((ToolStripStatusLabel)Field(form, "currentModelFilename_toolStripStatusLabel")).Text);
+				Assert.Equal("Lake", Gui.Field<ToolStripStatusLabel>(form, "currentSite_toolStripStatusLabel").Text);
+				Assert.Equal("Lake.skp", Gui.Field<ToolStripStatusLabel>(form, "currentModelFilename_toolStripStatusLabel").Text);
 
 				// Removing a site before the current one keeps the same site current; the answer
 				// says whether the cues that use the removed site forget it.
 				List<string> shown = new List<string>();
 				SelectInList(list, 1);
 				Gui.AnswerMessageBox("No", shown);
-				Invoke(form.modelListForm, "removeModel_button_Click", null, EventArgs.Empty);
+				Gui.Call(form.modelListForm, "removeModel_button_Click", null, EventArgs.Empty);
 				Assert.Equal("Harbour,Lake", SiteNames(form));
 				Assert.Equal(1, form.showPlayer.GetCurrentSite());
 				Assert.Equal("Castle", castleCue.ModelName);
 
 				SelectInList(list, 1);
 				Gui.AnswerMessageBox("Yes", shown);
-				Invoke(form.modelListForm, "removeModel_button_Click", null, EventArgs.Empty);
+				Gui.Call(form.modelListForm, "removeModel_button_Click", null, EventArgs.Empty);
 				Assert.Equal("Harbour", SiteNames(form));
 				Assert.Equal(0, form.showPlayer.GetCurrentSite());
 				Assert.Equal("", castleCue.ModelName);
@@ -646,14 +631,14 @@ namespace DalroTix.Tests
 				VisualScriptCue second = form.project.Script.InsertCue(2000);
 				first.IsSelected = true;
 				second.IsSelected = true;
-				Handler(form, "assignToCueToolStripMenuItem_Click");
+				Gui.Handler(form, "assignToCueToolStripMenuItem_Click");
 				Assert.Equal("Castle", first.ModelName);
 				Assert.Equal("", second.ModelName);
 
 				first.IsSelected = false;
 				ListView list = OpenModelList(form);
 				SelectInList(list, 0);
-				Invoke(form.modelListForm, "assignModelToCue_button_Click", null, EventArgs.Empty);
+				Gui.Call(form.modelListForm, "assignModelToCue_button_Click", null, EventArgs.Empty);
 				Assert.Equal("Harbour", second.ModelName);
 				Assert.Equal("Castle", first.ModelName);
 			});
@@ -667,9 +652,9 @@ namespace DalroTix.Tests
 				string stubs = Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../../../stubs"));
 				Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 				MainForm form = NewFormWithSites("Harbour");
-				Handler(form, "googleWarehouse_toolStripButton_Click");
-				Handler(form, "getModelSketchupToolStripMenuItem_Click");
-				Invoke(form.modelListForm, "googleWarehouse_button_Click", null, EventArgs.Empty);
+				Gui.Handler(form, "googleWarehouse_toolStripButton_Click");
+				Gui.Handler(form, "getModelSketchupToolStripMenuItem_Click");
+				Gui.Call(form.modelListForm, "googleWarehouse_button_Click", null, EventArgs.Empty);
 
 				string log = Path.Combine(Environment.GetEnvironmentVariable("APPDATA"), "iexplore.log");
 				for (int wait = 0; wait < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 3); wait++)
@@ -705,7 +690,7 @@ namespace DalroTix.Tests
 				VisualScript script = AddCues(form);
 				script.get_Cues(1).IsSelected = true;
 				script.get_Cues(3).IsSelected = true;
-				Handler(form, "addNewSceneSplitToolStripMenuItem_Click");
+				Gui.Handler(form, "addNewSceneSplitToolStripMenuItem_Click");
 				Assert.True(script.get_Cues(1).NewScene);
 				Assert.True(script.get_Cues(3).NewScene);
 				Assert.False(script.get_Cues(2).NewScene);
@@ -713,10 +698,10 @@ namespace DalroTix.Tests
 				script.get_Cues(1).IsSelected = false;
 				List<string> shown = new List<string>();
 				Gui.AnswerMessageBox("No", shown);
-				Handler(form, "removeSplit_toolStripButton_Click");
+				Gui.Handler(form, "removeSplit_toolStripButton_Click");
 				Assert.True(script.get_Cues(3).NewScene);
 				Gui.AnswerMessageBox("Yes", shown);
-				Handler(form, "removeSceneSplitToolStripMenuItem_Click");
+				Gui.Handler(form, "removeSceneSplitToolStripMenuItem_Click");
 				Assert.False(script.get_Cues(3).NewScene);
 				Assert.True(script.get_Cues(1).NewScene);
 				Assert.Equal("Remove the scene split from the selected cues?", shown[1]);
@@ -742,12 +727,12 @@ namespace DalroTix.Tests
 					Gui.Click(dialog, "Create");
 				});
 				// With no cue selected nothing opens.
-				Handler(form, "createScene_toolStripButton_Click");
+				Gui.Handler(form, "createScene_toolStripButton_Click");
 				Assert.Equal(0, answered);
 
 				script.get_Cues(2).IsSelected = true;
 				script.get_Cues(3).IsSelected = true;
-				Handler(form, "createScene_toolStripButton_Click");
+				Gui.Handler(form, "createScene_toolStripButton_Click");
 
 				Assert.Equal(1, answered);
 				VisualCreatorProject scene = new VisualCreatorProject();
@@ -790,7 +775,7 @@ namespace DalroTix.Tests
 					((SceneManagerForm)dialog).importModels_checkBox.Checked = true;
 					Gui.Click(dialog, "Import");
 				}));
-				Handler(form, "importScene_toolStripButton_Click");
+				Gui.Handler(form, "importScene_toolStripButton_Click");
 
 				VisualScript script = form.project.Script;
 				Assert.Equal(3, script.CueCount);
@@ -828,7 +813,7 @@ namespace DalroTix.Tests
 					Gui.AnswerFileDialog(file);
 					Gui.Click(dialog, "Export");
 				});
-				Handler(form, "exportingSceneToolStripMenuItem_Click");
+				Gui.Handler(form, "exportingSceneToolStripMenuItem_Click");
 
 				VisualCreatorProject scene = new VisualCreatorProject();
 				scene.Load(file);

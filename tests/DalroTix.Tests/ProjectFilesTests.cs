@@ -35,7 +35,7 @@ namespace DalroTix.Tests
 						Gui.Click(properties, "OK");
 					},
 					dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "new.vsc")));
-				Invoke(form, "newToolStripMenuItem_Click");
+				Gui.Handler(form, "newToolStripMenuItem_Click");
 
 				Assert.Single(shown);
 				Assert.Equal(before, File.ReadAllBytes(sample));
@@ -74,7 +74,7 @@ namespace DalroTix.Tests
 					Gui.WaitForListing(dialog);
 					Gui.Click(dialog, "Cancel");
 				});
-				Invoke(form, "newToolStripMenuItem_Click");
+				Gui.Handler(form, "newToolStripMenuItem_Click");
 
 				Assert.Equal(before, File.ReadAllBytes(sample));
 				Assert.EndsWith("no project", form.Text);
@@ -97,7 +97,7 @@ namespace DalroTix.Tests
 				form.projectModified = true;
 				List<string> shown = new List<string>();
 				Answers(MessageBoxAnswer("No", shown), dialog => Gui.TypeFileName(dialog, other));
-				Invoke(form, "openToolStripMenuItem_Click");
+				Gui.Handler(form, "openToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
 				Assert.Equal(4, project.Script.CueCount);
@@ -125,7 +125,7 @@ namespace DalroTix.Tests
 			{
 				// A scene exported as a .vsc is saved from a new project, with no layout captured.
 				string folder = Gui.NewFolder();
-				WriteTone(Path.Combine(folder, "music.wav"), 300);
+				Gui.WriteTone(Path.Combine(folder, "music.wav"), 300);
 				VisualCreatorProject scene = new VisualCreatorProject();
 				scene.MusicFilename = Path.Combine(folder, "music.wav");
 				scene.LibraryFilename = Resources("Default.lib");
@@ -153,13 +153,13 @@ namespace DalroTix.Tests
 				File.Copy(first, second);
 				MainForm form = Gui.NewMainForm();
 				Answers(dialog => Gui.TypeFileName(dialog, first));
-				Invoke(form, "openToolStripMenuItem_Click");
+				Gui.Handler(form, "openToolStripMenuItem_Click");
 				Answers(dialog => Gui.TypeFileName(dialog, second));
-				Invoke(form, "openToolStripMenuItem_Click");
+				Gui.Handler(form, "openToolStripMenuItem_Click");
 				form.Dispose();
 
 				form = Gui.NewMainForm();
-				ToolStripMenuItem recent = Field<ToolStripMenuItem>(form, "recentFilesToolStripMenuItem");
+				ToolStripMenuItem recent = Gui.Field<ToolStripMenuItem>(form, "recentFilesToolStripMenuItem");
 				Assert.Equal(new[] { second, first }, recent.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 				recent.DropDownItems[1].PerformClick();
 				Assert.EndsWith("show.vsc", form.Text);
@@ -178,9 +178,9 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				LoadProject(form, sample);
 				form.project.Script.InsertCue(3000);
-				Invoke(form, "storyboardPanelToolStripMenuItem_Click");
+				Gui.Handler(form, "storyboardPanelToolStripMenuItem_Click");
 				Assert.True(form.projectModified);
-				Invoke(form, "saveToolStripMenuItem_Click");
+				Gui.Handler(form, "saveToolStripMenuItem_Click");
 
 				VisualCreatorProject saved = new VisualCreatorProject();
 				saved.Load(sample);
@@ -190,7 +190,7 @@ namespace DalroTix.Tests
 
 				form.projectModified = true;
 				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "copy.vsc")));
-				Invoke(form, "saveAsToolStripMenuItem_Click");
+				Gui.Handler(form, "saveAsToolStripMenuItem_Click");
 				saved.Load(Path.Combine(folder, "copy.vsc"));
 				Assert.Equal(5, saved.Script.CueCount);
 				Assert.Equal(2, saved.Environment.ModelCount);
@@ -212,12 +212,12 @@ namespace DalroTix.Tests
 				form.projectModified = true;
 				List<string> shown = new List<string>();
 				Answers(MessageBoxAnswer("Cancel", shown));
-				Invoke(form, "closeToolStripMenuItem_Click");
+				Gui.Handler(form, "closeToolStripMenuItem_Click");
 				Assert.Equal(5, form.project.Script.CueCount);
 				Assert.True(form.projectModified);
 
 				Answers(MessageBoxAnswer("No", shown));
-				Invoke(form, "closeToolStripMenuItem_Click");
+				Gui.Handler(form, "closeToolStripMenuItem_Click");
 				Assert.Equal(2, shown.Count);
 				Assert.Equal(1, form.project.Script.CueCount);
 				Assert.Equal(0, form.project.Environment.ModelCount);
@@ -242,7 +242,7 @@ namespace DalroTix.Tests
 				form.projectModified = true;
 				List<string> shown = new List<string>();
 				Answers(MessageBoxAnswer("Cancel", shown));
-				Invoke(form, "quitToolStripMenuItem_Click");
+				Gui.Handler(form, "quitToolStripMenuItem_Click");
 				Assert.True(form.Visible);
 
 				Answers(MessageBoxAnswer("Yes", shown));
@@ -262,7 +262,7 @@ namespace DalroTix.Tests
 			{
 				string folder = Gui.NewFolder();
 				string sample = SampleProject(folder);
-				WriteTone(Path.Combine(folder, "longer.wav"), 800);
+				Gui.WriteTone(Path.Combine(folder, "longer.wav"), 800);
 				MainForm form = Gui.NewMainForm();
 				LoadProject(form, sample);
 				Answers(properties =>
@@ -272,7 +272,7 @@ namespace DalroTix.Tests
 					SetText(properties, "effectManagerFilename_textBox", "");
 					Gui.Click(properties, "OK");
 				});
-				Invoke(form, "projectPropertiesToolStripMenuItem_Click");
+				Gui.Handler(form, "projectPropertiesToolStripMenuItem_Click");
 
 				Assert.Equal("Someone Else", form.project.Author);
 				Assert.Equal(Path.Combine(folder, "longer.wav"), form.project.MusicFilename);
@@ -293,7 +293,7 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				LoadProject(form, sample);
 				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "show.zip")));
-				Invoke(form, "exportProjectToolStripMenuItem_Click");
+				Gui.Handler(form, "exportProjectToolStripMenuItem_Click");
 
 				List<string> entries = new List<string>();
 				using (ZipFile zip = new ZipFile(Path.Combine(folder, "show.zip")))
@@ -322,7 +322,7 @@ namespace DalroTix.Tests
 				string destination = Gui.NewFolder();
 				MainForm form = Gui.NewMainForm();
 				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "show.zip")), dialog => Gui.ChooseFolder(dialog, destination));
-				Invoke(form, "importProjectToolStripMenuItem_Click");
+				Gui.Handler(form, "importProjectToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
 				Assert.EndsWith(destination + "\\show.vsc", form.Text);
@@ -362,7 +362,7 @@ namespace DalroTix.Tests
 					Next(wizard);
 					Next(wizard);
 				});
-				Invoke(form, "projectWizardToolStripMenuItem_Click");
+				Gui.Handler(form, "projectWizardToolStripMenuItem_Click");
 
 				VisualCreatorProject saved = new VisualCreatorProject();
 				saved.Load(Path.Combine(folder, "wizard.vsc"));
@@ -396,14 +396,14 @@ namespace DalroTix.Tests
 					((CheckBox)wizard.Controls.Find("showWizard_checkBox", true)[0]).Checked = true;
 					Gui.Click(wizard, "Cancel");
 				});
-				Invoke(form, "projectWizardToolStripMenuItem_Click");
+				Gui.Handler(form, "projectWizardToolStripMenuItem_Click");
 
 				Assert.Equal(new[] { Utilities.messages.getMessage("vscFilenameError") }, shown);
 				Assert.Equal(0, page);
 				Assert.Equal(0, form.project.Environment.ModelCount);
 				form.Dispose();
 				form = Gui.NewMainForm();
-				Assert.True(Field<CreatorOptions>(form, "settings").GuiSettings.ShowWizardAtStartup);
+				Assert.True(Gui.Field<CreatorOptions>(form, "settings").GuiSettings.ShowWizardAtStartup);
 			});
 		}
 
@@ -411,7 +411,7 @@ namespace DalroTix.Tests
 		// effect manager, and a layout with the effects window shown.
 		private static string SampleProject(string folder)
 		{
-			WriteTone(Path.Combine(folder, "music.wav"), 300);
+			Gui.WriteTone(Path.Combine(folder, "music.wav"), 300);
 			File.WriteAllBytes(Path.Combine(folder, "harbour.skp"), new byte[] { 1, 2, 3 });
 			File.WriteAllBytes(Path.Combine(folder, "bridge.jpg"), new byte[] { 4, 5, 6 });
 			File.WriteAllBytes(Path.Combine(folder, "sky.jpg"), new byte[] { 7, 8, 9 });
@@ -472,39 +472,9 @@ namespace DalroTix.Tests
 			cue.Effects.Add(cueEffect);
 		}
 
-		// A mono 16-bit, 8000 Hz tone of the given length.
-		private static void WriteTone(string filename, int milliseconds)
-		{
-			int samples = 8000 * milliseconds / 1000;
-			using (BinaryWriter writer = new BinaryWriter(File.Create(filename)))
-			{
-				writer.Write("RIFF".ToCharArray());
-				writer.Write(36 + samples * 2);
-				writer.Write("WAVEfmt ".ToCharArray());
-				writer.Write(16);
-				writer.Write((short)1);
-				writer.Write((short)1);
-				writer.Write(8000);
-				writer.Write(8000 * 2);
-				writer.Write((short)2);
-				writer.Write((short)16);
-				writer.Write("data".ToCharArray());
-				writer.Write(samples * 2);
-				for (int i = 0; i < samples; i++)
-				{
-					writer.Write((short)(10000 * Math.Sin(2 * Math.PI * 440 * i / 8000)));
-				}
-			}
-		}
-
 		private static string Resources(string name)
 		{
 			return Path.Combine(Application.StartupPath, "Resources", "Effects", name);
-		}
-
-		private static void Invoke(MainForm form, string handler)
-		{
-			typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 		}
 
 		// What File > Open hands the chosen file to.
@@ -514,19 +484,14 @@ namespace DalroTix.Tests
 			typeof(MainForm).GetMethod("LoadProject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { filename });
 		}
 
-		private static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-		}
-
 		private static VSDSupport.VisualCreator.Waveform Waveform(MainForm form)
 		{
-			return Field<VSDSupport.VisualCreator.Waveform>(form, "waveform");
+			return Gui.Field<VSDSupport.VisualCreator.Waveform>(form, "waveform");
 		}
 
 		private static VisualShowPlayer Player(MainForm form)
 		{
-			return Field<VisualShowPlayer>(form, "showPlayer");
+			return Gui.Field<VisualShowPlayer>(form, "showPlayer");
 		}
 
 		private static void SetText(Form form, string control, string text)
@@ -556,7 +521,7 @@ namespace DalroTix.Tests
 		{
 			return form =>
 			{
-				shown.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+				shown.Add(Gui.Field<string>(form, "msgbox_text"));
 				Gui.Click(form, button);
 			};
 		}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VSDSupport.VisualCreator;
 using Xunit;
@@ -25,12 +24,12 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewProject();
 				int time = PauseAt(form, 1000);
-				Click(form, "effectsLibraryWindowToolStripMenuItem_Click");
-				Field<ListView>(form.effectsForm, "effectList_listView").Items[0].Selected = true;
+				Gui.Handler(form, "effectsLibraryWindowToolStripMenuItem_Click");
+				Gui.Field<ListView>(form.effectsForm, "effectList_listView").Items[0].Selected = true;
 				Positions(form)[0].IsSelected = true;
 				Positions(form)[2].IsSelected = true;
 
-				Invoke(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Space));
+				Gui.Call(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Space));
 
 				VisualScriptCue cue = form.project.Script.GetCueByTime(time);
 				Assert.True(cue.IsSelected);
@@ -39,7 +38,7 @@ namespace DalroTix.Tests
 				Assert.All(cue.Effects, e => Assert.Equal("Red Peony/125/4000/0-90", e.EffectName + "/" + e.Caliber + "/" + e.Duration + "/" + Angles(e)));
 
 				time = PauseAt(form, 3000);
-				Click(form, "markEmptyCue_toolStripButton_Click");
+				Gui.Handler(form, "markEmptyCue_toolStripButton_Click");
 				VisualScriptCue empty = form.project.Script.GetCueByTime(time);
 				Assert.Empty(empty.Effects);
 				Assert.True(empty.IsSelected);
@@ -60,24 +59,24 @@ namespace DalroTix.Tests
 				ClickCueStrip(form, X(form, 1000));
 				Assert.True(first.IsSelected && !second.IsSelected);
 				Assert.Same(first, form.cueEffectsForm.currentCue);
-				Invoke(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.ControlKey | Keys.Control));
+				Gui.Call(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.ControlKey | Keys.Control));
 				ClickCueStrip(form, X(form, 2000));
-				Invoke(form, "MainForm_KeyUp", form, new KeyEventArgs(Keys.None));
+				Gui.Call(form, "MainForm_KeyUp", form, new KeyEventArgs(Keys.None));
 				Assert.True(first.IsSelected && second.IsSelected);
 
 				int x = X(form, 1000);
 				int y = Waveform(form).ClientSize.Height - 2;
-				Invoke(form, "splitContainer2_Panel2_MouseDown", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-				Invoke(form, "splitContainer2_Panel2_MouseMove", Waveform(form), new MouseEventArgs(MouseButtons.Left, 0, x + 20, y, 0));
-				Invoke(form, "splitContainer2_Panel2_MouseUp", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x + 40, y, 0));
+				Gui.Call(form, "splitContainer2_Panel2_MouseDown", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+				Gui.Call(form, "splitContainer2_Panel2_MouseMove", Waveform(form), new MouseEventArgs(MouseButtons.Left, 0, x + 20, y, 0));
+				Gui.Call(form, "splitContainer2_Panel2_MouseUp", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x + 40, y, 0));
 				int moved = first.Time - 1000;
 				Assert.True(moved > 0);
 				Assert.Equal(2000 + moved, second.Time);
 
 				// A click on a cue's picture in the cues panel selects that cue alone.
-				Panel cues = Field<SplitContainer>(form, "splitContainer1").Panel2;
-				Invoke(form, "splitContainer1_Panel2_MouseDown", cues, new MouseEventArgs(MouseButtons.Left, 1, X(form, second.Time) + 3, 5, 0));
-				Invoke(form, "splitContainer1_Panel2_MouseUp", cues, new MouseEventArgs(MouseButtons.Left, 1, X(form, second.Time) + 3, 5, 0));
+				Panel cues = Gui.Field<SplitContainer>(form, "splitContainer1").Panel2;
+				Gui.Call(form, "splitContainer1_Panel2_MouseDown", cues, new MouseEventArgs(MouseButtons.Left, 1, X(form, second.Time) + 3, 5, 0));
+				Gui.Call(form, "splitContainer1_Panel2_MouseUp", cues, new MouseEventArgs(MouseButtons.Left, 1, X(form, second.Time) + 3, 5, 0));
 				Assert.True(second.IsSelected && !first.IsSelected);
 				Assert.Same(second, form.cueEffectsForm.currentCue);
 			});
@@ -93,21 +92,21 @@ namespace DalroTix.Tests
 				VisualScriptCue scene = AddCue(form, 2000, "Gold Willow", "P2");
 				scene.NewScene = true;
 				AddCue(form, 3000, "Red Peony", "P3");
-				ToolStripMenuItem copy = Field<ToolStripMenuItem>(form, "copyToolStripMenuItem");
+				ToolStripMenuItem copy = Gui.Field<ToolStripMenuItem>(form, "copyToolStripMenuItem");
 				Assert.False(copy.Enabled);
 
-				Panel cues = Field<SplitContainer>(form, "splitContainer1").Panel2;
-				Invoke(form, "splitContainer1_Panel2_MouseUp", cues, new MouseEventArgs(MouseButtons.Left, 1, X(form, 1000) + 3, 5, 0));
+				Panel cues = Gui.Field<SplitContainer>(form, "splitContainer1").Panel2;
+				Gui.Call(form, "splitContainer1_Panel2_MouseUp", cues, new MouseEventArgs(MouseButtons.Left, 1, X(form, 1000) + 3, 5, 0));
 				Assert.True(effect.IsSelected);
 				Assert.True(copy.Enabled);
-				Invoke(form, "splitContainer1_Panel2_MouseUp", cues, new MouseEventArgs(MouseButtons.Left, 1, 2, cues.ClientSize.Height - 1, 0));
+				Gui.Call(form, "splitContainer1_Panel2_MouseUp", cues, new MouseEventArgs(MouseButtons.Left, 1, 2, cues.ClientSize.Height - 1, 0));
 				Assert.False(copy.Enabled);
 
 				// The storyboard selects the cues of the scene under the click: here the second
 				// scene, from the cue at 2000 to the last one.
-				Click(form, "storyboardPanelToolStripMenuItem_Click");
-				Panel storyboard = Field<SplitContainer>(form, "splitContainer3").Panel2;
-				Invoke(form, "splitContainer3_Panel2_MouseUp", storyboard, new MouseEventArgs(MouseButtons.Left, 1, X(form, 2500), 20, 0));
+				Gui.Handler(form, "storyboardPanelToolStripMenuItem_Click");
+				Panel storyboard = Gui.Field<SplitContainer>(form, "splitContainer3").Panel2;
+				Gui.Call(form, "splitContainer3_Panel2_MouseUp", storyboard, new MouseEventArgs(MouseButtons.Left, 1, X(form, 2500), 20, 0));
 				Assert.Equal("0 1000 2000* 3000*", Times(form));
 				Assert.True(copy.Enabled);
 			});
@@ -142,25 +141,25 @@ namespace DalroTix.Tests
 				AddCue(form, 1000, "Red Peony", "P1");
 				ClickCueStrip(form, X(form, 1000));
 
-				Click(form, "copyToolStripMenuItem_Click");
+				Gui.Handler(form, "copyToolStripMenuItem_Click");
 				int time = PauseAt(form, 3000);
-				Click(form, "paste_toolStripButton_Click");
+				Gui.Handler(form, "paste_toolStripButton_Click");
 				VisualScriptCue pasted = form.project.Script.GetCueByTime(time);
 				Assert.Equal("Red Peony P1", pasted.Effects[0].EffectName + " " + pasted.Effects[0].PositionName);
 
-				Click(form, "cutToolStripMenuItem_Click");
+				Gui.Handler(form, "cutToolStripMenuItem_Click");
 				Assert.Null(form.project.Script.GetCueByTime(1000));
 				// The cues panel no longer shows the cut cue's picture.
-				Bitmap cuesBuffer = Field<Bitmap>(form, "cuesBackBuffer");
+				Bitmap cuesBuffer = Gui.Field<Bitmap>(form, "cuesBackBuffer");
 				Assert.Equal(Color.FromArgb(0, 0, 128).ToArgb(), cuesBuffer.GetPixel(X(form, 1000) + 1, 3).ToArgb());
 
 				ClickCueStrip(form, X(form, time));
 				List<string> shown = new List<string>();
 				Gui.AnswerMessageBox("No", shown);
-				Invoke(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Delete));
+				Gui.Call(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Delete));
 				Assert.Same(pasted, form.project.Script.GetCueByTime(time));
 				Gui.AnswerMessageBox("Yes", shown);
-				Invoke(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Delete));
+				Gui.Call(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Delete));
 				Assert.Null(form.project.Script.GetCueByTime(time));
 				Assert.Equal(new[] { "Delete the selected cues?", "Delete the selected cues?" }, shown);
 			});
@@ -173,7 +172,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewProject();
 				PauseAt(form, 2000);
-				Click(form, "pasteToolStripMenuItem_Click");
+				Gui.Handler(form, "pasteToolStripMenuItem_Click");
 				Assert.Equal("0", Times(form));
 			});
 		}
@@ -185,24 +184,24 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewProject();
 				int time = PauseAt(form, 1500);
-				Click(form, "markEmptyCue_toolStripButton_Click");
-				Click(form, "undoToolStripMenuItem_Click");
+				Gui.Handler(form, "markEmptyCue_toolStripButton_Click");
+				Gui.Handler(form, "undoToolStripMenuItem_Click");
 				Assert.Equal("0", Times(form));
-				Click(form, "redoToolStripMenuItem_Click");
+				Gui.Handler(form, "redoToolStripMenuItem_Click");
 				Assert.Equal("0 " + time + "*", Times(form));
-				Click(form, "redoToolStripMenuItem_Click");
+				Gui.Handler(form, "redoToolStripMenuItem_Click");
 				Assert.Equal(2, form.project.Script.CueCount);
-				Click(form, "undoToolStripMenuItem_Click");
+				Gui.Handler(form, "undoToolStripMenuItem_Click");
 				Assert.Equal("0", Times(form));
 
 				// Site changes go the same way: a removed position comes back and goes again.
 				Positions(form)[1].IsSelected = true;
 				Gui.AnswerMessageBox("Yes", new List<string>());
-				Click(form, "removePosition_toolStripButton_Click");
+				Gui.Handler(form, "removePosition_toolStripButton_Click");
 				Assert.Equal("P1 P3", PositionNames(form));
-				Click(form, "undoToolStripMenuItem_Click");
+				Gui.Handler(form, "undoToolStripMenuItem_Click");
 				Assert.Equal("P1 P2 P3", PositionNames(form));
-				Click(form, "redoToolStripMenuItem_Click");
+				Gui.Handler(form, "redoToolStripMenuItem_Click");
 				Assert.Equal("P1 P3", PositionNames(form));
 			});
 		}
@@ -218,10 +217,10 @@ namespace DalroTix.Tests
 				cue.NewScene = true;
 				cue.ModelName = "Lake";
 				VisualScriptCueEffect effect = cue.Effects[0];
-				Click(form, "cueEffectsWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "cueEffectsWindowToolStripMenuItem_Click");
 				ClickCueStrip(form, X(form, 1000));
 				CueEffectsForm window = form.cueEffectsForm;
-				ListView list = Field<ListView>(window, "cueEffects_listView");
+				ListView list = Gui.Field<ListView>(window, "cueEffects_listView");
 				Assert.Equal(new[] { "effects", "camera", "sceneSplit", "switchModel" }, list.Items.Cast<ListViewItem>().Select(i => i.Group.Name));
 
 				GridEditor(window, "Caliber").Text = "100";
@@ -231,7 +230,7 @@ namespace DalroTix.Tests
 				window.ValidateChildren();
 				Assert.Equal("100/150/4500/10-45,20-135", effect.Caliber + "/" + effect.Height + "/" + effect.Duration + "/" + Angles(effect));
 				((Button)GridEditor(window, "Angles_button")).PerformClick();
-				Field<ContextMenuStrip>(window, "anglePresets_contextMenuStrip").Items["anglePreset45_135_toolStripMenuItem"].PerformClick();
+				Gui.Field<ContextMenuStrip>(window, "anglePresets_contextMenuStrip").Items["anglePreset45_135_toolStripMenuItem"].PerformClick();
 				Assert.Equal("0-45,0-135", Angles(effect));
 
 				SelectItem(list, 1);
@@ -247,7 +246,7 @@ namespace DalroTix.Tests
 
 				SelectItem(list, 0);
 				Gui.AnswerMessageBox("Yes", new List<string>());
-				Invoke(window, "cueEffects_listView_KeyDown", list, new KeyEventArgs(Keys.Delete));
+				Gui.Call(window, "cueEffects_listView_KeyDown", list, new KeyEventArgs(Keys.Delete));
 				Assert.Empty(cue.Effects);
 				Assert.Equal(3, list.Items.Count);
 				Assert.True(form.projectModified);
@@ -261,7 +260,7 @@ namespace DalroTix.Tests
 			{
 				MainForm form = NewProject();
 				VisualScriptCueEffect effect = AddCue(form, 1000, "Red Peony", "P1").Effects[0];
-				Click(form, "cueEffectsWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "cueEffectsWindowToolStripMenuItem_Click");
 				ClickCueStrip(form, X(form, 1000));
 				CueEffectsForm window = form.cueEffectsForm;
 
@@ -288,25 +287,25 @@ namespace DalroTix.Tests
 				MainForm form = NewProject();
 				VisualScriptCue cue = form.project.Script.InsertCue(1000);
 				ClickCueStrip(form, X(form, 1000));
-				Click(form, "effectsLibraryWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "effectsLibraryWindowToolStripMenuItem_Click");
 
 				// E in the effect manager grid, with P2 selected.
-				DataGridView grid = Field<DataGridView>(form.effectsForm, "effectList_dataGridView");
+				DataGridView grid = Gui.Field<DataGridView>(form.effectsForm, "effectList_dataGridView");
 				grid.ClearSelection();
 				grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Ref"].Value == "GC030").Selected = true;
 				Positions(form)[1].IsSelected = true;
-				Invoke(form.effectsForm, "effectList_dataGridView_KeyDown", grid, new KeyEventArgs(Keys.E));
+				Gui.Call(form.effectsForm, "effectList_dataGridView_KeyDown", grid, new KeyEventArgs(Keys.E));
 				Assert.Equal("Green Comet P2 30 2000 GC030 0-90", Describe(cue.Effects[0]));
 
 				// A thumbnail dropped over P3, with no position selected.
 				Positions(form)[1].IsSelected = false;
-				ListView thumbnails = Field<ListView>(form.effectsForm, "effectList_listView");
+				ListView thumbnails = Gui.Field<ListView>(form.effectsForm, "effectList_listView");
 				thumbnails.Items.Cast<ListViewItem>().First(i => i.Text == "Gold Willow").Selected = true;
 				CreatorEffectDescriptor dragged = form.effectsForm.GetSelectedEffects()[0];
 				Point p3 = Screen(form, Positions(form)[2]);
-				UserControl viewer = Field<UserControl>(form, "viewer_userControl");
+				UserControl viewer = Gui.Field<UserControl>(form, "viewer_userControl");
 				Cursor.Position = viewer.PointToScreen(p3);
-				Invoke(form, "viewer_userControl_DragDrop", viewer, new DragEventArgs(new DataObject(dragged), 0, p3.X, p3.Y, DragDropEffects.Link, DragDropEffects.Link));
+				Gui.Call(form, "viewer_userControl_DragDrop", viewer, new DragEventArgs(new DataObject(dragged), 0, p3.X, p3.Y, DragDropEffects.Link, DragDropEffects.Link));
 				Assert.Equal("Gold Willow P3 150 7000  0-90", Describe(cue.Effects[1]));
 				Assert.False(Positions(form)[2].IsSelected);
 				Assert.Same(cue, form.cueEffectsForm.currentCue);
@@ -319,17 +318,17 @@ namespace DalroTix.Tests
 			Gui.Run(() =>
 			{
 				MainForm form = NewProject();
-				Click(form, "effectsLibraryWindowToolStripMenuItem_Click");
-				ListView thumbnails = Field<ListView>(form.effectsForm, "effectList_listView");
+				Gui.Handler(form, "effectsLibraryWindowToolStripMenuItem_Click");
+				ListView thumbnails = Gui.Field<ListView>(form.effectsForm, "effectList_listView");
 				thumbnails.Items[0].Selected = true;
 				List<string> shown = new List<string>();
 
 				Gui.AnswerMessageBox("OK", shown);
 				form.DragAndDropEffect(form.effectsForm.GetSelectedEffects()[0]);
 
-				Field<Control>(form.effectsForm, "caliber_ultraComboEditor").Text = "abc";
+				Gui.Field<Control>(form.effectsForm, "caliber_ultraComboEditor").Text = "abc";
 				Gui.AnswerMessageBox("OK", shown);
-				Invoke(form.effectsForm, "effectList_listView_ItemDrag", thumbnails, new ItemDragEventArgs(MouseButtons.Left, thumbnails.Items[0]));
+				Gui.Call(form.effectsForm, "effectList_listView_ItemDrag", thumbnails, new ItemDragEventArgs(MouseButtons.Left, thumbnails.Items[0]));
 
 				Assert.Equal(new[] { "Select one or more cues before dropping effects.", "The caliber must be a number greater than zero." }, shown);
 				Assert.All(form.project.Script.Cues, c => Assert.Empty(c.Effects));
@@ -344,9 +343,9 @@ namespace DalroTix.Tests
 				MainForm form = NewProject();
 				VisualScriptCueEffect effect = AddCue(form, 1000, "Red Peony", "P2").Effects[0];
 				ClickCueStrip(form, X(form, 1000));
-				Click(form, "changeShellParameters_toolStripButton_Click");
+				Gui.Handler(form, "changeShellParameters_toolStripButton_Click");
 				form.projectModified = false;
-				Invoke(form, "timer_Tick", null, EventArgs.Empty);
+				Gui.Call(form, "timer_Tick", null, EventArgs.Empty);
 
 				// The height line rises from P2; a metre is StageSize / 1000 scene units.
 				VisualModelPosition p2 = Positions(form)[1];
@@ -357,10 +356,10 @@ namespace DalroTix.Tests
 				Assert.True(form.projectModified);
 
 				// The selected line shows a tilt ring (upright) and a pan ring (flat), 30 m round.
-				Invoke(form, "timer_Tick", null, EventArgs.Empty);
+				Gui.Call(form, "timer_Tick", null, EventArgs.Empty);
 				double a = 40 * Math.PI / 180;
 				Drag(form, Screen(form, p2.X + (float)Math.Cos(a) * 300, p2.Y + (float)Math.Sin(a) * 300, p2.Z), 0, 50);
-				Invoke(form, "timer_Tick", null, EventArgs.Empty);
+				Gui.Call(form, "timer_Tick", null, EventArgs.Empty);
 				Drag(form, Screen(form, p2.X + (float)Math.Cos(a) * 300, p2.Y, p2.Z + (float)Math.Sin(a) * 300), 50, 0);
 				Assert.Equal("5-95", Angles(effect));
 			});
@@ -377,7 +376,7 @@ namespace DalroTix.Tests
 				ScriptUtilities.ExportVSDScriptFromProject(ShowWithOneCue(), scx);
 
 				Gui.AnswerFileDialog(scx);
-				Click(form, "importVSDScriptToolStripMenuItem_Click");
+				Gui.Handler(form, "importVSDScriptToolStripMenuItem_Click");
 
 				Assert.Equal("0 2500", Times(form));
 				VisualScriptCue cue = form.project.Script.get_Cues(1);
@@ -386,7 +385,7 @@ namespace DalroTix.Tests
 				Assert.Equal("Gold Willow P3 100 5000  10-80", Describe(cue.Effects[0]));
 				Assert.True(form.projectModified);
 
-				Click(form, "undoToolStripMenuItem_Click");
+				Gui.Handler(form, "undoToolStripMenuItem_Click");
 				Assert.Equal("0 4000", Times(form));
 			});
 		}
@@ -403,10 +402,10 @@ namespace DalroTix.Tests
 				cue.Effects.Add(unknown);
 				form.project.Script.InsertCue(cue);
 
-				Click(form, "cueListWindowToolStripMenuItem_Click");
+				Gui.Handler(form, "cueListWindowToolStripMenuItem_Click");
 				Gui.Click(form.cueListForm, "Refresh");
 
-				DataGridView table = Field<DataGridView>(form.cueListForm, "script_dataGridView");
+				DataGridView table = Gui.Field<DataGridView>(form.cueListForm, "script_dataGridView");
 				Assert.Equal(3, table.Rows.Count);
 				Assert.Equal("camera(0*0*0*0*0*0*60*700)", table.Rows[0].Cells["CAMERA_field"].Value);
 				string[] columns = { "CUE", "SS", "FF", "POS", "TYPE", "CAL", "PAN", "TILT", "REF", "PFT", "EffectDescription" };
@@ -450,7 +449,7 @@ namespace DalroTix.Tests
 			string effects = Path.Combine(Application.StartupPath, "Resources", "Effects");
 			File.Copy(Path.Combine(effects, "Default.lib"), Path.Combine(folder, "Default.lib"));
 			File.Copy(Path.Combine(effects, "Default.efx"), Path.Combine(folder, "Default.efx"));
-			WriteTone(Path.Combine(folder, "tone.wav"), 5);
+			Gui.WriteTone(Path.Combine(folder, "tone.wav"), 5000);
 
 			VisualCreatorProject project = new VisualCreatorProject();
 			project.MusicFilename = Path.Combine(folder, "tone.wav");
@@ -463,39 +462,13 @@ namespace DalroTix.Tests
 				site.PositionCollection.AddPosition("P" + (i + 1)).X = -200 + 200 * i;
 			}
 			MainForm form = Gui.NewMainForm();
-			Invoke(form, "CaptureLayout", project.Layout);
+			Gui.Call(form, "CaptureLayout", project.Layout);
 			string filename = Path.Combine(folder, "show.vsc");
 			project.Save(filename);
 
 			Gui.AnswerFileDialog(filename);
-			Click(form, "openToolStripMenuItem_Click");
+			Gui.Handler(form, "openToolStripMenuItem_Click");
 			return form;
-		}
-
-		// A 440 Hz mono tone, 16-bit PCM at 8000 samples a second.
-		private static void WriteTone(string filename, int seconds)
-		{
-			int rate = 8000;
-			int count = rate * seconds;
-			using (BinaryWriter writer = new BinaryWriter(File.Create(filename)))
-			{
-				writer.Write("RIFF".ToCharArray());
-				writer.Write(36 + count * 2);
-				writer.Write("WAVEfmt ".ToCharArray());
-				writer.Write(16);
-				writer.Write((short)1);
-				writer.Write((short)1);
-				writer.Write(rate);
-				writer.Write(rate * 2);
-				writer.Write((short)2);
-				writer.Write((short)16);
-				writer.Write("data".ToCharArray());
-				writer.Write(count * 2);
-				for (int i = 0; i < count; i++)
-				{
-					writer.Write((short)(Math.Sin(2 * Math.PI * 440 * i / rate) * 10000));
-				}
-			}
 		}
 
 		private static VisualScriptCue AddCue(MainForm form, int time, string effectName, string position)
@@ -514,49 +487,49 @@ namespace DalroTix.Tests
 
 		private static UserControl Waveform(MainForm form)
 		{
-			return Field<UserControl>(form, "waveform_userControl");
+			return Gui.Field<UserControl>(form, "waveform_userControl");
 		}
 
 		// The waveform panel's x for a time, at the panel's zoom and start.
 		private static int X(MainForm form, int milliseconds)
 		{
-			int frequency = Field<VSDSupport.VisualCreator.Waveform>(form, "waveform").WaveformFrequency;
-			return (int)Math.Round(((long)milliseconds * frequency / 1000 - Field<float>(form, "waveformStartTime")) * Field<float>(form, "waveformZoomingFactor"));
+			int frequency = Gui.Field<VSDSupport.VisualCreator.Waveform>(form, "waveform").WaveformFrequency;
+			return (int)Math.Round(((long)milliseconds * frequency / 1000 - Gui.Field<float>(form, "waveformStartTime")) * Gui.Field<float>(form, "waveformZoomingFactor"));
 		}
 
 		// A click in the waveform above the cue strip pauses there; returns the paused time.
 		private static int PauseAt(MainForm form, int milliseconds)
 		{
-			Invoke(form, "splitContainer2_Panel2_MouseDown", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, X(form, milliseconds), 20, 0));
-			Invoke(form, "splitContainer2_Panel2_MouseUp", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, X(form, milliseconds), 20, 0));
-			return Field<int>(form, "waveformPausedTime");
+			Gui.Call(form, "splitContainer2_Panel2_MouseDown", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, X(form, milliseconds), 20, 0));
+			Gui.Call(form, "splitContainer2_Panel2_MouseUp", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, X(form, milliseconds), 20, 0));
+			return Gui.Field<int>(form, "waveformPausedTime");
 		}
 
 		// A click in the cue strip at the bottom of the waveform panel.
 		private static void ClickCueStrip(MainForm form, int x)
 		{
 			int y = Waveform(form).ClientSize.Height - 2;
-			Invoke(form, "splitContainer2_Panel2_MouseDown", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-			Invoke(form, "splitContainer2_Panel2_MouseUp", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+			Gui.Call(form, "splitContainer2_Panel2_MouseDown", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+			Gui.Call(form, "splitContainer2_Panel2_MouseUp", Waveform(form), new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
 		}
 
 		// The key held down for one tick of the timer, as the renderer reads the keyboard.
 		private static void HoldKey(MainForm form, Keys key)
 		{
-			object keyState = Field<object>(form.showPlayer, "keyState");
+			object keyState = Gui.Field<object>(form.showPlayer, "keyState");
 			bool[] pressed = (bool[])keyState.GetType().GetField("pressed").GetValue(keyState);
 			pressed[(int)key] = true;
-			Invoke(form, "timer_Tick", null, EventArgs.Empty);
+			Gui.Call(form, "timer_Tick", null, EventArgs.Empty);
 			pressed[(int)key] = false;
 		}
 
 		// A press, one move and a release in the 3D view.
 		private static void Drag(MainForm form, Point from, int dx, int dy)
 		{
-			UserControl viewer = Field<UserControl>(form, "viewer_userControl");
-			Invoke(form, "splitContainer3_Panel1_MouseDown", viewer, new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
-			Invoke(form, "splitContainer3_Panel1_MouseMove", viewer, new MouseEventArgs(MouseButtons.Left, 0, from.X + dx, from.Y + dy, 0));
-			Invoke(form, "splitContainer3_Panel1_MouseUp", viewer, new MouseEventArgs(MouseButtons.Left, 1, from.X + dx, from.Y + dy, 0));
+			UserControl viewer = Gui.Field<UserControl>(form, "viewer_userControl");
+			Gui.Call(form, "splitContainer3_Panel1_MouseDown", viewer, new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+			Gui.Call(form, "splitContainer3_Panel1_MouseMove", viewer, new MouseEventArgs(MouseButtons.Left, 0, from.X + dx, from.Y + dy, 0));
+			Gui.Call(form, "splitContainer3_Panel1_MouseUp", viewer, new MouseEventArgs(MouseButtons.Left, 1, from.X + dx, from.Y + dy, 0));
 		}
 
 		private static Point Screen(MainForm form, VisualModelPosition position)
@@ -622,28 +595,5 @@ namespace DalroTix.Tests
 			}
 		}
 
-		private static object Invoke(object target, string name, params object[] args)
-		{
-			MethodInfo method = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).First(m => m.Name == name && m.GetParameters().Length == args.Length);
-			try
-			{
-				return method.Invoke(target, args);
-			}
-			catch (TargetInvocationException e)
-			{
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-				throw;
-			}
-		}
-
-		private static void Click(object target, string handler)
-		{
-			Invoke(target, handler, null, EventArgs.Empty);
-		}
-
-		private static T Field<T>(object target, string name)
-		{
-			return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
-		}
 	}
 }

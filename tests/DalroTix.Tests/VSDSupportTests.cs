@@ -70,8 +70,8 @@ namespace DalroTix.Tests
 					mru.AddItem("/shows/show" + i + ".vsc");
 				}
 				mru.AddItem("/shows/show5.vsc");
-				Invoke(form, "UpdateMRU");
-				Invoke(form, "LoadMRU");
+				Gui.Call(form, "UpdateMRU");
+				Gui.Call(form, "LoadMRU");
 
 				List<string> shown = new List<string>();
 				ToolStripMenuItem recentFiles = (ToolStripMenuItem)typeof(MainForm).GetField("recentFilesToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -100,9 +100,5 @@ namespace DalroTix.Tests
 			});
 		}
 
-		private static void Invoke(MainForm form, string name)
-		{
-			typeof(MainForm).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-		}
 	}
 }
