@@ -214,7 +214,7 @@ namespace DalroTix
 			this.effectList_dataGridView.Name = "effectList_dataGridView";
 			this.effectList_dataGridView.ReadOnly = true;
 			this.effectList_dataGridView.RowHeadersVisible = false;
-			this.effectList_dataGridView.RowTemplate.Height = 16;
+			this.effectList_dataGridView.RowTemplate.Height = 22;
 			this.effectList_dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.effectList_dataGridView.Size = new System.Drawing.Size(333, 270);
 			this.effectList_dataGridView.TabIndex = 2;

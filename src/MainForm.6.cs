@@ -196,6 +196,7 @@ namespace DalroTix
 									project.Environment.get_Models(siteIdx).StageSize = newStageSize;
 									showPlayer.UpdateStageSize(project, siteIdx);
 								}
+								form.Dispose();
 								stageSizeSettingStep = 0;
 							}
 						}
@@ -278,6 +279,7 @@ namespace DalroTix
 								project.Environment.get_Models(siteIdx).PositionCollection.RemovePosition(posName);
 								Invalidate();
 							}
+							form.Dispose();
 						}
 					}
 					break;
@@ -299,6 +301,7 @@ namespace DalroTix
 							projectModified = true;
 							Invalidate();
 						}
+						form.Dispose();
 					}
 					break;
 				}

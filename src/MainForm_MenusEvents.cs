@@ -377,6 +377,7 @@ namespace DalroTix
 			createVideoForm.frameRate_comboBox.Text = "30";
 			createVideoForm.project = this.project;
 			createVideoForm.ShowDialog();
+			createVideoForm.Dispose();
 			this.timer.Enabled = true;
 		}
 
@@ -711,6 +712,7 @@ namespace DalroTix
                     this.showPlayer.NormalizeEnvironments(this.project);
                     this.showPlayer.UpdateHierarchyTrees(this.project);
 				}
+				wizardForm.Dispose();
 			}
 		}
 		#endregion

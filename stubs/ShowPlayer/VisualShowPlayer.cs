@@ -283,10 +283,10 @@ namespace VSDSupport.VisualCreator
 
 		#region Sites
 
+		// The current site is the program's to choose (SwitchSite); clearing the sites keeps it.
 		public void ClearSites()
 		{
 			sites.Clear();
-			currentSite = -1;
 		}
 
 		public void UpdateSites(VisualCreatorProject project)

@@ -157,16 +157,22 @@ namespace DalroTix.Tests
 				Gui.Handler(form, "createPosition_toolStripButton_Click");
 				List<string> shown = new List<string>();
 				bool stayedOpen = false;
+				Form nameDialog = null;
 				Gui.WhenModal(dialog =>
 				{
+					nameDialog = dialog;
 					((SetPositionNameForm)dialog).positionName_textBox.Text = "";
 					Gui.AnswerMessageBox("OK", shown);
 					Gui.Click(dialog, "OK");
-					Gui.DisposeOwnedForms(dialog);
 					stayedOpen = dialog.Visible;
 					Gui.Click(dialog, "Cancel");
 				});
 				ClickViewer(form, Ground(form, 0, 200));
+				// The dialog owned the message box: disposed once closed, it leaves the collector
+				// nothing to finalize.
+				Assert.True(nameDialog.IsDisposed);
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
 
 				Assert.Equal(new[] { "Please insert a position name." }, shown);
 				Assert.True(stayedOpen);
@@ -548,6 +554,33 @@ namespace DalroTix.Tests
 		{
 			list.Items[index].Selected = true;
 			Application.DoEvents();
+		}
+
+		[Fact]
+		public void AModelAddedToANewProjectIsTheCurrentSiteForCreatePosition()
+		{
+			Gui.Run(() =>
+			{
+				string folder = Gui.NewFolder();
+				File.WriteAllText(Path.Combine(folder, "Bridge.jpg"), "picture");
+				Gui.WriteTone(Path.Combine(folder, "music.wav"), 300);
+				MainForm form = Gui.NewMainForm();
+				Gui.WhenModal(properties =>
+				{
+					((ProjectPropertiesForm)properties).musicFilename_textBox.Text = Path.Combine(folder, "music.wav");
+					((ProjectPropertiesForm)properties).effectsLibraryFilename_textBox.Text = Path.Combine(Application.StartupPath, "Resources", "Effects", "Default.lib");
+					Gui.AnswerFileDialog(Path.Combine(folder, "new.vsc"));
+					Gui.Click(properties, "OK");
+				});
+				Gui.Handler(form, "newToolStripMenuItem_Click");
+				Gui.AnswerFileDialog(Path.Combine(folder, "Bridge.jpg"));
+				Gui.Handler(form, "addModelToolStripMenuItem_Click");
+
+				Gui.Handler(form, "createPosition_toolStripButton_Click");
+				AnswerPositionName("Left");
+				ClickViewer(form, Ground(form, 0, 200));
+				Assert.Equal("Left", Positions(form, 0).get_Positions(0).Name);
+			});
 		}
 
 		[Fact]
