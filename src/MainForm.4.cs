@@ -28,14 +28,14 @@ namespace DalroTix
 
 			// create an empty project
 			project.Clear();
+			projectFilename = "";
 			// set project properties
 			ProjectPropertiesForm projectPropertiesForm = new ProjectPropertiesForm();
 			if (projectPropertiesForm.ShowDialog() == DialogResult.OK)
 			{
 				// select a new name for the project
 				projectFilename = Utilities.SelectNewFilename("", "Visual Show Creator project filename (*.vsc)|*.vsc");
-				// An empty name means the file dialog was cancelled. The project then stays
-				// cleared and unsaved.
+				// An empty name means the file dialog was cancelled; see below.
 				if (projectFilename.Length > 0)
 				{
 					// initializations
@@ -58,6 +58,14 @@ namespace DalroTix
 					LoadProject(projectFilename);
 				}
 				UpdateWindowTitle();
+			}
+			// A cancelled dialog or file name leaves no project open, as File > Close does.
+			if (projectFilename.Length == 0)
+			{
+				ResetProject();
+				UpdateWindowTitle();
+				projectModified = false;
+				UpdateScriptTable();
 			}
 		}
 
@@ -121,9 +129,10 @@ namespace DalroTix
 		private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// select a new name for the current project
-			projectFilename = Utilities.SelectNewFilename(projectFilename, "Visual Show Creator project filename (*.vsc)|*.vsc");
-			if (projectFilename.Length > 0)
+			string newFilename = Utilities.SelectNewFilename("", "Visual Show Creator project filename (*.vsc)|*.vsc");
+			if (newFilename.Length > 0)
 			{
+				projectFilename = newFilename;
 				// save the project in file
 				CaptureProjectLayout();
 				project.Save(projectFilename);

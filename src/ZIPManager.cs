@@ -165,6 +165,8 @@ namespace DalroTix
 
             zfile.Close();
             form.Close();
+            // A ZIP without a project file imports nothing: the caller is told by the empty name.
+            if (output.Length == 0) return output;
 
             project = new VisualCreatorProject();
             project.Load(output);

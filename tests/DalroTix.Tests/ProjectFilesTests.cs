@@ -55,7 +55,7 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
-		public void NewCancelledAtTheFileNameLeavesTheOpenProjectsFileAsItWas()
+		public void NewCancelledAtThePropertiesOrTheFileNameLeavesNoProjectAndTheOldFileAsItWas()
 		{
 			Gui.Run(() =>
 			{
@@ -63,6 +63,13 @@ namespace DalroTix.Tests
 				string sample = SampleProject(folder);
 				byte[] before = File.ReadAllBytes(sample);
 				MainForm form = Gui.NewMainForm();
+				LoadProject(form, sample);
+				form.projectModified = true;
+				List<string> shown = new List<string>();
+				Answers(MessageBoxAnswer("No", shown), properties => Gui.Click(properties, "Cancel"));
+				Gui.Handler(form, "newToolStripMenuItem_Click");
+				AssertNoProject(form);
+
 				LoadProject(form, sample);
 				Answers(properties =>
 				{
@@ -75,10 +82,22 @@ namespace DalroTix.Tests
 					Gui.Click(dialog, "Cancel");
 				});
 				Gui.Handler(form, "newToolStripMenuItem_Click");
-
+				AssertNoProject(form);
+				Gui.Handler(form, "saveToolStripMenuItem_Click");
 				Assert.Equal(before, File.ReadAllBytes(sample));
-				Assert.EndsWith("no project", form.Text);
 			});
+		}
+
+		// What File > Close with "No" leaves: nothing of the old project on screen, the commands
+		// that need a project disabled.
+		private static void AssertNoProject(MainForm form)
+		{
+			Assert.EndsWith("no project", form.Text);
+			Assert.False(form.projectModified);
+			Assert.Equal(0, form.project.Environment.ModelCount);
+			Assert.Equal(0, Waveform(form).WaveformLength);
+			Assert.False(Gui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").Enabled);
+			Assert.False(Gui.Field<ToolStripMenuItem>(form, "exportProjectToolStripMenuItem").Enabled);
 		}
 
 		[Fact]
@@ -196,6 +215,20 @@ namespace DalroTix.Tests
 				Assert.Equal(2, saved.Environment.ModelCount);
 				Assert.EndsWith("copy.vsc", form.Text);
 				Assert.False(form.projectModified);
+
+				// Cancel in the file dialog saves nothing.
+				form.project.Script.InsertCue(3500);
+				form.projectModified = true;
+				Answers(dialog =>
+				{
+					Gui.WaitForListing(dialog);
+					Gui.Click(dialog, "Cancel");
+				});
+				Gui.Handler(form, "saveAsToolStripMenuItem_Click");
+				saved.Load(Path.Combine(folder, "copy.vsc"));
+				Assert.Equal(5, saved.Script.CueCount);
+				Assert.EndsWith("copy.vsc", form.Text);
+				Assert.True(form.projectModified);
 			});
 		}
 
@@ -310,7 +343,7 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
-		public void ImportProjectIntoAnotherFolderGivesTheSameProjectThere()
+		public void ImportProjectIntoAnotherFolderGivesTheSameProjectThereAndAZipWithoutOneImportsNothing()
 		{
 			Gui.Run(() =>
 			{
@@ -335,6 +368,17 @@ namespace DalroTix.Tests
 				Assert.Equal(2, project.Environment.get_Models(1).PositionCollection.PositionCount);
 				Assert.Equal(4000 * 300 / 1000, Waveform(form).WaveformLength);
 				Assert.Equal(15, form.effectsForm.effectManager.EffectDescriptorCount);
+
+				using (ZipFile zip = ZipFile.Create(Path.Combine(folder, "music.zip")))
+				{
+					zip.BeginUpdate();
+					zip.Add(Path.Combine(folder, "music.wav"), "music.wav");
+					zip.CommitUpdate();
+				}
+				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "music.zip")), dialog => Gui.ChooseFolder(dialog, Gui.NewFolder()));
+				Gui.Handler(form, "importProjectToolStripMenuItem_Click");
+				Assert.EndsWith("no project", form.Text);
+				Assert.True(form.timer.Enabled);
 			});
 		}
 
