@@ -47,23 +47,19 @@ namespace DalroTix
 		}
 
 		/// <summary>
-		/// Accepts only a positive number written with digits and an optional "." decimal point.
-		/// Signs, thousands separators and exponents are rejected, so "2.5" passes while "-1", "0"
-		/// and "" fail. A fresh NumberFormatInfo is used so the system culture's separator does not
-		/// change the result.
+		/// Accepts only a positive whole number, as the callers' Convert.ToInt32 takes it, so "25"
+		/// passes while "2.5", "-1", "0" and "" fail.
 		/// </summary>
 		private bool CheckTextBox(string str)
 		{
 			bool wrong = false;
-			NumberFormatInfo n = new NumberFormatInfo();
-			n.CurrencyDecimalSeparator = ".";
 			if (str.Length == 0)
 				wrong = true; /* empty string */
 			else
 			{
-				float num;
-				if (!float.TryParse(str, NumberStyles.AllowDecimalPoint, n, out num))
-					wrong = true;	/* not a floating point number */
+				int num;
+				if (!int.TryParse(str, out num))
+					wrong = true;	/* not a whole number, as Convert.ToInt32 takes it */
 				else
 				{
 					if (num <= 0)

@@ -281,7 +281,8 @@ namespace DalroTix
             if (waveform.WaveformFrequency > 0)
             {
                 ic = 0;
-                fc = waveform.WaveformLength;
+                // WaveformLength counts the samples of every channel; the labels run over frames.
+                fc = waveform.WaveformLength / chc;
                 // Time ticks default to one per 1/30 second, which is one frame. For example,
                 // 44100 Hz gives a tick every 1470 samples.
                 dFactor = waveform.WaveformFrequency / 30;

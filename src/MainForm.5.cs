@@ -40,6 +40,12 @@ namespace DalroTix
 				}
 			}
 
+			// Hit-test lists are rebuilt from zero each frame, so they only hold what was
+			// projected in this frame.
+			guiHelperSegmentCount = 0;
+			guiHelperCircleCount = 0;
+			guiHelperSphereCount = 0;
+
 			// Shell-angle helpers are drawn only when exactly one cue is selected and the current
 			// site is a valid model index.
 			if (selectedCuesCount == 1 && showPlayer.GetCurrentSite() >= 0 && showPlayer.GetCurrentSite() < project.Environment.ModelCount)
@@ -57,12 +63,6 @@ namespace DalroTix
 					// Scene units per metre: the stage maps to 1000 units, so a 50 m stage gives
 					// 20 units per metre.
 					metrePixels = 1000 / model.StageSize;
-
-					// Hit-test lists are rebuilt from zero each frame, so they only hold what was
-					// projected in this frame.
-					guiHelperSegmentCount = 0;
-					guiHelperCircleCount = 0;
-					guiHelperSphereCount = 0;
 
 					for (int i = 0; i < selectedCue.Effects.Count; i++)
 					{

@@ -629,18 +629,23 @@ namespace DalroTix
 						{
 							if (((CreatorEffectGUIHelperCircle)selectedGUIHelper).tiltCircle == true)
 							{
-								// Integer truncation of one tenth of the mouse delta means moves
-								// under ten pixels per event change Tilt or Pan by zero, so slow
-								// drags have no effect.
-								selectedGUIHelper.cueEffect.get_Angles(selectedGUIHelper.angleIndex).Tilt += (int)((curMouseY - oldMouseY) / 10.0F);
+								// Ten pixels turn Tilt or Pan by one; the pixels short of that are
+								// kept for the next move, so slow drags turn it as quick ones do.
+								selectedGUIHelper.cueEffect.get_Angles(selectedGUIHelper.angleIndex).Tilt += (curMouseY - oldMouseY) / 10;
 								projectModified = true;
 								Cursor = Cursors.SizeNS;
+								oldMouseX = e.X;
+								oldMouseY = curMouseY - (curMouseY - oldMouseY) % 10;
+								return;
 							}
 							else
 							{
-								selectedGUIHelper.cueEffect.get_Angles(selectedGUIHelper.angleIndex).Pan += (int)((curMouseX - oldMouseX) / 10.0F);
+								selectedGUIHelper.cueEffect.get_Angles(selectedGUIHelper.angleIndex).Pan += (curMouseX - oldMouseX) / 10;
 								projectModified = true;
 								Cursor = Cursors.SizeWE;
+								oldMouseX = curMouseX - (curMouseX - oldMouseX) % 10;
+								oldMouseY = e.Y;
+								return;
 							}
 						}
 					}
@@ -866,6 +871,11 @@ namespace DalroTix
 			if (waveformStatus == WAVEFORM_STATUS.PAUSE)
 			{
 				time = waveformPausedTime;
+			}
+			else if (waveformStatus == WAVEFORM_STATUS.STOP)
+			{
+				// Stopped, the cue goes at the time the waveform shows.
+				time = waveformPlayTime;
 			}
 			else
 			{

@@ -630,11 +630,12 @@ namespace DalroTix {
 					if(modelNames.Count==0 && sceneProject.Environment.ModelCount>0)
 						modelNames.Add(sceneProject.Environment.get_Models(0).Name);
 					for(int i=0;i<modelNames.Count;i++) {
-						// Model names that clash with this project's models are renamed in the
-						// scene script before the cues are cloned. This keeps cue references and
-						// imported models in step through newModelNames.
+						// When the models are imported too, names that clash with this project's
+						// models are renamed in the scene script before the cues are cloned. This
+						// keeps cue references and imported models in step through newModelNames;
+						// without them the cues keep naming the project's own sites.
 						model=project.Environment.GetUniqueModelName(modelNames[i]);
-						if(!model.Equals(modelNames[i]))
+						if(form.importModels_checkBox.Checked && !model.Equals(modelNames[i]))
 							ScriptUtilities.ReplaceModelName(sceneProject.Script, modelNames[i], model);
 						newModelNames.Add(model);
 					}

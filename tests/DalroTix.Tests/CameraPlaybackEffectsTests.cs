@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using VSDSupport.VisualCreator;
@@ -257,6 +258,33 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
+		public void StereoMusicHasTimeLabelsUpToTheEndOfTheTrackOnly()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = Gui.NewMainForm();
+				SetProjectFiles(form, WriteTone(2));
+				// The track's 8000 frames (4000 a second) over the first third of the panel.
+				int width = Gui.Field<SplitterPanel>(form, "waveformPanel").ClientSize.Width;
+				typeof(MainForm).GetField("waveformZoomingFactor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, width / 3f / 8000);
+				Gui.Call(form, "UpdateWaveformBackBuffer");
+
+				Bitmap back = Gui.Field<Bitmap>(form, "waveformBackBufferBack");
+				Color text = Gui.Field<CreatorOptions>(form, "settings").GuiSettings.WaveformTextForeColor;
+				int[] gridLines = new int[2];
+				for (int x = 0; x < width; x++)
+				{
+					if (back.GetPixel(x, 4).ToArgb() == text.ToArgb())
+					{
+						gridLines[x <= width / 3 + 1 ? 0 : 1]++;
+					}
+				}
+				Assert.True(gridLines[0] > 1);
+				Assert.Equal(0, gridLines[1]);
+			});
+		}
+
+		[Fact]
 		public void DoubleClickInTheEffectsAndCueEffectsWindowsShootsAtTheSelectedPositions()
 		{
 			Gui.Run(() =>
@@ -304,7 +332,11 @@ namespace DalroTix.Tests
 				List<string> shown = new List<string>();
 				Gui.AnswerMessageBox("OK", shown);
 				Mouse(effects, "effectList_listView_MouseDoubleClick", 10, 10);
-				Assert.Equal(new[] { "The caliber must be a number greater than zero." }, shown);
+				// A decimal caliber is no whole number of millimetres either.
+				Gui.Field<ComboBox>(effects, "caliber_ultraComboEditor").Text = "2.5";
+				Gui.AnswerMessageBox("OK", shown);
+				Mouse(effects, "effectList_listView_MouseDoubleClick", 10, 10);
+				Assert.Equal(new[] { "The caliber must be a number greater than zero.", "The caliber must be a number greater than zero." }, shown);
 				Assert.Empty(Shots(form));
 			});
 		}

@@ -785,7 +785,7 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
-		public void ImportSceneClonesItsCuesToThePausedTimeWithItsModels()
+		public void ImportSceneClonesItsCuesToThePausedTimeWithItsModelsOrOntoTheSitesOfTheSameName()
 		{
 			Gui.Run(() =>
 			{
@@ -821,6 +821,16 @@ namespace DalroTix.Tests
 				Assert.Equal("Castle,Castle (2)", SiteNames(form));
 				Assert.Equal(40, form.project.Environment.get_Models(1).StageSize);
 				Assert.Equal(2, form.modelsSnapshots.Length);
+
+				// Without its models, the scene's cues keep naming the project's own site.
+				Gui.AnswerFileDialog(file, () => Gui.WhenModal(dialog =>
+				{
+					((SceneManagerForm)dialog).importModels_checkBox.Checked = false;
+					Gui.Click(dialog, "Import");
+				}));
+				Gui.Handler(form, "importScene_toolStripButton_Click");
+				Assert.Equal("Castle", script.get_Cues(1).ModelName);
+				Assert.Equal("Castle,Castle (2)", SiteNames(form));
 			});
 		}
 

@@ -48,6 +48,20 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
+		public void MarkingWhileStoppedPutsTheCueAtTheTimeTheWaveformShows()
+		{
+			Gui.Run(() =>
+			{
+				MainForm form = NewProject();
+				Gui.Handler(form, "stop_toolStripButton_Click");
+				Gui.Handler(form, "markEmptyCue_toolStripButton_Click");
+
+				VisualScriptCue cue = form.project.Script.Cues.Single(c => c.IsSelected);
+				Assert.Equal(Gui.Field<int>(form, "waveformPlayTime"), cue.Time);
+			});
+		}
+
+		[Fact]
 		public void CuesAreSelectedWithTheMouseCtrlAddsToTheSelectionAndADragMovesThem()
 		{
 			Gui.Run(() =>
@@ -336,12 +350,13 @@ namespace DalroTix.Tests
 		}
 
 		[Fact]
-		public void DraggingTheShellHelpersChangesHeightTiltAndPan()
+		public void DraggingTheShellHelpersChangesHeightTiltAndPanOfTheOneSelectedCue()
 		{
 			Gui.Run(() =>
 			{
 				MainForm form = NewProject();
 				VisualScriptCueEffect effect = AddCue(form, 1000, "Red Peony", "P2").Effects[0];
+				AddCue(form, 3000, "Red Peony", "P1");
 				ClickCueStrip(form, X(form, 1000));
 				Gui.Handler(form, "changeShellParameters_toolStripButton_Click");
 				form.projectModified = false;
@@ -351,7 +366,19 @@ namespace DalroTix.Tests
 				VisualModelPosition p2 = Positions(form)[1];
 				Point bottom = Screen(form, p2);
 				Point top = Screen(form, p2.X, p2.Y + effect.Height * 10, p2.Z);
-				Drag(form, new Point(bottom.X, (bottom.Y + top.Y) / 2), 0, -30);
+				Point middle = new Point(bottom.X, (bottom.Y + top.Y) / 2);
+
+				// With a second cue selected no helpers are drawn, and the height line is not there.
+				Gui.Call(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.ControlKey | Keys.Control));
+				ClickCueStrip(form, X(form, 3000));
+				Gui.Call(form, "MainForm_KeyUp", form, new KeyEventArgs(Keys.None));
+				Gui.Call(form, "timer_Tick", null, EventArgs.Empty);
+				Drag(form, middle, 0, -30);
+				Assert.Equal(75, effect.Height);
+
+				ClickCueStrip(form, X(form, 1000));
+				Gui.Call(form, "timer_Tick", null, EventArgs.Empty);
+				Drag(form, middle, 0, -30);
 				Assert.Equal(105, effect.Height);
 				Assert.True(form.projectModified);
 
@@ -523,12 +550,17 @@ namespace DalroTix.Tests
 			pressed[(int)key] = false;
 		}
 
-		// A press, one move and a release in the 3D view.
+		// A press, moves of a few pixels at a time, as a mouse reports them, and a release in the
+		// 3D view.
 		private static void Drag(MainForm form, Point from, int dx, int dy)
 		{
 			UserControl viewer = Gui.Field<UserControl>(form, "viewer_userControl");
 			Gui.Call(form, "splitContainer3_Panel1_MouseDown", viewer, new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
-			Gui.Call(form, "splitContainer3_Panel1_MouseMove", viewer, new MouseEventArgs(MouseButtons.Left, 0, from.X + dx, from.Y + dy, 0));
+			int moves = Math.Max(Math.Abs(dx), Math.Abs(dy)) / 3 + 1;
+			for (int i = 1; i <= moves; i++)
+			{
+				Gui.Call(form, "splitContainer3_Panel1_MouseMove", viewer, new MouseEventArgs(MouseButtons.Left, 0, from.X + dx * i / moves, from.Y + dy * i / moves, 0));
+			}
 			Gui.Call(form, "splitContainer3_Panel1_MouseUp", viewer, new MouseEventArgs(MouseButtons.Left, 1, from.X + dx, from.Y + dy, 0));
 		}
 
