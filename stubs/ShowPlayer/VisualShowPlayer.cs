@@ -33,7 +33,6 @@ namespace VSDSupport.VisualCreator
 		private float cameraZ;
 		private float cameraRX;
 		private float cameraRY;
-		private float cameraRZ;
 
 		private List<VisualModel> sites = new List<VisualModel>();
 		private int currentSite = -1;
@@ -47,20 +46,12 @@ namespace VSDSupport.VisualCreator
 		private int lastFrameSkip;
 
 		// Kept as the program gives them; nothing in this stand-in reads them back.
-		internal int mode;
-		internal string particleLibraryFilename;
-		internal int maxTextureSize;
-		internal string effectLibraryFilename;
-		internal VisualCreatorProject project;
-		internal VisualScript script;
 		internal int showTime;
 		internal bool musicPlaying;
 		internal int musicTime;
 		internal bool soundEnabled;
-		internal int soundVolume;
 		internal int smokeEffect;
 		internal int coreLightEffect;
-		internal int windDirection;
 		internal int windForce;
 		// Each effect the program asks to shoot: its name and the point it is shot from.
 		internal List<string> shotEffects = new List<string>();
@@ -69,9 +60,6 @@ namespace VSDSupport.VisualCreator
 		public void Initialize(IntPtr windowHandle, int mode, string particleLibraryFilename, int maxTextureSize)
 		{
 			viewer = Control.FromHandle(windowHandle);
-			this.mode = mode;
-			this.particleLibraryFilename = particleLibraryFilename;
-			this.maxTextureSize = maxTextureSize;
 			keyState = new KeyState();
 			Application.AddMessageFilter(keyState);
 			ResizeScreen();
@@ -149,12 +137,11 @@ namespace VSDSupport.VisualCreator
 		{
 			cameraRX += rx;
 			cameraRY += ry;
-			cameraRZ += rz;
 		}
 
 		// The camera's axes. Y is up; at zero angles the camera looks along +Z with +X on its
 		// right. RX (degrees) tilts the view down, 90 looking straight down; RY turns it right, 90
-		// looking along +X. RZ is kept but not used.
+		// looking along +X. RZ is not used.
 		private void CameraAxes(out float[] right, out float[] up, out float[] forward)
 		{
 			float sx = (float)Math.Sin(cameraRX * Math.PI / 180);
@@ -291,7 +278,6 @@ namespace VSDSupport.VisualCreator
 
 		public void UpdateSites(VisualCreatorProject project)
 		{
-			this.project = project;
 			sites.Clear();
 			for (int i = 0; i < project.Environment.ModelCount; i++)
 			{
@@ -312,33 +298,26 @@ namespace VSDSupport.VisualCreator
 
 		public void UpdatePositions(VisualCreatorProject project, int site)
 		{
-			this.project = project;
 		}
 
 		public void UpdateStageSize(VisualCreatorProject project, int site)
 		{
-			this.project = project;
 		}
 
 		public void NormalizeEnvironments(VisualCreatorProject project)
 		{
-			this.project = project;
 		}
 
 		public void UpdateHierarchyTrees(VisualCreatorProject project)
 		{
-			this.project = project;
 		}
 
 		public void UpdateScript(VisualCreatorProject project)
 		{
-			this.project = project;
-			script = project.Script;
 		}
 
 		public void LoadEffectLibrary(string filename)
 		{
-			effectLibraryFilename = filename;
 		}
 
 		#endregion
@@ -573,7 +552,6 @@ namespace VSDSupport.VisualCreator
 		public void SetSoundProperties(bool enabled, int volume)
 		{
 			soundEnabled = enabled;
-			soundVolume = volume;
 		}
 
 		public void SetSmokeEffect(int mode)
@@ -588,7 +566,6 @@ namespace VSDSupport.VisualCreator
 
 		public void SetWindDirection(int direction)
 		{
-			windDirection = direction;
 		}
 
 		public void SetWindForce(int force)

@@ -27,9 +27,6 @@ namespace VSDSupport.VisualCreator
 		private StreamWriter writer;
 		private int frameTime;
 
-		// Kept as the program gives it; nothing in this stand-in reads it back.
-		internal string particleLibraryFilename;
-
 		public int VideoCodecCount
 		{
 			get { return videoCodecs.Length; }
@@ -44,7 +41,6 @@ namespace VSDSupport.VisualCreator
 		{
 			this.project = project;
 			this.parameters = parameters;
-			this.particleLibraryFilename = particleLibraryFilename;
 		}
 
 		// The frame record has no codec settings, so no dialog is shown.

@@ -614,18 +614,5 @@ namespace DalroTix.Tests
 			list.SelectedIndices.Clear();
 			list.SelectedIndices.Add(index);
 		}
-
-		private static IEnumerable<Control> AllControls(Control parent)
-		{
-			foreach (Control control in parent.Controls)
-			{
-				yield return control;
-				foreach (Control child in AllControls(control))
-				{
-					yield return child;
-				}
-			}
-		}
-
 	}
 }

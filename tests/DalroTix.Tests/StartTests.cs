@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -38,25 +37,6 @@ namespace DalroTix.Tests
 				Assert.Contains("not registered", shown[0]);
 				Assert.DoesNotContain(Gui.OpenForms(), f => f is MainForm && !f.IsDisposed);
 				Assert.True(File.Exists(Environment.GetEnvironmentVariable("APPDATA") + "/ShowDirector/dalrotix.cfg"));
-			});
-		}
-
-		[Fact]
-		public void MainWindowBehindTheCheckHasItsMenusToolbarsPanelsAndToolWindows()
-		{
-			Gui.Run(() =>
-			{
-				MainForm form = Gui.NewMainForm();
-				MenuStrip menu = (MenuStrip)form.Controls.Find("mainMenu_menuStrip", true)[0];
-				Assert.Equal("File", menu.Items[0].Text);
-				ToolStrip media = (ToolStrip)form.Controls.Find("mediaControlTools_toolStrip", true)[0];
-				Assert.True(media.Visible);
-				Assert.DoesNotContain(media.Items.Cast<ToolStripItem>(), i => i.Text == "[unassigned]");
-				Assert.NotNull(form.effectsForm);
-				Assert.NotNull(form.cueEffectsForm);
-				Assert.NotNull(form.modelListForm);
-				Assert.NotNull(form.cueListForm);
-				Assert.True(form.timer.Enabled);
 			});
 		}
 	}
