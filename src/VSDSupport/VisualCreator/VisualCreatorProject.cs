@@ -5,33 +5,110 @@ using System.Xml.Serialization;
 
 namespace VSDSupport.VisualCreator
 {
-	// A show project: its names and files, the script, the sites (Environment), which panels are
-	// shown and the window layout. A project file (.vsc, and a scene file .vss) is this class
-	// written with XmlSerializer.
+	/// <summary>
+	/// A show project: its names and files, the script, the sites (Environment), which panels are
+	/// shown and the window layout. A project file (.vsc, and a scene file .vss) is this class
+	/// written with XmlSerializer.
+	/// </summary>
 	public class VisualCreatorProject
 	{
+		private string name;
+		private string author;
+		private string description;
+		private string musicFilename;
+		private string libraryFilename;
+		private string effectManagerFilename;
+		private bool cuesPanelIsVisible;
+		private bool waveformIsVisible;
+		private bool storyboardIsVisible;
+		private VisualScript script;
+		private VisualModelCollection environment;
+		private VisualLayout layout;
+
 		public VisualCreatorProject()
 		{
 			Clear();
 		}
 
-		public string Name { get; set; }
-		public string Author { get; set; }
-		public string Description { get; set; }
-		public string MusicFilename { get; set; }
-		public string LibraryFilename { get; set; }
-		public string EffectManagerFilename { get; set; }
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
 
-		public bool CuesPanelIsVisible { get; set; }
-		public bool WaveformIsVisible { get; set; }
-		public bool StoryboardIsVisible { get; set; }
+		public string Author
+		{
+			get { return author; }
+			set { author = value; }
+		}
 
-		public VisualScript Script { get; set; }
-		public VisualModelCollection Environment { get; set; }
-		public VisualLayout Layout { get; set; }
+		public string Description
+		{
+			get { return description; }
+			set { description = value; }
+		}
 
-		// An empty project: no names, files or sites, the default layout, and a script holding
-		// only the opening scene cue at time 0 (the editor expects cue 0 to exist).
+		public string MusicFilename
+		{
+			get { return musicFilename; }
+			set { musicFilename = value; }
+		}
+
+		public string LibraryFilename
+		{
+			get { return libraryFilename; }
+			set { libraryFilename = value; }
+		}
+
+		public string EffectManagerFilename
+		{
+			get { return effectManagerFilename; }
+			set { effectManagerFilename = value; }
+		}
+
+		public bool CuesPanelIsVisible
+		{
+			get { return cuesPanelIsVisible; }
+			set { cuesPanelIsVisible = value; }
+		}
+
+		public bool WaveformIsVisible
+		{
+			get { return waveformIsVisible; }
+			set { waveformIsVisible = value; }
+		}
+
+		public bool StoryboardIsVisible
+		{
+			get { return storyboardIsVisible; }
+			set { storyboardIsVisible = value; }
+		}
+
+		public VisualScript Script
+		{
+			get { return script; }
+			set { script = value; }
+		}
+
+		/// <summary>
+		/// The sites of the project.
+		/// </summary>
+		public VisualModelCollection Environment
+		{
+			get { return environment; }
+			set { environment = value; }
+		}
+
+		public VisualLayout Layout
+		{
+			get { return layout; }
+			set { layout = value; }
+		}
+
+		/// <summary>
+		/// An empty project: no names, files or sites, the default layout, and a script holding
+		/// only the opening scene cue at time 0 (the editor expects cue 0 to exist).
+		/// </summary>
 		public void Clear()
 		{
 			Name = "";
@@ -51,8 +128,10 @@ namespace VSDSupport.VisualCreator
 			Layout = new VisualLayout();
 		}
 
-		// Reads a project file into this project. The script, environment and layout objects stay
-		// the same; their contents are replaced.
+		/// <summary>
+		/// Reads a project file into this project. The script, environment and layout objects stay
+		/// the same; their contents are replaced.
+		/// </summary>
 		public void Load(string filename)
 		{
 			XmlSerializer xmlSerializer = new XmlSerializer(typeof(VisualCreatorProject));
@@ -82,9 +161,11 @@ namespace VSDSupport.VisualCreator
 			fileStream.Close();
 		}
 
-		// The files a site's stage needs besides its sky and terrain (which the exports copy to
-		// folders of their own): the stage file and, for a 3DS model, the texture pictures it
-		// names, looked for beside it.
+		/// <summary>
+		/// The files a site's stage needs besides its sky and terrain (which the exports copy to
+		/// folders of their own): the stage file and, for a 3DS model, the texture pictures it
+		/// names, looked for beside it.
+		/// </summary>
 		public List<string> GetModelFiles(string stageFilename)
 		{
 			List<string> files = new List<string>();
@@ -99,10 +180,12 @@ namespace VSDSupport.VisualCreator
 			return files;
 		}
 
-		// Walks the 3DS chunks up to the end position: main (0x4D4D), editor (0x3D3D), material
-		// (0xAFFF) and map chunks (texture 0xA200 and 0xA33A, specular 0xA204, opacity 0xA210,
-		// reflection 0xA220, bump 0xA230, shininess 0xA33C, self-illumination 0xA33D) are entered;
-		// a map filename chunk (0xA300) holds a zero-terminated picture name.
+		/// <summary>
+		/// Walks the 3DS chunks up to the end position: main (0x4D4D), editor (0x3D3D), material
+		/// (0xAFFF) and map chunks (texture 0xA200 and 0xA33A, specular 0xA204, opacity 0xA210,
+		/// reflection 0xA220, bump 0xA230, shininess 0xA33C, self-illumination 0xA33D) are entered;
+		/// a map filename chunk (0xA300) holds a zero-terminated picture name.
+		/// </summary>
 		private static void Read3DSTextureNames(BinaryReader reader, long end, string folder, List<string> files)
 		{
 			while (reader.BaseStream.Position + 6 <= end)

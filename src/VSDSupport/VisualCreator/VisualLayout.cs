@@ -4,6 +4,9 @@ using System.Xml.Serialization;
 
 namespace VSDSupport.VisualCreator
 {
+	/// <summary>
+	/// The toolbar panel of the main window a toolbar sits in.
+	/// </summary>
 	public enum VisualToolbarDockPosition
 	{
 		Top,
@@ -12,36 +15,124 @@ namespace VSDSupport.VisualCreator
 		Right
 	}
 
-	// Place, size and state of one window.
+	/// <summary>
+	/// Place, size and state of one window.
+	/// </summary>
 	public class VisualWindowLayout
 	{
-		[XmlAttribute]
-		public string Name { get; set; }
+		private string name;
+		private int x;
+		private int y;
+		private int width;
+		private int height;
+		private bool visible;
+		private bool maximized;
 
-		public int X { get; set; }
-		public int Y { get; set; }
-		public int Width { get; set; }
-		public int Height { get; set; }
-		public bool Visible { get; set; }
-		public bool Maximized { get; set; }
+		[XmlAttribute]
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
+
+		public int X
+		{
+			get { return x; }
+			set { x = value; }
+		}
+
+		public int Y
+		{
+			get { return y; }
+			set { y = value; }
+		}
+
+		public int Width
+		{
+			get { return width; }
+			set { width = value; }
+		}
+
+		public int Height
+		{
+			get { return height; }
+			set { height = value; }
+		}
+
+		public bool Visible
+		{
+			get { return visible; }
+			set { visible = value; }
+		}
+
+		public bool Maximized
+		{
+			get { return maximized; }
+			set { maximized = value; }
+		}
 	}
 
-	// Panel, place, size and visibility of one toolbar.
+	/// <summary>
+	/// Panel, place, size and visibility of one toolbar.
+	/// </summary>
 	public class VisualToolbarLayout
 	{
-		[XmlAttribute]
-		public string Name { get; set; }
+		private string name;
+		private VisualToolbarDockPosition dockPosition;
+		private int x;
+		private int y;
+		private int width;
+		private int height;
+		private bool visible;
 
-		public VisualToolbarDockPosition DockPosition { get; set; }
-		public int X { get; set; }
-		public int Y { get; set; }
-		public int Width { get; set; }
-		public int Height { get; set; }
-		public bool Visible { get; set; }
+		[XmlAttribute]
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
+
+		public VisualToolbarDockPosition DockPosition
+		{
+			get { return dockPosition; }
+			set { dockPosition = value; }
+		}
+
+		public int X
+		{
+			get { return x; }
+			set { x = value; }
+		}
+
+		public int Y
+		{
+			get { return y; }
+			set { y = value; }
+		}
+
+		public int Width
+		{
+			get { return width; }
+			set { width = value; }
+		}
+
+		public int Height
+		{
+			get { return height; }
+			set { height = value; }
+		}
+
+		public bool Visible
+		{
+			get { return visible; }
+			set { visible = value; }
+		}
 	}
 
-	// The layout of the editor's windows and toolbars, each under the name the main form looks
-	// it up by. A layout file (.clayout) is this class written with XmlSerializer.
+	/// <summary>
+	/// The layout of the editor's windows and toolbars, each under the name the main form looks
+	/// it up by. A layout file (.clayout) is this class written with XmlSerializer.
+	/// </summary>
 	public class VisualLayout
 	{
 		private static readonly string[] windowNames = { "mainWindowLayout", "cueEffectWindowLayout",
@@ -83,19 +174,27 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// The window layouts by name; written to a file through Windows.
+		/// </summary>
 		[XmlIgnore]
 		public Dictionary<string, VisualWindowLayout> WindowLayouts
 		{
 			get { return windowLayouts; }
 		}
 
+		/// <summary>
+		/// The toolbar layouts by name; written to a file through Toolbars.
+		/// </summary>
 		[XmlIgnore]
 		public Dictionary<string, VisualToolbarLayout> ToolbarLayouts
 		{
 			get { return toolbarLayouts; }
 		}
 
-		// The window layouts as written to a file; read back each replaces the one of its name.
+		/// <summary>
+		/// The window layouts as written to a file; read back each replaces the one of its name.
+		/// </summary>
 		public VisualWindowLayout[] Windows
 		{
 			get { return new List<VisualWindowLayout>(windowLayouts.Values).ToArray(); }
@@ -108,7 +207,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// The toolbar layouts as written to a file; read back each replaces the one of its name.
+		/// <summary>
+		/// The toolbar layouts as written to a file; read back each replaces the one of its name.
+		/// </summary>
 		public VisualToolbarLayout[] Toolbars
 		{
 			get { return new List<VisualToolbarLayout>(toolbarLayouts.Values).ToArray(); }
@@ -121,6 +222,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// Reads a layout file; each layout in it replaces the one of its name.
+		/// </summary>
 		public void LoadFromFile(string filename)
 		{
 			XmlSerializer xmlSerializer = new XmlSerializer(typeof(VisualLayout));

@@ -1,9 +1,21 @@
 namespace VSDSupport.VisualCreator
 {
-	// A site: the stage model (a SketchUp or 3DS model, or a picture), its sky and terrain
-	// pictures, its real size and its firing positions.
+	/// <summary>
+	/// A site: the stage model (a SketchUp or 3DS model, or a picture), its sky and terrain
+	/// pictures, its real size and its firing positions.
+	/// </summary>
 	public class VisualModel
 	{
+		private string name;
+		private string stageFilename;
+		private string skyFilename;
+		private string terrainFilename;
+		private float stageSize;
+		private int tileU;
+		private int tileV;
+		private VisualModelPositionCollection positionCollection;
+		private VisualModelHierarchyTree hierarchyTree;
+
 		public VisualModel()
 		{
 			Name = "";
@@ -17,24 +29,73 @@ namespace VSDSupport.VisualCreator
 			HierarchyTree = new VisualModelHierarchyTree();
 		}
 
-		public string Name { get; set; }
-		public string StageFilename { get; set; }
-		public string SkyFilename { get; set; }
-		public string TerrainFilename { get; set; }
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
 
-		// Size of the stage in metres.
-		public float StageSize { get; set; }
+		public string StageFilename
+		{
+			get { return stageFilename; }
+			set { stageFilename = value; }
+		}
 
-		// How many times the terrain picture repeats across and along the ground.
-		public int TileU { get; set; }
-		public int TileV { get; set; }
+		public string SkyFilename
+		{
+			get { return skyFilename; }
+			set { skyFilename = value; }
+		}
 
-		public VisualModelPositionCollection PositionCollection { get; set; }
+		public string TerrainFilename
+		{
+			get { return terrainFilename; }
+			set { terrainFilename = value; }
+		}
 
-		public VisualModelHierarchyTree HierarchyTree { get; set; }
+		/// <summary>
+		/// Size of the stage in metres.
+		/// </summary>
+		public float StageSize
+		{
+			get { return stageSize; }
+			set { stageSize = value; }
+		}
 
-		// Makes a new tree for the stage file: the root and one part, named after the file, that
-		// draws the whole stage file with the default base. No stage file leaves the root alone.
+		/// <summary>
+		/// How many times the terrain picture repeats across the ground.
+		/// </summary>
+		public int TileU
+		{
+			get { return tileU; }
+			set { tileU = value; }
+		}
+
+		/// <summary>
+		/// How many times the terrain picture repeats along the ground.
+		/// </summary>
+		public int TileV
+		{
+			get { return tileV; }
+			set { tileV = value; }
+		}
+
+		public VisualModelPositionCollection PositionCollection
+		{
+			get { return positionCollection; }
+			set { positionCollection = value; }
+		}
+
+		public VisualModelHierarchyTree HierarchyTree
+		{
+			get { return hierarchyTree; }
+			set { hierarchyTree = value; }
+		}
+
+		/// <summary>
+		/// Makes a new tree for the stage file: the root and one part, named after the file, that
+		/// draws the whole stage file with the default base. No stage file leaves the root alone.
+		/// </summary>
 		public void RebuildHierarchyTreeFromStageFilename()
 		{
 			HierarchyTree = new VisualModelHierarchyTree();
@@ -52,6 +113,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// A copy of the site; its positions and parts are copied, not shared.
+		/// </summary>
 		public VisualModel CloneModel()
 		{
 			VisualModel model = new VisualModel();

@@ -4,8 +4,10 @@ using System.Xml.Serialization;
 
 namespace VSDSupport.VisualCreator
 {
-	// The sites of a project (its environment). A .pos file is this collection written with
-	// XmlSerializer.
+	/// <summary>
+	/// The sites of a project (its environment). A .pos file is this collection written with
+	/// XmlSerializer.
+	/// </summary>
 	public class VisualModelCollection
 	{
 		private VisualModelList models;
@@ -30,12 +32,17 @@ namespace VSDSupport.VisualCreator
 			return models[index];
 		}
 
+		/// <summary>
+		/// Returns the first site with exactly this name, or null when there is none.
+		/// </summary>
 		public VisualModel get_Models(string name)
 		{
 			return models[name];
 		}
 
-		// Returns null when the index is not a site (e.g. -1 for no current site).
+		/// <summary>
+		/// Returns null when the index is not a site (e.g. -1 for no current site).
+		/// </summary>
 		public VisualModel GetModel(int index)
 		{
 			if (index < 0 || index >= models.Count)
@@ -45,7 +52,9 @@ namespace VSDSupport.VisualCreator
 			return models[index];
 		}
 
-		// Returns the index of the site with exactly this name, or -1 when there is none.
+		/// <summary>
+		/// Returns the index of the site with exactly this name, or -1 when there is none.
+		/// </summary>
 		public int GetModelIndex(string name)
 		{
 			for (int i = 0; i < models.Count; i++)
@@ -58,7 +67,9 @@ namespace VSDSupport.VisualCreator
 			return -1;
 		}
 
-		// Appends a new empty site with this name (the name is taken as it is).
+		/// <summary>
+		/// Appends a new empty site with this name (the name is taken as it is).
+		/// </summary>
 		public VisualModel AddModel(string name)
 		{
 			VisualModel model = new VisualModel();
@@ -77,8 +88,10 @@ namespace VSDSupport.VisualCreator
 			models.RemoveAt(index);
 		}
 
-		// The name itself when no site uses it, otherwise "name (2)", "name (3)", ... whichever
-		// is free first. Names are compared ignoring case, as they also name folders on export.
+		/// <summary>
+		/// The name itself when no site uses it, otherwise "name (2)", "name (3)", ... whichever
+		/// is free first. Names are compared ignoring case, as they also name folders on export.
+		/// </summary>
 		public string GetUniqueModelName(string name)
 		{
 			string uniqueName = name;
@@ -103,7 +116,9 @@ namespace VSDSupport.VisualCreator
 			return false;
 		}
 
-		// A deep copy: the undo stack keeps it while the project's sites go on changing.
+		/// <summary>
+		/// A deep copy: the undo stack keeps it while the project's sites go on changing.
+		/// </summary>
 		public VisualModelCollection CloneModelCollection()
 		{
 			VisualModelCollection collection = new VisualModelCollection();
@@ -111,7 +126,9 @@ namespace VSDSupport.VisualCreator
 			return collection;
 		}
 
-		// Replaces these sites with copies of the source's sites.
+		/// <summary>
+		/// Replaces these sites with copies of the source's sites.
+		/// </summary>
 		public void CopyModelCollection(VisualModelCollection source)
 		{
 			models.Clear();
@@ -121,7 +138,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// Adds the sites of a .pos file, with their names as they are in the file.
+		/// <summary>
+		/// Adds the sites of a .pos file, with their names as they are in the file.
+		/// </summary>
 		public void ImportModels(string filename)
 		{
 			XmlSerializer xmlSerializer = new XmlSerializer(typeof(VisualModelCollection));
@@ -134,13 +153,17 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// Writes every site to a .pos file.
+		/// <summary>
+		/// Writes every site to a .pos file.
+		/// </summary>
 		public void ExportModels(string filename)
 		{
 			Save(this, filename);
 		}
 
-		// Writes the named sites, in the order given, to a .pos file; unknown names are skipped.
+		/// <summary>
+		/// Writes the named sites, in the order given, to a .pos file; unknown names are skipped.
+		/// </summary>
 		public void ExportModels(string filename, string[] modelNames)
 		{
 			VisualModelCollection collection = new VisualModelCollection();
@@ -164,7 +187,9 @@ namespace VSDSupport.VisualCreator
 		}
 	}
 
-	// The list of sites, indexed by position or by name (null when no site has the name).
+	/// <summary>
+	/// The list of sites, indexed by position or by name (null when no site has the name).
+	/// </summary>
 	public class VisualModelList : List<VisualModel>
 	{
 		public VisualModel this[string name]

@@ -2,8 +2,15 @@ using System.Collections.Generic;
 
 namespace VSDSupport.VisualCreator
 {
+	/// <summary>
+	/// A point or a direction by its X, Y and Z; (0, 0, 0) unless given.
+	/// </summary>
 	public class VisualVector
 	{
+		private float x;
+		private float y;
+		private float z;
+
 		public VisualVector()
 		{
 		}
@@ -15,16 +22,38 @@ namespace VSDSupport.VisualCreator
 			Z = z;
 		}
 
-		public float X { get; set; }
-		public float Y { get; set; }
-		public float Z { get; set; }
+		public float X
+		{
+			get { return x; }
+			set { x = value; }
+		}
+
+		public float Y
+		{
+			get { return y; }
+			set { y = value; }
+		}
+
+		public float Z
+		{
+			get { return z; }
+			set { z = value; }
+		}
 	}
 
-	// A part of a site: the object file drawn for it, placed by its own base (origin and axes)
-	// inside its parent.
+	/// <summary>
+	/// A part of a site: the object file drawn for it, placed by its own base (origin and axes)
+	/// inside its parent.
+	/// </summary>
 	public class VisualModelHierarchyNode
 	{
 		private List<VisualModelHierarchyNode> childNodes;
+		private string name;
+		private string objectFilename;
+		private VisualVector baseOrigin;
+		private VisualVector baseX;
+		private VisualVector baseY;
+		private VisualVector baseZ;
 
 		public VisualModelHierarchyNode()
 		{
@@ -37,18 +66,50 @@ namespace VSDSupport.VisualCreator
 			BaseZ = new VisualVector(0.0f, 0.0f, 1.0f);
 		}
 
-		public string Name { get; set; }
-		public string ObjectFilename { get; set; }
-		public VisualVector BaseOrigin { get; set; }
-		public VisualVector BaseX { get; set; }
-		public VisualVector BaseY { get; set; }
-		public VisualVector BaseZ { get; set; }
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
+
+		public string ObjectFilename
+		{
+			get { return objectFilename; }
+			set { objectFilename = value; }
+		}
+
+		public VisualVector BaseOrigin
+		{
+			get { return baseOrigin; }
+			set { baseOrigin = value; }
+		}
+
+		public VisualVector BaseX
+		{
+			get { return baseX; }
+			set { baseX = value; }
+		}
+
+		public VisualVector BaseY
+		{
+			get { return baseY; }
+			set { baseY = value; }
+		}
+
+		public VisualVector BaseZ
+		{
+			get { return baseZ; }
+			set { baseZ = value; }
+		}
 
 		public List<VisualModelHierarchyNode> ChildNodes
 		{
 			get { return childNodes; }
 		}
 
+		/// <summary>
+		/// A copy of the part with copies of its base and of all the parts under it.
+		/// </summary>
 		internal VisualModelHierarchyNode CloneNode()
 		{
 			VisualModelHierarchyNode node = new VisualModelHierarchyNode();
@@ -66,15 +127,23 @@ namespace VSDSupport.VisualCreator
 		}
 	}
 
-	// The parts of a site under a root node named "root" that has no object file.
+	/// <summary>
+	/// The parts of a site under a root node named "root" that has no object file.
+	/// </summary>
 	public class VisualModelHierarchyTree
 	{
+		private VisualModelHierarchyNode root;
+
 		public VisualModelHierarchyTree()
 		{
 			Root = new VisualModelHierarchyNode();
 			Root.Name = "root";
 		}
 
-		public VisualModelHierarchyNode Root { get; set; }
+		public VisualModelHierarchyNode Root
+		{
+			get { return root; }
+			set { root = value; }
+		}
 	}
 }

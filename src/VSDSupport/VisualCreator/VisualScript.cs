@@ -2,8 +2,10 @@ using System.Collections.Generic;
 
 namespace VSDSupport.VisualCreator
 {
-	// The show script: cues kept in time order. Cues with the same time stay in the order they
-	// were inserted.
+	/// <summary>
+	/// The show script: cues kept in time order. Cues with the same time stay in the order they
+	/// were inserted.
+	/// </summary>
 	public class VisualScript
 	{
 		private List<VisualScriptCue> cues;
@@ -33,7 +35,9 @@ namespace VSDSupport.VisualCreator
 			cues.Clear();
 		}
 
-		// Creates an empty cue at the given time and puts it in its place in time order.
+		/// <summary>
+		/// Creates an empty cue at the given time and puts it in its place in time order.
+		/// </summary>
 		public VisualScriptCue InsertCue(int time)
 		{
 			VisualScriptCue cue = new VisualScriptCue();
@@ -42,8 +46,10 @@ namespace VSDSupport.VisualCreator
 			return cue;
 		}
 
-		// Puts the cue after every cue whose time is not later than its own. A cue already at
-		// that time is kept: callers that want one cue per time remove it first.
+		/// <summary>
+		/// Puts the cue after every cue whose time is not later than its own. A cue already at
+		/// that time is kept: callers that want one cue per time remove it first.
+		/// </summary>
 		public void InsertCue(VisualScriptCue cue)
 		{
 			int index = 0;
@@ -59,7 +65,9 @@ namespace VSDSupport.VisualCreator
 			cues.RemoveAt(index);
 		}
 
-		// Returns the first cue at exactly this time, or null when there is none.
+		/// <summary>
+		/// Returns the first cue at exactly this time, or null when there is none.
+		/// </summary>
 		public VisualScriptCue GetCueByTime(int time)
 		{
 			int index = GetCueIndexByTime(time);
@@ -70,7 +78,9 @@ namespace VSDSupport.VisualCreator
 			return cues[index];
 		}
 
-		// Returns the index of the first cue at exactly this time, or -1 when there is none.
+		/// <summary>
+		/// Returns the index of the first cue at exactly this time, or -1 when there is none.
+		/// </summary>
 		public int GetCueIndexByTime(int time)
 		{
 			for (int i = 0; i < cues.Count; i++)
@@ -83,7 +93,9 @@ namespace VSDSupport.VisualCreator
 			return -1;
 		}
 
-		// A deep copy: the undo stack keeps it while the project's script goes on changing.
+		/// <summary>
+		/// A deep copy: the undo stack keeps it while the project's script goes on changing.
+		/// </summary>
 		public VisualScript CloneScript()
 		{
 			VisualScript script = new VisualScript();
@@ -91,8 +103,10 @@ namespace VSDSupport.VisualCreator
 			return script;
 		}
 
-		// Replaces this script's cues with copies of the source's cues, so the source (an undo
-		// entry) stays untouched by later edits.
+		/// <summary>
+		/// Replaces this script's cues with copies of the source's cues, so the source (an undo
+		/// entry) stays untouched by later edits.
+		/// </summary>
 		public void CopyScript(VisualScript source)
 		{
 			cues.Clear();

@@ -1,19 +1,35 @@
 namespace VSDSupport.VisualCreator
 {
-	// A beam fired by a cue at a named position. Its whole definition is the visual string
-	// "beam(...)" of the script's BEAM column, kept as it is read.
+	/// <summary>
+	/// A beam fired by a cue at a named position. Its whole definition is the visual string
+	/// "beam(...)" of the script's BEAM column, kept as it is read.
+	/// </summary>
 	public class VisualScriptCueBeam
 	{
+		private string positionName;
+		private string visualString;
+
 		public VisualScriptCueBeam()
 		{
 			PositionName = "";
 			VisualString = "beam()";
 		}
 
-		public string PositionName { get; set; }
+		public string PositionName
+		{
+			get { return positionName; }
+			set { positionName = value; }
+		}
 
-		public string VisualString { get; set; }
+		public string VisualString
+		{
+			get { return visualString; }
+			set { visualString = value; }
+		}
 
+		/// <summary>
+		/// Keeps the visual string as it is; nothing is parsed.
+		/// </summary>
 		public void ImportFromVisualString(string value)
 		{
 			VisualString = value;

@@ -2,11 +2,21 @@ using System.Collections.Generic;
 
 namespace VSDSupport.VisualCreator
 {
-	// One effect fired by a cue at a named position of the current site, once per pan/tilt pair.
+	/// <summary>
+	/// One effect fired by a cue at a named position of the current site, once per pan/tilt pair.
+	/// </summary>
 	public class VisualScriptCueEffect
 	{
 		private List<VisualScriptCueEffectAngles> angles;
 		private List<VisualAdditionalField> additionalFields;
+		private string effectName;
+		private string effectDescription;
+		private string effectRef;
+		private string colorString;
+		private string positionName;
+		private int caliber;
+		private int height;
+		private int duration;
 
 		public VisualScriptCueEffect()
 		{
@@ -19,14 +29,56 @@ namespace VSDSupport.VisualCreator
 			PositionName = "";
 		}
 
-		public string EffectName { get; set; }
-		public string EffectDescription { get; set; }
-		public string EffectRef { get; set; }
-		public string ColorString { get; set; }
-		public string PositionName { get; set; }
-		public int Caliber { get; set; }
-		public int Height { get; set; }
-		public int Duration { get; set; }
+		public string EffectName
+		{
+			get { return effectName; }
+			set { effectName = value; }
+		}
+
+		public string EffectDescription
+		{
+			get { return effectDescription; }
+			set { effectDescription = value; }
+		}
+
+		public string EffectRef
+		{
+			get { return effectRef; }
+			set { effectRef = value; }
+		}
+
+		public string ColorString
+		{
+			get { return colorString; }
+			set { colorString = value; }
+		}
+
+		public string PositionName
+		{
+			get { return positionName; }
+			set { positionName = value; }
+		}
+
+		public int Caliber
+		{
+			get { return caliber; }
+			set { caliber = value; }
+		}
+
+		public int Height
+		{
+			get { return height; }
+			set { height = value; }
+		}
+
+		/// <summary>
+		/// How long the effect lasts, in milliseconds.
+		/// </summary>
+		public int Duration
+		{
+			get { return duration; }
+			set { duration = value; }
+		}
 
 		public List<VisualScriptCueEffectAngles> Angles
 		{
@@ -61,23 +113,33 @@ namespace VSDSupport.VisualCreator
 			angles.RemoveAt(index);
 		}
 
-		// Values of the imported script columns (addr, cghz, mfg, ...), kept as text.
+		/// <summary>
+		/// Values of the imported script columns (addr, cghz, mfg, ...), kept as text.
+		/// </summary>
 		public List<VisualAdditionalField> AdditionalFields
 		{
 			get { return additionalFields; }
 		}
 
-		// A field never set reads as an empty string.
+		/// <summary>
+		/// A field never set reads as an empty string.
+		/// </summary>
 		public string GetAdditionalFieldValue(string field)
 		{
 			return VisualAdditionalField.GetValue(additionalFields, field);
 		}
 
+		/// <summary>
+		/// Sets the field's value, adding the field when the effect does not have it yet.
+		/// </summary>
 		public void SetAdditionalFieldValue(string field, string value)
 		{
 			VisualAdditionalField.SetValue(additionalFields, field, value);
 		}
 
+		/// <summary>
+		/// A copy of the effect; its angles and fields are copied, not shared.
+		/// </summary>
 		public VisualScriptCueEffect CloneCueEffect()
 		{
 			VisualScriptCueEffect effect = new VisualScriptCueEffect();
@@ -98,10 +160,24 @@ namespace VSDSupport.VisualCreator
 		}
 	}
 
-	// Pan and tilt of one shot of an effect, in degrees.
+	/// <summary>
+	/// Pan and tilt of one shot of an effect, in degrees.
+	/// </summary>
 	public class VisualScriptCueEffectAngles
 	{
-		public int Pan { get; set; }
-		public int Tilt { get; set; }
+		private int pan;
+		private int tilt;
+
+		public int Pan
+		{
+			get { return pan; }
+			set { pan = value; }
+		}
+
+		public int Tilt
+		{
+			get { return tilt; }
+			set { tilt = value; }
+		}
 	}
 }
