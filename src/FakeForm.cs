@@ -10,6 +10,9 @@ namespace DalroTix
 	/// </summary>
 	public class FakeForm : Form
 	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
 		public Infragistics.Win.UltraWinGrid.UltraGrid grid;
@@ -19,6 +22,10 @@ namespace DalroTix
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -28,6 +35,10 @@ namespace DalroTix
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
 		private void InitializeComponent()
 		{
 			this.grid = new Infragistics.Win.UltraWinGrid.UltraGrid();

@@ -10,6 +10,9 @@ namespace DalroTix
 	/// </summary>
 	public class splashScreen : Form
 	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
 		private System.Windows.Forms.Label title_label;
@@ -20,6 +23,10 @@ namespace DalroTix
 			InitializeComponent();
 		}
 
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -29,6 +36,10 @@ namespace DalroTix
 			base.Dispose(disposing);
 		}
 
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
 		private void InitializeComponent()
 		{
 			this.title_label = new System.Windows.Forms.Label();

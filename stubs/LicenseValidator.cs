@@ -6,13 +6,21 @@ using log4net;
 
 namespace LicenseValidator
 {
+	/// <summary>
+	/// Answers of the activation check.
+	/// </summary>
 	public enum IsActiveStatCodes
 	{
-		// Listed first, so the default value is not ISSTATUS_ACTIVE.
+		/// <summary>
+		/// Listed first, so the default value is not ISSTATUS_ACTIVE.
+		/// </summary>
 		ISSTATUS_NO_INTERNET_ACCESS,
 		ISSTATUS_ACTIVE
 	}
 
+	/// <summary>
+	/// The licence check; this stand-in refuses every licence.
+	/// </summary>
 	public class UnlockingCodeProtection
 	{
 		public int SECURITY_PRO_OFFLINE_DELAY_MINUTES = 4320;
@@ -29,7 +37,9 @@ namespace LicenseValidator
 		{
 		}
 
-		// No unlocking code is ever found: 0 is none of the edition codes 1, 2, 5 and 6.
+		/// <summary>
+		/// No unlocking code is ever found: 0 is none of the edition codes 1, 2, 5 and 6.
+		/// </summary>
 		public int CheckForUnlockingCode()
 		{
 			return 0;
@@ -43,18 +53,25 @@ namespace LicenseValidator
 		{
 		}
 
+		/// <summary>
+		/// The serial read is always empty.
+		/// </summary>
 		public string ReadSerialNumber()
 		{
 			return "";
 		}
 
-		// There is no activation server to reach.
+		/// <summary>
+		/// There is no activation server to reach.
+		/// </summary>
 		public IsActiveStatCodes CheckIsActiveSN()
 		{
 			return IsActiveStatCodes.ISSTATUS_NO_INTERNET_ACCESS;
 		}
 
-		// Nothing is stored, so no offline allowance is ever left.
+		/// <summary>
+		/// Nothing is stored, so no offline allowance is ever left.
+		/// </summary>
 		public void StoreExpireTime(long minutes)
 		{
 		}
@@ -65,13 +82,22 @@ namespace LicenseValidator
 		}
 	}
 
+	/// <summary>
+	/// Time and status text helpers of the licence check.
+	/// </summary>
 	public static class Utilities
 	{
+		/// <summary>
+		/// The current UTC time in minutes since 1 January 0001.
+		/// </summary>
 		public static long GetNowAsMinutes()
 		{
 			return DateTime.UtcNow.Ticks / TimeSpan.TicksPerMinute;
 		}
 
+		/// <summary>
+		/// The message shown for an answer of the activation check.
+		/// </summary>
 		public static string GetIsActiveStatString(IsActiveStatCodes code)
 		{
 			if (code == IsActiveStatCodes.ISSTATUS_ACTIVE)

@@ -8,13 +8,18 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
+	/// <summary>
+	/// A connection to the SQLite file named as Data Source in a Jet connection string.
+	/// </summary>
 	public class OleDbConnection
 	{
 		internal SqliteConnection sqlite_connection;
 		internal List<OleDbDataReader> readers = new List<OleDbDataReader>();
 
-		// Only the Data Source of the Jet connection string is used. The code builds Windows
-		// paths, so backslashes become this system's separator.
+		/// <summary>
+		/// Only the Data Source of the Jet connection string is used. The code builds Windows
+		/// paths, so backslashes become this system's separator.
+		/// </summary>
 		public OleDbConnection(string connectionString)
 		{
 			DbConnectionStringBuilder jet = new DbConnectionStringBuilder();
@@ -31,18 +36,23 @@ namespace System.Data.OleDb
 			sqlite_connection.Open();
 		}
 
-		// Closing the connection closes the readers opened on it, as OleDb does.
+		/// <summary>
+		/// Closing the connection closes the readers opened on it, as OleDb does.
+		/// </summary>
 		public void Close()
 		{
-			foreach (OleDbDataReader reader in readers)
+			for (int i = 0; i < readers.Count; i++)
 			{
-				reader.Close();
+				readers[i].Close();
 			}
 			readers.Clear();
 			sqlite_connection.Close();
 		}
 	}
 
+	/// <summary>
+	/// An SQL statement run on a connection.
+	/// </summary>
 	public class OleDbCommand
 	{
 		string commandText;
@@ -62,6 +72,9 @@ namespace System.Data.OleDb
 			}
 		}
 
+		/// <summary>
+		/// The reader stays open until it or the connection is closed.
+		/// </summary>
 		public OleDbDataReader ExecuteReader()
 		{
 			SqliteCommand command = new SqliteCommand(commandText, connection.sqlite_connection);
@@ -71,6 +84,9 @@ namespace System.Data.OleDb
 		}
 	}
 
+	/// <summary>
+	/// The rows of a query, read forward only.
+	/// </summary>
 	public class OleDbDataReader
 	{
 		SqliteCommand command;
@@ -108,7 +124,9 @@ namespace System.Data.OleDb
 			return reader.GetName(i);
 		}
 
-		// Column names match without regard to case, as in Jet.
+		/// <summary>
+		/// Column names match without regard to case, as in Jet.
+		/// </summary>
 		public int GetOrdinal(string name)
 		{
 			return reader.GetOrdinal(name);
@@ -127,12 +145,17 @@ namespace System.Data.OleDb
 			}
 		}
 
-		// Has the ColumnName and DataType columns, one row per field in field order.
+		/// <summary>
+		/// Has the ColumnName and DataType columns, one row per field in field order.
+		/// </summary>
 		public DataTable GetSchemaTable()
 		{
 			return reader.GetSchemaTable();
 		}
 
+		/// <summary>
+		/// Closes the reader and disposes its command.
+		/// </summary>
 		public void Close()
 		{
 			reader.Close();

@@ -13,12 +13,17 @@ namespace Localization.SDLocalization
 	{
 		private string folder;
 
+		/// <summary>
+		/// The name of the set; the images are read from its folder.
+		/// </summary>
 		public string CurrentIconSet
 		{
 			set { folder = Path.Combine(Path.Combine(Path.Combine(Application.StartupPath, "Resources"), "IconSets"), value); }
 		}
 
-		// Null when the set has no such image.
+		/// <summary>
+		/// Null when the set has no such image.
+		/// </summary>
 		public Image getBitmap(string name)
 		{
 			string filename = Path.Combine(folder, name + ".png");

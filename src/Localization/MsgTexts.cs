@@ -13,10 +13,16 @@ namespace Localization.SDLocalization
 	/// </summary>
 	public class MsgTexts
 	{
+		/// <summary>
+		/// The start of the file name, before the language.
+		/// </summary>
 		public string messageFileName;
 		private Dictionary<string, string> messages = new Dictionary<string, string>();
 
-		// English when no language is named or the named one has no file.
+		/// <summary>
+		/// Reads the texts of the language. English when no language is named or the named one
+		/// has no file.
+		/// </summary>
 		public void language(string language)
 		{
 			string folder = Path.Combine(Path.Combine(Application.StartupPath, "Resources"), "Localization");
@@ -29,13 +35,17 @@ namespace Localization.SDLocalization
 			XmlDocument document = new XmlDocument();
 			document.Load(filename);
 			messages.Clear();
-			foreach (XmlElement message in document.DocumentElement.SelectNodes("message"))
+			XmlNodeList message_nodes = document.DocumentElement.SelectNodes("message");
+			for (int i = 0; i < message_nodes.Count; i++)
 			{
+				XmlElement message = (XmlElement)message_nodes[i];
 				messages[message.GetAttribute("key")] = message.InnerText;
 			}
 		}
 
-		// Null for an unknown key.
+		/// <summary>
+		/// Null for an unknown key.
+		/// </summary>
 		public string getMessage(string key)
 		{
 			string text;

@@ -5,27 +5,67 @@ using System.Windows.Forms;
 
 namespace VSDComponents
 {
-	// The categories a grid shows.
+	/// <summary>
+	/// The categories a grid shows.
+	/// </summary>
 	public class VSDPropertyContainer
 	{
 		internal List<VSDPropertyGridItemCategory> categories = new List<VSDPropertyGridItemCategory>();
 	}
 
-	// Property grid: shows the categories of its container, each as a header row followed by one
-	// row per item with the item's caption and an editor of its value (text box for string,
-	// integer and float, check box for boolean, drop-down list for enum, colour button for
-	// colour), plus a "..." button where the item shows an in-place button. The description of
-	// the item being edited is shown below the rows. Each editor is named after its item's key,
-	// its caption label and in-place button after the key plus "_label" and "_button".
+	/// <summary>
+	/// Property grid: shows the categories of its container, each as a header row followed by one
+	/// row per item with the item's caption and an editor of its value (text box for string,
+	/// integer and float, check box for boolean, drop-down list for enum, colour button for
+	/// colour), plus a "..." button where the item shows an in-place button. The description of
+	/// the item being edited is shown below the rows. Each editor is named after its item's key,
+	/// its caption label and in-place button after the key plus "_label" and "_button".
+	/// </summary>
 	public class VSDPropertyGrid : UserControl
 	{
-		// The controls of one shown row; a category row has only its label.
+		/// <summary>
+		/// The controls of one shown row; a category row has only its label. The row handles the
+		/// events of its controls for its item.
+		/// </summary>
 		private class Row
 		{
+			public VSDPropertyGrid grid;
 			public VSDPropertyGridItem item;
 			public Label caption_label;
 			public Control editor;
 			public Button inPlace_button;
+
+			/// <summary>
+			/// A click on a category's caption shows the category's description.
+			/// </summary>
+			public void categoryCaption_label_Click(object sender, EventArgs e)
+			{
+				grid.description_label.Text = item.description;
+			}
+
+			/// <summary>
+			/// A click on an item's caption puts the focus on the item's editor.
+			/// </summary>
+			public void itemCaption_label_Click(object sender, EventArgs e)
+			{
+				item.editor.Focus();
+			}
+
+			/// <summary>
+			/// Shows the item's caption and description while its editor has the focus.
+			/// </summary>
+			public void editor_Enter(object sender, EventArgs e)
+			{
+				grid.description_label.Text = item.caption + ": " + item.description;
+			}
+
+			public void inPlace_button_Click(object sender, EventArgs e)
+			{
+				if (grid.OnInPlaceButtonDown != null)
+				{
+					grid.OnInPlaceButtonDown(new VSDPropertyInPlaceButtonDownEventArgs(item));
+				}
+			}
 		}
 
 		private const int rowHeight = 22;
@@ -35,6 +75,7 @@ namespace VSDComponents
 		private Label description_label;
 		private VSDPropertyContainer container = new VSDPropertyContainer();
 		private List<Row> rows = new List<Row>();
+		private bool toolbarVisible;
 
 		public event OnValueChanged_Delegate OnValueChanged;
 		public event OnInPlaceButtonDown_Delegate OnInPlaceButtonDown;
@@ -45,10 +86,7 @@ namespace VSDComponents
 			items_panel.Dock = DockStyle.Fill;
 			items_panel.AutoScroll = true;
 			items_panel.BackColor = SystemColors.Window;
-			items_panel.Resize += delegate(object sender, EventArgs e)
-			{
-				LayoutRows();
-			};
+			items_panel.Resize += new EventHandler(items_panel_Resize);
 
 			description_label = new Label();
 			description_label.Dock = DockStyle.Bottom;
@@ -59,7 +97,9 @@ namespace VSDComponents
 			Controls.Add(description_label);
 		}
 
-		// The VSDPropertyContainer whose categories the grid shows.
+		/// <summary>
+		/// The VSDPropertyContainer whose categories the grid shows.
+		/// </summary>
 		public object SelectedObject
 		{
 			set
@@ -69,10 +109,18 @@ namespace VSDComponents
 			}
 		}
 
-		// This grid has no toolbar; the forms' designers set this to false.
-		public bool ToolbarVisible { get; set; }
+		/// <summary>
+		/// This grid has no toolbar; the forms' designers set this to false.
+		/// </summary>
+		public bool ToolbarVisible
+		{
+			get { return toolbarVisible; }
+			set { toolbarVisible = value; }
+		}
 
-		// Adds a category; it and its items are shown at the next RefreshCategories.
+		/// <summary>
+		/// Adds a category; it and its items are shown at the next RefreshCategories.
+		/// </summary>
 		public VSDPropertyGridItemCategory AddCategory(string caption, string key = "", string description = "")
 		{
 			VSDPropertyGridItemCategory category = new VSDPropertyGridItemCategory(caption, key, description);
@@ -80,37 +128,42 @@ namespace VSDComponents
 			return category;
 		}
 
-		// Removes every category, and the rows shown at once.
+		/// <summary>
+		/// Removes every category, and the rows shown at once.
+		/// </summary>
 		public void ClearCategories()
 		{
 			container.categories.Clear();
 			RemoveRows();
 		}
 
-		// Shows the categories and items added since the last ClearCategories.
+		/// <summary>
+		/// Shows the categories and items added since the last ClearCategories.
+		/// </summary>
 		public void RefreshCategories()
 		{
 			RemoveRows();
 			items_panel.SuspendLayout();
 
-			foreach (VSDPropertyGridItemCategory category in container.categories)
+			for (int i = 0; i < container.categories.Count; i++)
 			{
+				VSDPropertyGridItemCategory category = container.categories[i];
 				Row row = new Row();
+				row.grid = this;
 				row.item = category;
 				row.caption_label = new Label();
 				row.caption_label.Text = category.caption;
 				row.caption_label.Font = new Font(Font, FontStyle.Bold);
 				row.caption_label.BackColor = SystemColors.Control;
 				row.caption_label.TextAlign = ContentAlignment.MiddleLeft;
-				row.caption_label.Click += delegate(object sender, EventArgs e)
-				{
-					description_label.Text = category.description;
-				};
+				row.caption_label.Click += new EventHandler(row.categoryCaption_label_Click);
 				AddRow(row);
 
-				foreach (VSDPropertyGridItem item in category.items)
+				for (int j = 0; j < category.items.Count; j++)
 				{
+					VSDPropertyGridItem item = category.items[j];
 					row = new Row();
+					row.grid = this;
 					row.item = item;
 					item.grid = this;
 
@@ -118,17 +171,11 @@ namespace VSDComponents
 					row.caption_label.Name = item.Key + "_label";
 					row.caption_label.Text = item.caption;
 					row.caption_label.TextAlign = ContentAlignment.MiddleLeft;
-					row.caption_label.Click += delegate(object sender, EventArgs e)
-					{
-						item.editor.Focus();
-					};
+					row.caption_label.Click += new EventHandler(row.itemCaption_label_Click);
 
 					row.editor = item.CreateEditor();
 					row.editor.Name = item.Key;
-					row.editor.Enter += delegate(object sender, EventArgs e)
-					{
-						description_label.Text = item.caption + ": " + item.description;
-					};
+					row.editor.Enter += new EventHandler(row.editor_Enter);
 					item.editor = row.editor;
 
 					if (item.showInPlaceButton)
@@ -136,13 +183,7 @@ namespace VSDComponents
 						row.inPlace_button = new Button();
 						row.inPlace_button.Name = item.Key + "_button";
 						row.inPlace_button.Text = "...";
-						row.inPlace_button.Click += delegate(object sender, EventArgs e)
-						{
-							if (OnInPlaceButtonDown != null)
-							{
-								OnInPlaceButtonDown(new VSDPropertyInPlaceButtonDownEventArgs(item));
-							}
-						};
+						row.inPlace_button.Click += new EventHandler(row.inPlace_button_Click);
 					}
 					AddRow(row);
 				}
@@ -152,7 +193,9 @@ namespace VSDComponents
 			items_panel.ResumeLayout();
 		}
 
-		// Called by an item when the user committed an edit of its value.
+		/// <summary>
+		/// Called by an item when the user committed an edit of its value.
+		/// </summary>
 		internal void RaiseValueChanged(VSDPropertyGridItem item)
 		{
 			if (OnValueChanged != null)
@@ -175,17 +218,20 @@ namespace VSDComponents
 			}
 		}
 
-		// The items are let go before their controls are disposed, so an editor that loses the
-		// focus while it goes commits nothing.
+		/// <summary>
+		/// The items are let go before their controls are disposed, so an editor that loses the
+		/// focus while it goes commits nothing.
+		/// </summary>
 		private void RemoveRows()
 		{
-			foreach (Row row in rows)
+			for (int i = 0; i < rows.Count; i++)
 			{
-				row.item.grid = null;
-				row.item.editor = null;
+				rows[i].item.grid = null;
+				rows[i].item.editor = null;
 			}
-			foreach (Row row in rows)
+			for (int i = 0; i < rows.Count; i++)
 			{
+				Row row = rows[i];
 				row.caption_label.Dispose();
 				if (row.editor != null)
 				{
@@ -200,9 +246,11 @@ namespace VSDComponents
 			description_label.Text = "";
 		}
 
-		// Puts the rows one under the other: captions on the left two fifths, editors on the
-		// rest, in-place buttons at the right end. Rows that overflow leave room for the vertical
-		// scroll bar.
+		/// <summary>
+		/// Puts the rows one under the other: captions on the left two fifths, editors on the
+		/// rest, in-place buttons at the right end. Rows that overflow leave room for the vertical
+		/// scroll bar.
+		/// </summary>
 		private void LayoutRows()
 		{
 			int width = items_panel.Width;
@@ -213,8 +261,9 @@ namespace VSDComponents
 			int captionWidth = width * 2 / 5;
 			int y = items_panel.AutoScrollPosition.Y;
 
-			foreach (Row row in rows)
+			for (int i = 0; i < rows.Count; i++)
 			{
+				Row row = rows[i];
 				if (row.editor == null)
 				{
 					row.caption_label.SetBounds(0, y, width, rowHeight);
@@ -232,6 +281,11 @@ namespace VSDComponents
 				}
 				y += rowHeight;
 			}
+		}
+
+		private void items_panel_Resize(object sender, EventArgs e)
+		{
+			LayoutRows();
 		}
 	}
 }

@@ -1,11 +1,18 @@
 namespace VSDComponents
 {
-	// Raised when the user commits an edit of an item's value; e.Item holds the new value.
+	/// <summary>
+	/// Raised when the user commits an edit of an item's value; e.Item holds the new value.
+	/// </summary>
 	public delegate void OnValueChanged_Delegate(VSDPropertyValueChangedEventArgs e);
 
-	// Raised when the user presses the in-place button of an item.
+	/// <summary>
+	/// Raised when the user presses the in-place button of an item.
+	/// </summary>
 	public delegate void OnInPlaceButtonDown_Delegate(VSDPropertyInPlaceButtonDownEventArgs e);
 
+	/// <summary>
+	/// Names the item whose value the user changed.
+	/// </summary>
 	public class VSDPropertyValueChangedEventArgs : System.EventArgs
 	{
 		private VSDPropertyGridItem item;
@@ -21,6 +28,9 @@ namespace VSDComponents
 		}
 	}
 
+	/// <summary>
+	/// Names the item whose in-place button the user pressed.
+	/// </summary>
 	public class VSDPropertyInPlaceButtonDownEventArgs : System.EventArgs
 	{
 		private VSDPropertyGridItem item;

@@ -5,11 +5,15 @@ using System.Windows.Forms;
 
 namespace VSDComponents
 {
-	// Kinds of grid items. The forms name the same kinds in three spellings, so each spelling of a
-	// kind has the same value.
+	/// <summary>
+	/// Kinds of grid items. The forms name the same kinds in three spellings, so each spelling of a
+	/// kind has the same value.
+	/// </summary>
 	public enum VSDPropertyGridItemType
 	{
-		// A category row; AddCategory makes these, AddItem does not.
+		/// <summary>
+		/// A category row; AddCategory makes these, AddItem does not.
+		/// </summary>
 		Category = 0,
 
 		String = 1,
@@ -26,9 +30,11 @@ namespace VSDComponents
 		VSD_PROPERTYGRID_ITEMTYPE_ENUM = 6
 	}
 
-	// One row of the grid: a caption, a key the forms match on, a description and a value edited
-	// in place. The base edits its value as text in a text box; a subclass gives the text and
-	// parses it back, or makes its own editor.
+	/// <summary>
+	/// One row of the grid: a caption, a key the forms match on, a description and a value edited
+	/// in place. The base edits its value as text in a text box; a subclass gives the text and
+	/// parses it back, or makes its own editor.
+	/// </summary>
 	public class VSDPropertyGridItem
 	{
 		internal string caption;
@@ -36,11 +42,18 @@ namespace VSDComponents
 		private string key;
 		private VSDPropertyGridItemType itemType;
 
-		// Set while the grid shows the item: the grid that raises its events, and its editor.
+		/// <summary>
+		/// Set while the grid shows the item: the grid that raises its events, and its editor.
+		/// </summary>
 		internal VSDPropertyGrid grid;
+		/// <summary>
+		/// Set while the grid shows the item: its editor.
+		/// </summary>
 		internal Control editor;
 
-		// Shows a "..." button after the editor that raises OnInPlaceButtonDown.
+		/// <summary>
+		/// Shows a "..." button after the editor that raises OnInPlaceButtonDown.
+		/// </summary>
 		internal bool showInPlaceButton;
 
 		internal VSDPropertyGridItem(string caption, string key, string description, VSDPropertyGridItemType itemType)
@@ -61,40 +74,52 @@ namespace VSDComponents
 			get { return itemType; }
 		}
 
-		// The value as the text box shows it.
+		/// <summary>
+		/// The value as the text box shows it.
+		/// </summary>
 		internal virtual string GetText()
 		{
 			return "";
 		}
 
-		// Takes the text the user typed as the value; false if it is no valid value.
+		/// <summary>
+		/// Takes the text the user typed as the value; false if it is no valid value.
+		/// </summary>
 		internal virtual bool SetText(string text)
 		{
 			return false;
 		}
 
-		// Makes the in-place editor: a text box whose text is committed with Enter or when it
-		// loses the focus.
+		/// <summary>
+		/// Makes the in-place editor: a text box whose text is committed with Enter or when it
+		/// loses the focus.
+		/// </summary>
 		internal virtual Control CreateEditor()
 		{
 			TextBox value_textBox = new TextBox();
 			value_textBox.Text = GetText();
-			value_textBox.KeyDown += delegate(object sender, KeyEventArgs e)
-			{
-				if (e.KeyCode == Keys.Enter)
-				{
-					CommitText(value_textBox);
-					e.SuppressKeyPress = true;
-				}
-			};
-			value_textBox.Validated += delegate(object sender, EventArgs e)
-			{
-				CommitText(value_textBox);
-			};
+			value_textBox.KeyDown += new KeyEventHandler(value_textBox_KeyDown);
+			value_textBox.Validated += new EventHandler(value_textBox_Validated);
 			return value_textBox;
 		}
 
-		// Shows the current value in the editor, after the value was set from code.
+		private void value_textBox_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Enter)
+			{
+				CommitText((TextBox)sender);
+				e.SuppressKeyPress = true;
+			}
+		}
+
+		private void value_textBox_Validated(object sender, EventArgs e)
+		{
+			CommitText((TextBox)sender);
+		}
+
+		/// <summary>
+		/// Shows the current value in the editor, after the value was set from code.
+		/// </summary>
 		internal virtual void UpdateEditor()
 		{
 			if (editor != null)
@@ -103,8 +128,10 @@ namespace VSDComponents
 			}
 		}
 
-		// Raises OnValueChanged when the text differs from the value and parses; the text box then
-		// shows the value as taken (or as the handler set it), so an invalid text is undone.
+		/// <summary>
+		/// Raises OnValueChanged when the text differs from the value and parses; the text box then
+		/// shows the value as taken (or as the handler set it), so an invalid text is undone.
+		/// </summary>
 		private void CommitText(TextBox value_textBox)
 		{
 			if (grid == null || value_textBox.Text == GetText())
@@ -122,7 +149,9 @@ namespace VSDComponents
 		}
 	}
 
-	// A titled group of items.
+	/// <summary>
+	/// A titled group of items.
+	/// </summary>
 	public class VSDPropertyGridItemCategory : VSDPropertyGridItem
 	{
 		internal List<VSDPropertyGridItem> items = new List<VSDPropertyGridItem>();
@@ -132,8 +161,10 @@ namespace VSDComponents
 		{
 		}
 
-		// Adds an item of the given kind; the caller casts it to the matching class to set its
-		// value.
+		/// <summary>
+		/// Adds an item of the given kind; the caller casts it to the matching class to set its
+		/// value.
+		/// </summary>
 		public VSDPropertyGridItem AddItem(string caption, string key, string description, VSDPropertyGridItemType type)
 		{
 			VSDPropertyGridItem item;
@@ -173,6 +204,9 @@ namespace VSDComponents
 		}
 	}
 
+	/// <summary>
+	/// A text value, edited in a text box.
+	/// </summary>
 	public class VSDPropertyGridItemString : VSDPropertyGridItem
 	{
 		private string value = "";
@@ -192,6 +226,9 @@ namespace VSDComponents
 			}
 		}
 
+		/// <summary>
+		/// Shows a "..." button after the editor that raises OnInPlaceButtonDown.
+		/// </summary>
 		public bool ShowInPlaceButton
 		{
 			set { showInPlaceButton = value; }
@@ -199,7 +236,7 @@ namespace VSDComponents
 
 		internal override string GetText()
 		{
-			return value ?? "";
+			return value == null ? "" : value;
 		}
 
 		internal override bool SetText(string text)
@@ -209,6 +246,9 @@ namespace VSDComponents
 		}
 	}
 
+	/// <summary>
+	/// An integer value, edited as text in a text box.
+	/// </summary>
 	public class VSDPropertyGridItemInteger : VSDPropertyGridItem
 	{
 		private int value;
@@ -246,6 +286,9 @@ namespace VSDComponents
 		}
 	}
 
+	/// <summary>
+	/// A float value, edited as text in a text box.
+	/// </summary>
 	public class VSDPropertyGridItemFloat : VSDPropertyGridItem
 	{
 		private float value;
@@ -283,7 +326,9 @@ namespace VSDComponents
 		}
 	}
 
-	// Edited with a check box; each click commits.
+	/// <summary>
+	/// Edited with a check box; each click commits.
+	/// </summary>
 	public class VSDPropertyGridItemBoolean : VSDPropertyGridItem
 	{
 		private bool value;
@@ -307,16 +352,19 @@ namespace VSDComponents
 		{
 			CheckBox value_checkBox = new CheckBox();
 			value_checkBox.Checked = value;
-			value_checkBox.CheckedChanged += delegate(object sender, EventArgs e)
-			{
-				// Setting Value from code updates the box to the same value, which is no edit.
-				if (grid != null && value_checkBox.Checked != value)
-				{
-					value = value_checkBox.Checked;
-					grid.RaiseValueChanged(this);
-				}
-			};
+			value_checkBox.CheckedChanged += new EventHandler(value_checkBox_CheckedChanged);
 			return value_checkBox;
+		}
+
+		private void value_checkBox_CheckedChanged(object sender, EventArgs e)
+		{
+			CheckBox value_checkBox = (CheckBox)sender;
+			// Setting Value from code updates the box to the same value, which is no edit.
+			if (grid != null && value_checkBox.Checked != value)
+			{
+				value = value_checkBox.Checked;
+				grid.RaiseValueChanged(this);
+			}
 		}
 
 		internal override void UpdateEditor()
@@ -328,7 +376,9 @@ namespace VSDComponents
 		}
 	}
 
-	// Edited with a button in the colour; a click opens the colour dialog.
+	/// <summary>
+	/// Edited with a button in the colour; a click opens the colour dialog.
+	/// </summary>
 	public class VSDPropertyGridItemColor : VSDPropertyGridItem
 	{
 		private Color value;
@@ -353,19 +403,22 @@ namespace VSDComponents
 			Button value_button = new Button();
 			value_button.FlatStyle = FlatStyle.Flat;
 			ShowColor(value_button);
-			value_button.Click += delegate(object sender, EventArgs e)
-			{
-				ColorDialog value_colorDialog = new ColorDialog();
-				value_colorDialog.Color = value;
-				if (value_colorDialog.ShowDialog(value_button.FindForm()) == DialogResult.OK && grid != null && value_colorDialog.Color.ToArgb() != value.ToArgb())
-				{
-					value = value_colorDialog.Color;
-					ShowColor(value_button);
-					grid.RaiseValueChanged(this);
-				}
-				value_colorDialog.Dispose();
-			};
+			value_button.Click += new EventHandler(value_button_Click);
 			return value_button;
+		}
+
+		private void value_button_Click(object sender, EventArgs e)
+		{
+			Button value_button = (Button)sender;
+			ColorDialog value_colorDialog = new ColorDialog();
+			value_colorDialog.Color = value;
+			if (value_colorDialog.ShowDialog(value_button.FindForm()) == DialogResult.OK && grid != null && value_colorDialog.Color.ToArgb() != value.ToArgb())
+			{
+				value = value_colorDialog.Color;
+				ShowColor(value_button);
+				grid.RaiseValueChanged(this);
+			}
+			value_colorDialog.Dispose();
 		}
 
 		internal override void UpdateEditor()
@@ -376,7 +429,9 @@ namespace VSDComponents
 			}
 		}
 
-		// The button is filled with the colour and names its red, green and blue parts.
+		/// <summary>
+		/// The button is filled with the colour and names its red, green and blue parts.
+		/// </summary>
 		private void ShowColor(Button value_button)
 		{
 			value_button.BackColor = value;
@@ -385,7 +440,9 @@ namespace VSDComponents
 		}
 	}
 
-	// A choice among captions, edited with a drop-down list; picking an entry commits.
+	/// <summary>
+	/// A choice among captions, edited with a drop-down list; picking an entry commits.
+	/// </summary>
 	public class VSDPropertyGridItemEnum : VSDPropertyGridItem
 	{
 		private List<string> captions = new List<string>();
@@ -396,8 +453,10 @@ namespace VSDComponents
 		{
 		}
 
-		// Adds an entry shown as caption. The value names the entry; the forms read the choice
-		// by SelectedIndex only.
+		/// <summary>
+		/// Adds an entry shown as caption. The value names the entry; the forms read the choice
+		/// by SelectedIndex only.
+		/// </summary>
 		public void Add(string caption, string value)
 		{
 			captions.Add(caption);
@@ -419,16 +478,19 @@ namespace VSDComponents
 			value_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			value_comboBox.Items.AddRange(captions.ToArray());
 			value_comboBox.SelectedIndex = selectedIndex;
-			value_comboBox.SelectedIndexChanged += delegate(object sender, EventArgs e)
-			{
-				// Setting SelectedIndex from code selects the same entry, which is no edit.
-				if (grid != null && value_comboBox.SelectedIndex != selectedIndex)
-				{
-					selectedIndex = value_comboBox.SelectedIndex;
-					grid.RaiseValueChanged(this);
-				}
-			};
+			value_comboBox.SelectedIndexChanged += new EventHandler(value_comboBox_SelectedIndexChanged);
 			return value_comboBox;
+		}
+
+		private void value_comboBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			ComboBox value_comboBox = (ComboBox)sender;
+			// Setting SelectedIndex from code selects the same entry, which is no edit.
+			if (grid != null && value_comboBox.SelectedIndex != selectedIndex)
+			{
+				selectedIndex = value_comboBox.SelectedIndex;
+				grid.RaiseValueChanged(this);
+			}
 		}
 
 		internal override void UpdateEditor()

@@ -21,7 +21,9 @@ namespace VSDSupport
 			shellLibrary = new ShellLibrary();
 		}
 
-		// False when the file cannot be read as a library; the shells loaded before are then kept.
+		/// <summary>
+		/// False when the file cannot be read as a library; the shells loaded before are then kept.
+		/// </summary>
 		public bool Load(string filename)
 		{
 			try

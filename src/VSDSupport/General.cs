@@ -3,10 +3,15 @@ using System.Globalization;
 
 namespace VSDSupport
 {
+	/// <summary>
+	/// Number parsing that never throws, and the number the About box shows as installation ID.
+	/// </summary>
 	public static class General
 	{
-		// Text boxes, database fields and config values: anything that is not a number gives 0,
-		// a decimal number is cut to its integer part.
+		/// <summary>
+		/// Text boxes, database fields and config values: anything that is not a number gives 0,
+		/// a decimal number is cut to its integer part.
+		/// </summary>
 		public static int ToInt32(string s)
 		{
 			int value;
@@ -17,7 +22,9 @@ namespace VSDSupport
 			return (int)ToFloat(s);
 		}
 
-		// "." is the decimal separator whatever the user's culture; anything else gives 0.
+		/// <summary>
+		/// "." is the decimal separator whatever the user's culture; anything else gives 0.
+		/// </summary>
 		public static float ToFloat(string s)
 		{
 			float value;
@@ -28,8 +35,10 @@ namespace VSDSupport
 			return 0;
 		}
 
-		// Shown as the installation ID in the About box: a number that stays the same on this
-		// machine.
+		/// <summary>
+		/// Shown as the installation ID in the About box: a number that stays the same on this
+		/// machine.
+		/// </summary>
 		public static uint GetHDSerialNumber()
 		{
 			return (uint)Environment.MachineName.GetHashCode();

@@ -28,8 +28,10 @@ namespace VSDSupport
 			get { return items[index]; }
 		}
 
-		// The file goes to the top; a file already listed moves there, and the oldest entry past
-		// the capacity drops off.
+		/// <summary>
+		/// The file goes to the top; a file already listed moves there, and the oldest entry past
+		/// the capacity drops off.
+		/// </summary>
 		public void AddItem(string filename)
 		{
 			items.Remove(filename);
@@ -40,17 +42,20 @@ namespace VSDSupport
 			}
 		}
 
-		// A missing file gives an empty list (first start).
+		/// <summary>
+		/// A missing file gives an empty list (first start).
+		/// </summary>
 		public void Load(string filename)
 		{
 			items.Clear();
 			if (File.Exists(filename))
 			{
-				foreach (string line in File.ReadAllLines(filename))
+				string[] lines = File.ReadAllLines(filename);
+				for (int i = 0; i < lines.Length; i++)
 				{
-					if (line.Length > 0 && items.Count < capacity)
+					if (lines[i].Length > 0 && items.Count < capacity)
 					{
-						items.Add(line);
+						items.Add(lines[i]);
 					}
 				}
 			}

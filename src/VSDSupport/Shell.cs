@@ -6,7 +6,9 @@ using System.IO;
 
 namespace VSDSupport
 {
-	// AERIAL must stay 0: EffectsForm compares ShellType with (int)SHELL_TYPE.AERIAL.
+	/// <summary>
+	/// AERIAL must stay 0: EffectsForm compares ShellType with (int)SHELL_TYPE.AERIAL.
+	/// </summary>
 	public enum SHELL_TYPE
 	{
 		AERIAL,
@@ -45,12 +47,17 @@ namespace VSDSupport
 			set { shellType = value; }
 		}
 
-		// Colours as 0xRRGGBB values.
+		/// <summary>
+		/// Colours as 0xRRGGBB values.
+		/// </summary>
 		public List<int> Colors
 		{
 			get { return colors; }
 		}
 
+		/// <summary>
+		/// The snapshot as PNG bytes.
+		/// </summary>
 		public byte[] Snapshot
 		{
 			get { return snapshotData; }
@@ -61,12 +68,17 @@ namespace VSDSupport
 			}
 		}
 
+		/// <summary>
+		/// A copy of the colours.
+		/// </summary>
 		public List<int> GetColorString()
 		{
 			return new List<int>(colors);
 		}
 
-		// The colours as hex values joined by "-", as Utilities.GetColorArrayFromColorString reads them.
+		/// <summary>
+		/// The colours as hex values joined by "-", as Utilities.GetColorArrayFromColorString reads them.
+		/// </summary>
 		public string GetTestingColorString()
 		{
 			string[] parts = new string[colors.Count];
@@ -77,7 +89,9 @@ namespace VSDSupport
 			return string.Join("-", parts);
 		}
 
-		// Null when the library holds no snapshot for this shell.
+		/// <summary>
+		/// Null when the library holds no snapshot for this shell.
+		/// </summary>
 		public Bitmap GetSnapshot()
 		{
 			if (snapshot == null && snapshotData != null)
@@ -91,6 +105,9 @@ namespace VSDSupport
 			return snapshot;
 		}
 
+		/// <summary>
+		/// Keeps the bitmap and stores it as PNG bytes.
+		/// </summary>
 		public void SetSnapshot(Bitmap bmp)
 		{
 			using (MemoryStream stream = new MemoryStream())

@@ -17,14 +17,16 @@ namespace VSDSupport
 			get { return shells; }
 		}
 
-		// Names match case-insensitively, as the effect manager matches them; null when absent.
+		/// <summary>
+		/// Names match case-insensitively, as the effect manager matches them; null when absent.
+		/// </summary>
 		public Shell GetShell(string name)
 		{
-			foreach (Shell shell in shells)
+			for (int i = 0; i < shells.Count; i++)
 			{
-				if (string.Equals(shell.Name, name, StringComparison.OrdinalIgnoreCase))
+				if (string.Equals(shells[i].Name, name, StringComparison.OrdinalIgnoreCase))
 				{
-					return shell;
+					return shells[i];
 				}
 			}
 			return null;

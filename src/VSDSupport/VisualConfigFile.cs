@@ -17,8 +17,10 @@ namespace VSDSupport
 			values.Clear();
 			if (File.Exists(filename))
 			{
-				foreach (string line in File.ReadAllLines(filename))
+				string[] lines = File.ReadAllLines(filename);
+				for (int i = 0; i < lines.Length; i++)
 				{
+					string line = lines[i];
 					int separator = line.IndexOf('=');
 					if (separator > 0)
 					{
@@ -28,6 +30,9 @@ namespace VSDSupport
 			}
 		}
 
+		/// <summary>
+		/// The value of the key, or "" when the file has no such key.
+		/// </summary>
 		public string GetValue(string key)
 		{
 			string value;
