@@ -10,9 +10,14 @@ using NPOI.SS.UserModel;
 
 namespace Infragistics.Win.UltraWinGrid.ExcelExport
 {
+	/// <summary>
+	/// Writes a grid's columns and rows to an .xls workbook.
+	/// </summary>
 	public class UltraGridExcelExporter : Component
 	{
-		// One sheet: a first row of column keys, then one row per grid row, as the grid shows them.
+		/// <summary>
+		/// One sheet: a first row of column keys, then one row per grid row, as the grid shows them.
+		/// </summary>
 		public void Export(UltraGrid grid, string fileName)
 		{
 			List<UltraDataColumn> columns = grid.GetColumns();
@@ -21,7 +26,9 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 			ISheet sheet = workbook.CreateSheet("Sheet1");
 			IRow header = sheet.CreateRow(0);
 			for (int c = 0; c < columns.Count; c++)
+			{
 				header.CreateCell(c).SetCellValue(columns[c].Key);
+			}
 			for (int r = 0; r < rows.Count; r++)
 			{
 				IRow sheetRow = sheet.CreateRow(r + 1);
@@ -39,7 +46,9 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 			}
 		}
 
-		// Numbers and booleans keep their type; anything else is written as its text.
+		/// <summary>
+		/// Numbers and booleans keep their type; anything else is written as its text.
+		/// </summary>
 		private static void SetValue(ICell cell, object value)
 		{
 			TypeCode code = Convert.GetTypeCode(value);

@@ -5,15 +5,23 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
+	/// <summary>
+	/// A plain Label.
+	/// </summary>
 	public class UltraLabel : Label
 	{
 	}
 
+	/// <summary>
+	/// A Button that takes its image and flat look from the Infragistics settings.
+	/// </summary>
 	public class UltraButton : Button
 	{
 		private Appearance appearance = new Appearance();
 
-		// The button shows the appearance's image.
+		/// <summary>
+		/// The button shows the appearance's image.
+		/// </summary>
 		public Appearance Appearance
 		{
 			get { return appearance; }
@@ -24,11 +32,17 @@ namespace Infragistics.Win.Misc
 			}
 		}
 
+		/// <summary>
+		/// Whether the button can be selected.
+		/// </summary>
 		public bool AcceptsFocus
 		{
 			set { SetStyle(ControlStyles.Selectable, value); }
 		}
 
+		/// <summary>
+		/// FlatBorderless makes the button flat without a border; other styles change nothing.
+		/// </summary>
 		public UIElementButtonStyle ButtonStyle
 		{
 			set
@@ -41,6 +55,9 @@ namespace Infragistics.Win.Misc
 			}
 		}
 
+		/// <summary>
+		/// True makes the button flat; false changes nothing.
+		/// </summary>
 		public bool FlatMode
 		{
 			set
@@ -50,6 +67,9 @@ namespace Infragistics.Win.Misc
 			}
 		}
 
+		/// <summary>
+		/// Whether the button is drawn with the visual style's background.
+		/// </summary>
 		public bool SupportThemes
 		{
 			set { UseVisualStyleBackColor = value; }

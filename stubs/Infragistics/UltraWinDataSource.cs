@@ -10,6 +10,9 @@ using System.Data;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
+	/// <summary>
+	/// A data source of one root band; it binds like a DataSet that holds the root band's table.
+	/// </summary>
 	public class UltraDataSource : Component, IListSource, ISupportInitialize
 	{
 		private DataSet dataSet = new DataSet();
@@ -22,11 +25,17 @@ namespace Infragistics.Win.UltraWinDataSource
 			rows = new UltraDataRowsCollection(band);
 		}
 
+		/// <summary>
+		/// The root band.
+		/// </summary>
 		public UltraDataBand Band
 		{
 			get { return band; }
 		}
 
+		/// <summary>
+		/// The rows of the root band.
+		/// </summary>
 		public UltraDataRowsCollection Rows
 		{
 			get { return rows; }
@@ -37,6 +46,9 @@ namespace Infragistics.Win.UltraWinDataSource
 			get { return true; }
 		}
 
+		/// <summary>
+		/// The DataSet's list, which binds to the root band's table by its key.
+		/// </summary>
 		IList IListSource.GetList()
 		{
 			return ((IListSource)dataSet).GetList();
@@ -51,6 +63,9 @@ namespace Infragistics.Win.UltraWinDataSource
 		}
 	}
 
+	/// <summary>
+	/// A band of the data source: its columns, kept in a DataTable named by the key, and its child bands.
+	/// </summary>
 	public class UltraDataBand
 	{
 		internal DataTable table;
@@ -80,22 +95,33 @@ namespace Infragistics.Win.UltraWinDataSource
 		}
 	}
 
+	/// <summary>
+	/// The child bands of a band.
+	/// </summary>
 	public class UltraDataBandsCollection
 	{
 		internal List<UltraDataBand> list = new List<UltraDataBand>();
 
 		public void AddRange(object[] bands)
 		{
-			foreach (UltraDataBand band in bands)
-				list.Add(band);
+			for (int i = 0; i < bands.Length; i++)
+			{
+				list.Add((UltraDataBand)bands[i]);
+			}
 		}
 	}
 
-	// A column of a band; ReadOnly only keeps the grid from editing it, code still writes it.
+	/// <summary>
+	/// A column of a band; ReadOnly only keeps the grid from editing it, code still writes it.
+	/// </summary>
 	public class UltraDataColumn
 	{
 		internal DataColumn column;
+		private DefaultableBoolean readOnly;
 
+		/// <summary>
+		/// A column of strings until DataType is set.
+		/// </summary>
 		public UltraDataColumn(string key)
 		{
 			column = new DataColumn(key, typeof(string));
@@ -112,9 +138,16 @@ namespace Infragistics.Win.UltraWinDataSource
 			set { column.DataType = value; }
 		}
 
-		public DefaultableBoolean ReadOnly { get; set; }
+		public DefaultableBoolean ReadOnly
+		{
+			get { return readOnly; }
+			set { readOnly = value; }
+		}
 	}
 
+	/// <summary>
+	/// The columns of a band; each one added is also added to the band's table.
+	/// </summary>
 	public class UltraDataColumnsCollection
 	{
 		internal List<UltraDataColumn> list = new List<UltraDataColumn>();
@@ -135,8 +168,10 @@ namespace Infragistics.Win.UltraWinDataSource
 
 		public void AddRange(object[] columns)
 		{
-			foreach (UltraDataColumn column in columns)
-				Add(column);
+			for (int i = 0; i < columns.Length; i++)
+			{
+				Add((UltraDataColumn)columns[i]);
+			}
 		}
 
 		private void Add(UltraDataColumn column)
@@ -146,6 +181,9 @@ namespace Infragistics.Win.UltraWinDataSource
 		}
 	}
 
+	/// <summary>
+	/// The rows of a band, or a parent row's rows of one child band.
+	/// </summary>
 	public class UltraDataRowsCollection
 	{
 		internal List<UltraDataRow> list = new List<UltraDataRow>();
@@ -166,6 +204,9 @@ namespace Infragistics.Win.UltraWinDataSource
 			get { return list[index]; }
 		}
 
+		/// <summary>
+		/// Adds a new empty row to the collection and to the band's table, and returns it.
+		/// </summary>
 		public UltraDataRow Add()
 		{
 			DataRow dataRow = band.table.NewRow();
@@ -175,21 +216,28 @@ namespace Infragistics.Win.UltraWinDataSource
 			return row;
 		}
 
-		// Removes the rows and, with them, their child rows.
+		/// <summary>
+		/// Removes the rows and, with them, their child rows.
+		/// </summary>
 		public void Clear()
 		{
-			foreach (UltraDataRow row in list)
-				row.Remove();
+			for (int i = 0; i < list.Count; i++)
+			{
+				list[i].Remove();
+			}
 			list.Clear();
 		}
 	}
 
-	// A row of a band; a value never set reads as null.
+	/// <summary>
+	/// A row of a band; a value never set reads as null.
+	/// </summary>
 	public class UltraDataRow
 	{
 		internal UltraDataBand band;
 		internal DataRow dataRow;
 		private Dictionary<UltraDataBand, UltraDataRowsCollection> childRows = new Dictionary<UltraDataBand, UltraDataRowsCollection>();
+		private object tag;
 
 		internal UltraDataRow(UltraDataBand band, DataRow dataRow)
 		{
@@ -197,29 +245,57 @@ namespace Infragistics.Win.UltraWinDataSource
 			this.dataRow = dataRow;
 		}
 
-		public object Tag { get; set; }
+		public object Tag
+		{
+			get { return tag; }
+			set { tag = value; }
+		}
 
+		/// <summary>
+		/// The value of the column with the key; null is stored as DBNull.
+		/// </summary>
 		public object this[string column]
 		{
 			get { return Read(dataRow[column]); }
-			set { dataRow[column] = value ?? DBNull.Value; }
+			set { dataRow[column] = value == null ? DBNull.Value : value; }
 		}
 
+		/// <summary>
+		/// Sets the value of the column at the index; null is stored as DBNull.
+		/// </summary>
 		public object this[int column]
 		{
-			set { dataRow[column] = value ?? DBNull.Value; }
+			set { dataRow[column] = value == null ? DBNull.Value : value; }
 		}
 
+		/// <summary>
+		/// The row's child rows of the child band at the index.
+		/// </summary>
 		public UltraDataRowsCollection GetChildRows(int bandIndex)
 		{
 			return GetChildRows(band.ChildBands.list[bandIndex]);
 		}
 
+		/// <summary>
+		/// The row's child rows of the first child band with the key.
+		/// </summary>
 		public UltraDataRowsCollection GetChildRows(string bandKey)
 		{
-			return GetChildRows(band.ChildBands.list.Find(b => b.Key == bandKey));
+			UltraDataBand childBand = null;
+			for (int i = 0; i < band.ChildBands.list.Count; i++)
+			{
+				if (band.ChildBands.list[i].Key == bandKey)
+				{
+					childBand = band.ChildBands.list[i];
+					break;
+				}
+			}
+			return GetChildRows(childBand);
 		}
 
+		/// <summary>
+		/// The row's child rows of the child band, made empty the first time they are asked for.
+		/// </summary>
 		internal UltraDataRowsCollection GetChildRows(UltraDataBand childBand)
 		{
 			UltraDataRowsCollection rows;
@@ -231,13 +307,22 @@ namespace Infragistics.Win.UltraWinDataSource
 			return rows;
 		}
 
+		/// <summary>
+		/// Removes the row's child rows, then the row, from their tables.
+		/// </summary>
 		internal void Remove()
 		{
-			foreach (UltraDataRowsCollection rows in childRows.Values)
-				rows.Clear();
+			List<UltraDataRowsCollection> rowsList = new List<UltraDataRowsCollection>(childRows.Values);
+			for (int i = 0; i < rowsList.Count; i++)
+			{
+				rowsList[i].Clear();
+			}
 			band.table.Rows.Remove(dataRow);
 		}
 
+		/// <summary>
+		/// DBNull reads as null.
+		/// </summary>
 		private static object Read(object value)
 		{
 			return value == DBNull.Value ? null : value;

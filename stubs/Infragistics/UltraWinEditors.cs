@@ -6,6 +6,9 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
+	/// <summary>
+	/// A plain TextBox.
+	/// </summary>
 	public class UltraTextEditor : TextBox, ISupportInitialize
 	{
 		public void BeginInit()
@@ -17,6 +20,9 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
+	/// <summary>
+	/// A CheckBox with an appearance the forms can set.
+	/// </summary>
 	public class UltraCheckEditor : CheckBox
 	{
 		private Appearance appearance = new Appearance();
@@ -27,14 +33,16 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	// The combo lists the items' display texts; Text is the chosen item's text.
+	/// <summary>
+	/// The combo lists the items' display texts; Text is the chosen item's text.
+	/// </summary>
 	public class UltraComboEditor : ComboBox, ISupportInitialize
 	{
 		private ValueListItemsCollection items = new ValueListItemsCollection();
 
 		public UltraComboEditor()
 		{
-			items.Changed += Items_Changed;
+			items.Changed += new EventHandler(Items_Changed);
 		}
 
 		public new ValueListItemsCollection Items
@@ -42,11 +50,16 @@ namespace Infragistics.Win.UltraWinEditors
 			get { return items; }
 		}
 
+		/// <summary>
+		/// Lists the items again.
+		/// </summary>
 		private void Items_Changed(object sender, EventArgs e)
 		{
 			base.Items.Clear();
-			foreach (ValueListItem item in items.list)
-				base.Items.Add(item);
+			for (int i = 0; i < items.list.Count; i++)
+			{
+				base.Items.Add(items.list[i]);
+			}
 		}
 
 		public void BeginInit()
@@ -58,20 +71,26 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	// One radio button per item, side by side; CheckedIndex is the checked one.
+	/// <summary>
+	/// One radio button per item, side by side; CheckedIndex is the checked one.
+	/// </summary>
 	public class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
 	{
 		private ValueListItemsCollection items = new ValueListItemsCollection();
 		private int checkedIndex = -1;
 		private int itemSpacingHorizontal;
 		private int itemSpacingVertical;
+		private Appearance itemAppearance;
 
+		/// <summary>
+		/// Raised when CheckedIndex changes.
+		/// </summary>
 		public event EventHandler ValueChanged;
 
 		public UltraOptionSet()
 		{
 			WrapContents = false;
-			items.Changed += Items_Changed;
+			items.Changed += new EventHandler(Items_Changed);
 		}
 
 		public ValueListItemsCollection Items
@@ -79,6 +98,9 @@ namespace Infragistics.Win.UltraWinEditors
 			get { return items; }
 		}
 
+		/// <summary>
+		/// Index of the checked item, -1 for none. Setting it checks that item's radio button.
+		/// </summary>
 		public int CheckedIndex
 		{
 			get { return checkedIndex; }
@@ -94,13 +116,23 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
+		/// <summary>
+		/// None shows no border; any other style a single line.
+		/// </summary>
 		public new UIElementBorderStyle BorderStyle
 		{
 			set { base.BorderStyle = value == UIElementBorderStyle.None ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
 		}
 
-		public Appearance ItemAppearance { get; set; }
+		public Appearance ItemAppearance
+		{
+			get { return itemAppearance; }
+			set { itemAppearance = value; }
+		}
 
+		/// <summary>
+		/// Space to the right of each radio button.
+		/// </summary>
 		public int ItemSpacingHorizontal
 		{
 			set
@@ -110,6 +142,9 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
+		/// <summary>
+		/// Space below each radio button.
+		/// </summary>
 		public int ItemSpacingVertical
 		{
 			set
@@ -119,6 +154,9 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 		}
 
+		/// <summary>
+		/// Makes the radio buttons again, one per item.
+		/// </summary>
 		private void Items_Changed(object sender, EventArgs e)
 		{
 			Controls.Clear();
@@ -129,11 +167,14 @@ namespace Infragistics.Win.UltraWinEditors
 				radio.Text = items.list[i].DisplayText;
 				radio.Margin = new Padding(0, 0, itemSpacingHorizontal, itemSpacingVertical);
 				radio.Checked = i == checkedIndex;
-				radio.CheckedChanged += Radio_CheckedChanged;
+				radio.CheckedChanged += new EventHandler(Radio_CheckedChanged);
 				Controls.Add(radio);
 			}
 		}
 
+		/// <summary>
+		/// A radio button that becomes checked makes its item the checked one.
+		/// </summary>
 		private void Radio_CheckedChanged(object sender, EventArgs e)
 		{
 			RadioButton radio = (RadioButton)sender;

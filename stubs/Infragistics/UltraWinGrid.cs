@@ -7,20 +7,28 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDataSource;
 
 namespace Infragistics.Win.UltraWinGrid
 {
+	/// <summary>
+	/// Which rows a filter applies to; the replacement keeps the setting only.
+	/// </summary>
 	public enum RowFilterMode
 	{
 		Default,
 		AllRowsInBand
 	}
 
+	/// <summary>
+	/// Handler of the grid's cell events.
+	/// </summary>
 	public delegate void CellEventHandler(object sender, CellEventArgs e);
 
+	/// <summary>
+	/// Tells the handler which cell the event is about.
+	/// </summary>
 	public class CellEventArgs : EventArgs
 	{
 		private UltraGridCell cell;
@@ -36,6 +44,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// The grid's layout: the layout bands and the settings for all bands.
+	/// </summary>
 	public class UltraGridLayout
 	{
 		private BandsSerializer bandsSerializer = new BandsSerializer();
@@ -52,11 +63,23 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// Settings of the layout for all bands.
+	/// </summary>
 	public class UltraGridOverride
 	{
-		public RowFilterMode RowFilterMode { get; set; }
+		private RowFilterMode rowFilterMode;
+
+		public RowFilterMode RowFilterMode
+		{
+			get { return rowFilterMode; }
+			set { rowFilterMode = value; }
+		}
 	}
 
+	/// <summary>
+	/// The layout bands, found by the key of their data band.
+	/// </summary>
 	public class BandsSerializer
 	{
 		internal List<UltraGridBand> list = new List<UltraGridBand>();
@@ -67,12 +90,17 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// The layout of a band: the order and hiding of its columns.
+	/// </summary>
 	public class UltraGridBand
 	{
 		private string key;
 		private ColumnsCollection columns = new ColumnsCollection();
 
-		// The parent band is the data source's, so parentIndex is not kept.
+		/// <summary>
+		/// The parent band is the data source's, so parentIndex is not kept.
+		/// </summary>
 		public UltraGridBand(string key, int parentIndex)
 		{
 			this.key = key;
@@ -88,10 +116,20 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return columns; }
 		}
 
-		// A column not in the layout is added after the others.
+		/// <summary>
+		/// The layout column with the key. A column not in the layout is added after the others.
+		/// </summary>
 		internal UltraGridColumn GetColumn(string key)
 		{
-			UltraGridColumn column = columns.list.Find(c => c.Key == key);
+			UltraGridColumn column = null;
+			for (int i = 0; i < columns.list.Count; i++)
+			{
+				if (columns.list[i].Key == key)
+				{
+					column = columns.list[i];
+					break;
+				}
+			}
 			if (column == null)
 			{
 				column = new UltraGridColumn(key);
@@ -102,6 +140,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// The layout columns of a band.
+	/// </summary>
 	public class ColumnsCollection
 	{
 		internal List<UltraGridColumn> list = new List<UltraGridColumn>();
@@ -115,15 +156,21 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public void AddRange(object[] columns)
 		{
-			foreach (UltraGridColumn column in columns)
-				list.Add(column);
+			for (int i = 0; i < columns.Length; i++)
+			{
+				list.Add((UltraGridColumn)columns[i]);
+			}
 		}
 	}
 
+	/// <summary>
+	/// The layout of a column: its position, through the header, and whether it is hidden.
+	/// </summary>
 	public class UltraGridColumn
 	{
 		private string key;
 		private ColumnHeader header = new ColumnHeader();
+		private bool hidden;
 
 		public UltraGridColumn(string key)
 		{
@@ -140,15 +187,33 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return header; }
 		}
 
-		public bool Hidden { get; set; }
+		public bool Hidden
+		{
+			get { return hidden; }
+			set { hidden = value; }
+		}
 	}
 
+	/// <summary>
+	/// The header of a layout column, which gives the column's place in the grid.
+	/// </summary>
 	public class ColumnHeader
 	{
-		public int VisiblePosition { get; set; }
+		private int visiblePosition;
+
+		/// <summary>
+		/// Columns are shown by this number, lowest first.
+		/// </summary>
+		public int VisiblePosition
+		{
+			get { return visiblePosition; }
+			set { visiblePosition = value; }
+		}
 	}
 
-	// A row of the data source as the grid shows it.
+	/// <summary>
+	/// A row of the data source as the grid shows it.
+	/// </summary>
 	public class UltraGridRow
 	{
 		internal UltraGrid grid;
@@ -181,17 +246,26 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return childBands; }
 		}
 
+		/// <summary>
+		/// Selects or deselects the row in the grid.
+		/// </summary>
 		public bool Selected
 		{
 			set { view.Selected = value; }
 		}
 
+		/// <summary>
+		/// Whether the row's band has a data column with the key.
+		/// </summary>
 		internal bool HasColumn(string key)
 		{
 			return dataRow.band.table.Columns.Contains(key);
 		}
 	}
 
+	/// <summary>
+	/// The cells of a grid row, by column key.
+	/// </summary>
 	public class CellsCollection
 	{
 		private UltraGridRow row;
@@ -207,7 +281,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	// Reads and writes the data source's value; a write shows in the grid at once.
+	/// <summary>
+	/// Reads and writes the data source's value; a write shows in the grid at once.
+	/// </summary>
 	public class UltraGridCell
 	{
 		private UltraGridRow row;
@@ -240,6 +316,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// The child bands of a grid row, one per child band of its data band.
+	/// </summary>
 	public class ChildBandsCollection
 	{
 		internal List<UltraGridChildBand> list = new List<UltraGridChildBand>();
@@ -250,6 +329,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// A grid row's child rows of one child band.
+	/// </summary>
 	public class UltraGridChildBand
 	{
 		private RowsCollection rows = new RowsCollection();
@@ -260,6 +342,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// Grid rows of one band.
+	/// </summary>
 	public class RowsCollection
 	{
 		internal List<UltraGridRow> list = new List<UltraGridRow>();
@@ -275,6 +360,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// What is selected in the grid.
+	/// </summary>
 	public class Selected
 	{
 		private UltraGrid grid;
@@ -284,22 +372,30 @@ namespace Infragistics.Win.UltraWinGrid
 			this.grid = grid;
 		}
 
+		/// <summary>
+		/// The rows selected now.
+		/// </summary>
 		public SelectedRowsCollection Rows
 		{
 			get { return new SelectedRowsCollection(grid); }
 		}
 	}
 
-	// The rows selected when it was taken, top to bottom.
+	/// <summary>
+	/// The rows selected when it was taken, top to bottom.
+	/// </summary>
 	public class SelectedRowsCollection
 	{
 		private List<UltraGridRow> list = new List<UltraGridRow>();
 
 		internal SelectedRowsCollection(UltraGrid grid)
 		{
-			foreach (DataGridViewRow view in grid.Rows)
+			for (int i = 0; i < grid.Rows.Count; i++)
+			{
+				DataGridViewRow view = grid.Rows[i];
 				if (view.Selected)
 					list.Add((UltraGridRow)view.Tag);
+			}
 		}
 
 		public int Count
@@ -313,6 +409,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	/// <summary>
+	/// A DataGridView that shows an UltraDataSource, each root row followed by its child rows.
+	/// </summary>
 	public class UltraGrid : DataGridView
 	{
 		private UltraDataSource dataSource;
@@ -322,9 +421,13 @@ namespace Infragistics.Win.UltraWinGrid
 		private bool showing;
 		private static Bitmap noImage = new Bitmap(1, 1);
 
-		// Raised when the user clicks a check box cell, before the change reaches the data source.
+		/// <summary>
+		/// Raised when the user clicks a check box cell, before the change reaches the data source.
+		/// </summary>
 		public event CellEventHandler CellChange;
-		// Raised when a change made in the grid has reached the data source.
+		/// <summary>
+		/// Raised when a change made in the grid has reached the data source.
+		/// </summary>
 		public event CellEventHandler AfterCellUpdate;
 
 		public UltraGrid()
@@ -334,6 +437,9 @@ namespace Infragistics.Win.UltraWinGrid
 			AllowUserToDeleteRows = false;
 		}
 
+		/// <summary>
+		/// Takes an UltraDataSource and shows its rows.
+		/// </summary>
 		public new object DataSource
 		{
 			set
@@ -353,29 +459,42 @@ namespace Infragistics.Win.UltraWinGrid
 			get { return selected; }
 		}
 
+		/// <summary>
+		/// Suspends the layout until EndUpdate.
+		/// </summary>
 		public void BeginUpdate()
 		{
 			SuspendLayout();
 		}
 
+		/// <summary>
+		/// Resumes the layout suspended by BeginUpdate.
+		/// </summary>
 		public void EndUpdate()
 		{
 			ResumeLayout();
 		}
 
-		// Sends the cell being edited to the data source.
+		/// <summary>
+		/// Sends the cell being edited to the data source.
+		/// </summary>
 		public void UpdateData()
 		{
 			CommitEdit(DataGridViewDataErrorContexts.Commit);
 		}
 
+		/// <summary>
+		/// Shows rows added to the data source since, then redraws.
+		/// </summary>
 		public override void Refresh()
 		{
 			ShowRows();
 			base.Refresh();
 		}
 
-		// The columns shown, as the data columns that give their key, type and read-only state.
+		/// <summary>
+		/// The columns shown, as the data columns that give their key, type and read-only state.
+		/// </summary>
 		internal List<UltraDataColumn> GetColumns()
 		{
 			List<UltraDataColumn> columns = new List<UltraDataColumn>();
@@ -384,20 +503,65 @@ namespace Infragistics.Win.UltraWinGrid
 			return columns;
 		}
 
+		/// <summary>
+		/// Adds the band's visible columns in layout order, leaving out keys already added, then
+		/// those of its child bands.
+		/// </summary>
 		private void AddColumns(UltraDataBand dataBand, List<UltraDataColumn> columns)
 		{
 			UltraGridBand band = GetBand(dataBand);
-			IEnumerable<UltraDataColumn> shown = dataBand.Columns.list
-				.Where(c => !band.GetColumn(c.Key).Hidden)
-				.OrderBy(c => band.GetColumn(c.Key).Header.VisiblePosition);
-			foreach (UltraDataColumn column in shown)
-				if (!columns.Exists(c => c.Key == column.Key))
-					columns.Add(column);
-			foreach (UltraDataBand childBand in dataBand.ChildBands.list)
-				AddColumns(childBand, columns);
+			// First the visible columns, then their positions, both in the band's order.
+			List<UltraDataColumn> shown = new List<UltraDataColumn>();
+			for (int i = 0; i < dataBand.Columns.list.Count; i++)
+			{
+				if (!band.GetColumn(dataBand.Columns.list[i].Key).Hidden)
+				{
+					shown.Add(dataBand.Columns.list[i]);
+				}
+			}
+			List<int> positions = new List<int>();
+			for (int i = 0; i < shown.Count; i++)
+			{
+				positions.Add(band.GetColumn(shown[i].Key).Header.VisiblePosition);
+			}
+			// Sorts by position; columns at the same position keep the band's order.
+			for (int i = 1; i < shown.Count; i++)
+			{
+				UltraDataColumn column = shown[i];
+				int position = positions[i];
+				int j = i - 1;
+				while (j >= 0 && positions[j] > position)
+				{
+					shown[j + 1] = shown[j];
+					positions[j + 1] = positions[j];
+					j--;
+				}
+				shown[j + 1] = column;
+				positions[j + 1] = position;
+			}
+			for (int i = 0; i < shown.Count; i++)
+			{
+				bool added = false;
+				for (int k = 0; k < columns.Count; k++)
+				{
+					if (columns[k].Key == shown[i].Key)
+					{
+						added = true;
+						break;
+					}
+				}
+				if (!added)
+					columns.Add(shown[i]);
+			}
+			for (int i = 0; i < dataBand.ChildBands.list.Count; i++)
+			{
+				AddColumns(dataBand.ChildBands.list[i], columns);
+			}
 		}
 
-		// All rows of the data source in the order shown, each followed by its child rows.
+		/// <summary>
+		/// All rows of the data source in the order shown, each followed by its child rows.
+		/// </summary>
 		internal List<UltraGridRow> GetRows()
 		{
 			List<UltraGridRow> rows = new List<UltraGridRow>();
@@ -406,16 +570,22 @@ namespace Infragistics.Win.UltraWinGrid
 			return rows;
 		}
 
+		/// <summary>
+		/// Makes a grid row for each data row, adds it to rows and to all, and after each one does
+		/// the same for its child rows of each child band.
+		/// </summary>
 		private void AddRows(UltraDataBand dataBand, UltraDataRowsCollection dataRows, List<UltraGridRow> all, RowsCollection rows)
 		{
 			UltraGridBand band = GetBand(dataBand);
-			foreach (UltraDataRow dataRow in dataRows.list)
+			for (int i = 0; i < dataRows.list.Count; i++)
 			{
+				UltraDataRow dataRow = dataRows.list[i];
 				UltraGridRow row = new UltraGridRow(this, band, dataRow);
 				rows.list.Add(row);
 				all.Add(row);
-				foreach (UltraDataBand childBand in dataBand.ChildBands.list)
+				for (int j = 0; j < dataBand.ChildBands.list.Count; j++)
 				{
+					UltraDataBand childBand = dataBand.ChildBands.list[j];
 					UltraGridChildBand child = new UltraGridChildBand();
 					row.ChildBands.list.Add(child);
 					AddRows(childBand, dataRow.GetChildRows(childBand), all, child.Rows);
@@ -423,10 +593,20 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		// The layout band of a data band: the one with its key, or a new one.
+		/// <summary>
+		/// The layout band of a data band: the one with its key, or a new one.
+		/// </summary>
 		private UltraGridBand GetBand(UltraDataBand dataBand)
 		{
-			UltraGridBand band = displayLayout.BandsSerializer.list.Find(b => b.Key == dataBand.Key);
+			UltraGridBand band = null;
+			for (int i = 0; i < displayLayout.BandsSerializer.list.Count; i++)
+			{
+				if (displayLayout.BandsSerializer.list[i].Key == dataBand.Key)
+				{
+					band = displayLayout.BandsSerializer.list[i];
+					break;
+				}
+			}
 			if (band == null)
 			{
 				band = new UltraGridBand(dataBand.Key, -1);
@@ -435,33 +615,45 @@ namespace Infragistics.Win.UltraWinGrid
 			return band;
 		}
 
-		// Brings the grid up to the data source. While the same rows and columns are shown, only
-		// the values are updated, so this may run while a cell is being changed.
+		/// <summary>
+		/// Brings the grid up to the data source. While the same rows and columns are shown, only
+		/// the values are updated, so this may run while a cell is being changed.
+		/// </summary>
 		private void ShowRows()
 		{
 			List<UltraDataColumn> columns = GetColumns();
 			List<UltraGridRow> rows = GetRows();
 			bool same = columns.Count == Columns.Count && rows.Count == shownRows.Count;
 			for (int i = 0; same && i < columns.Count; i++)
+			{
 				same = columns[i].Key == Columns[i].Name;
+			}
 			for (int i = 0; same && i < rows.Count; i++)
+			{
 				same = rows[i].dataRow == shownRows[i].dataRow;
+			}
 
 			showing = true;
 			if (!same)
 			{
 				Rows.Clear();
 				Columns.Clear();
-				foreach (UltraDataColumn column in columns)
-					Columns.Add(CreateColumn(column));
-				foreach (UltraGridRow row in rows)
+				for (int i = 0; i < columns.Count; i++)
 				{
+					Columns.Add(CreateColumn(columns[i]));
+				}
+				for (int i = 0; i < rows.Count; i++)
+				{
+					UltraGridRow row = rows[i];
 					DataGridViewRow view = Rows[Rows.Add()];
 					if (row.dataRow.band != dataSource.Band)
 						view.DefaultCellStyle.BackColor = Color.WhiteSmoke;
-					foreach (DataGridViewCell cell in view.Cells)
+					for (int j = 0; j < view.Cells.Count; j++)
+					{
+						DataGridViewCell cell = view.Cells[j];
 						if (!row.HasColumn(cell.OwningColumn.Name))
 							cell.ReadOnly = true;
+					}
 				}
 			}
 			for (int i = 0; i < rows.Count; i++)
@@ -471,10 +663,15 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			showing = false;
 			shownRows = rows;
-			foreach (UltraGridRow row in rows)
-				ShowValues(row);
+			for (int i = 0; i < rows.Count; i++)
+			{
+				ShowValues(rows[i]);
+			}
 		}
 
+		/// <summary>
+		/// A check box column for bool, an image column for images, a text column for the rest.
+		/// </summary>
 		private static DataGridViewColumn CreateColumn(UltraDataColumn column)
 		{
 			DataGridViewColumn view;
@@ -499,13 +696,17 @@ namespace Infragistics.Win.UltraWinGrid
 			return view;
 		}
 
+		/// <summary>
+		/// Puts the data source's values into the row's cells where they differ.
+		/// </summary>
 		internal void ShowValues(UltraGridRow row)
 		{
 			if (row.view == null || row.view.DataGridView != this)
 				return;
 			showing = true;
-			foreach (DataGridViewCell cell in row.view.Cells)
+			for (int i = 0; i < row.view.Cells.Count; i++)
 			{
+				DataGridViewCell cell = row.view.Cells[i];
 				string key = cell.OwningColumn.Name;
 				if (row.HasColumn(key) && !object.Equals(cell.Value, row.dataRow[key]))
 					cell.Value = row.dataRow[key];
@@ -513,7 +714,9 @@ namespace Infragistics.Win.UltraWinGrid
 			showing = false;
 		}
 
-		// A missing image shows as nothing.
+		/// <summary>
+		/// A missing image shows as nothing.
+		/// </summary>
 		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
 		{
 			base.OnCellFormatting(e);
@@ -524,8 +727,10 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		// A click on a check box raises CellChange while the data source still has the old value,
-		// then sends the new one.
+		/// <summary>
+		/// A click on a check box raises CellChange while the data source still has the old value,
+		/// then sends the new one.
+		/// </summary>
 		protected override void OnCellContentClick(DataGridViewCellEventArgs e)
 		{
 			base.OnCellContentClick(e);
@@ -540,6 +745,9 @@ namespace Infragistics.Win.UltraWinGrid
 			CommitEdit(DataGridViewDataErrorContexts.Commit);
 		}
 
+		/// <summary>
+		/// A value changed in the grid is sent to the data source, then AfterCellUpdate is raised.
+		/// </summary>
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
 			base.OnCellValueChanged(e);

@@ -9,12 +9,18 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTabs
 {
+	/// <summary>
+	/// Kind of scroll buttons of a tab row; the replacement keeps the setting only.
+	/// </summary>
 	public enum ScrollButtonTypes
 	{
 		Default,
 		None
 	}
 
+	/// <summary>
+	/// Whether a tab row shows scroll buttons; the replacement keeps the setting only.
+	/// </summary>
 	public enum TabScrollButtons
 	{
 		Default,
@@ -26,6 +32,9 @@ namespace Infragistics.Win.UltraWinTabControl
 {
 	using Infragistics.Win.UltraWinTabs;
 
+	/// <summary>
+	/// Style of a tab control; the replacement keeps the setting only.
+	/// </summary>
 	public enum UltraTabControlStyle
 	{
 		Default,
@@ -33,14 +42,23 @@ namespace Infragistics.Win.UltraWinTabControl
 		VisualStudio2005
 	}
 
+	/// <summary>
+	/// View style of a tab strip; the replacement keeps the setting only.
+	/// </summary>
 	public enum ViewStyle
 	{
 		Default,
 		Office2003
 	}
 
+	/// <summary>
+	/// Handler of UltraTabStripControl.SelectedTabChanged.
+	/// </summary>
 	public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
 
+	/// <summary>
+	/// Tells the handler which tab is now selected.
+	/// </summary>
 	public class SelectedTabChangedEventArgs : EventArgs
 	{
 		private UltraTab tab;
@@ -56,31 +74,66 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
+	/// <summary>
+	/// The page of a tab: a plain Panel.
+	/// </summary>
 	public class UltraTabPageControl : Panel
 	{
 	}
 
+	/// <summary>
+	/// The page of the controls that every tab shows.
+	/// </summary>
 	public class UltraTabSharedControlsPage : UltraTabPageControl
 	{
 	}
 
+	/// <summary>
+	/// A tab: its key, its text and its page.
+	/// </summary>
 	public class UltraTab
 	{
 		internal int index;
+		private string key;
+		private string text;
+		private UltraTabPageControl tabPage;
 
-		public string Key { get; set; }
-		public string Text { get; set; }
-		public UltraTabPageControl TabPage { get; set; }
+		public string Key
+		{
+			get { return key; }
+			set { key = value; }
+		}
 
+		public string Text
+		{
+			get { return text; }
+			set { text = value; }
+		}
+
+		public UltraTabPageControl TabPage
+		{
+			get { return tabPage; }
+			set { tabPage = value; }
+		}
+
+		/// <summary>
+		/// The tab's position in the collection it was added to.
+		/// </summary>
 		public int Index
 		{
 			get { return index; }
 		}
 	}
 
+	/// <summary>
+	/// The tabs of a tab control or tab strip; the control shows them again on Added.
+	/// </summary>
 	public class UltraTabsCollection
 	{
 		internal List<UltraTab> list = new List<UltraTab>();
+		/// <summary>
+		/// Raised after tabs are added.
+		/// </summary>
 		internal event EventHandler Added;
 
 		public int Count
@@ -93,15 +146,32 @@ namespace Infragistics.Win.UltraWinTabControl
 			get { return list[index]; }
 		}
 
+		/// <summary>
+		/// The first tab with the key, or null.
+		/// </summary>
 		public UltraTab this[string key]
 		{
-			get { return list.Find(t => t.Key == key); }
+			get
+			{
+				for (int i = 0; i < list.Count; i++)
+				{
+					if (list[i].Key == key)
+					{
+						return list[i];
+					}
+				}
+				return null;
+			}
 		}
 
+		/// <summary>
+		/// Adds the tabs after the others, numbering them on.
+		/// </summary>
 		public void AddRange(UltraTab[] tabs)
 		{
-			foreach (UltraTab tab in tabs)
+			for (int i = 0; i < tabs.Length; i++)
 			{
+				UltraTab tab = tabs[i];
 				tab.index = list.Count;
 				list.Add(tab);
 			}
@@ -110,19 +180,29 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
-	// Shows only the selected tab's page, filling the control; the pages are switched by code
-	// (SelectedTab), so no row of tab headers is drawn. The controls of the shared controls page
-	// are moved onto each page as it is selected.
+	/// <summary>
+	/// Shows only the selected tab's page, filling the control; the pages are switched by code
+	/// (SelectedTab), so no row of tab headers is drawn. The controls of the shared controls page
+	/// are moved onto each page as it is selected.
+	/// </summary>
 	public class UltraTabControl : Panel, ISupportInitialize
 	{
 		private UltraTabsCollection tabs = new UltraTabsCollection();
 		private UltraTab selectedTab;
 		private UltraTabSharedControlsPage sharedControlsPage;
 		private List<Control> sharedControls = new List<Control>();
+		private Appearance appearance;
+		private ScrollButtonTypes scrollButtonTypes;
+		private TabScrollButtons scrollButtons;
+		private DefaultableBoolean showPartialTabs;
+		private DefaultableBoolean showTabListButton;
+		private bool showToolTips;
+		private UltraTabControlStyle style;
+		private bool supportThemes;
 
 		public UltraTabControl()
 		{
-			tabs.Added += Tabs_Added;
+			tabs.Added += new EventHandler(Tabs_Added);
 		}
 
 		public UltraTabsCollection Tabs
@@ -130,6 +210,9 @@ namespace Infragistics.Win.UltraWinTabControl
 			get { return tabs; }
 		}
 
+		/// <summary>
+		/// Setting it shows that tab's page.
+		/// </summary>
 		public UltraTab SelectedTab
 		{
 			get { return selectedTab; }
@@ -140,6 +223,9 @@ namespace Infragistics.Win.UltraWinTabControl
 			}
 		}
 
+		/// <summary>
+		/// The page is hidden; its controls are moved onto the selected tab's page.
+		/// </summary>
 		public UltraTabSharedControlsPage SharedControlsPage
 		{
 			set
@@ -150,19 +236,63 @@ namespace Infragistics.Win.UltraWinTabControl
 			}
 		}
 
-		public Appearance Appearance { get; set; }
-		public ScrollButtonTypes ScrollButtonTypes { get; set; }
-		public TabScrollButtons ScrollButtons { get; set; }
-		public DefaultableBoolean ShowPartialTabs { get; set; }
-		public DefaultableBoolean ShowTabListButton { get; set; }
-		public bool ShowToolTips { get; set; }
-		public UltraTabControlStyle Style { get; set; }
-		public bool SupportThemes { get; set; }
+		public Appearance Appearance
+		{
+			get { return appearance; }
+			set { appearance = value; }
+		}
 
+		public ScrollButtonTypes ScrollButtonTypes
+		{
+			get { return scrollButtonTypes; }
+			set { scrollButtonTypes = value; }
+		}
+
+		public TabScrollButtons ScrollButtons
+		{
+			get { return scrollButtons; }
+			set { scrollButtons = value; }
+		}
+
+		public DefaultableBoolean ShowPartialTabs
+		{
+			get { return showPartialTabs; }
+			set { showPartialTabs = value; }
+		}
+
+		public DefaultableBoolean ShowTabListButton
+		{
+			get { return showTabListButton; }
+			set { showTabListButton = value; }
+		}
+
+		public bool ShowToolTips
+		{
+			get { return showToolTips; }
+			set { showToolTips = value; }
+		}
+
+		public UltraTabControlStyle Style
+		{
+			get { return style; }
+			set { style = value; }
+		}
+
+		public bool SupportThemes
+		{
+			get { return supportThemes; }
+			set { supportThemes = value; }
+		}
+
+		/// <summary>
+		/// Puts the new tabs' pages into the control, selects the first tab if none is selected yet,
+		/// and shows the selected one.
+		/// </summary>
 		private void Tabs_Added(object sender, EventArgs e)
 		{
-			foreach (UltraTab tab in tabs.list)
+			for (int i = 0; i < tabs.list.Count; i++)
 			{
+				UltraTab tab = tabs.list[i];
 				tab.TabPage.Dock = DockStyle.Fill;
 				if (tab.TabPage.Parent != this)
 					Controls.Add(tab.TabPage);
@@ -172,16 +302,26 @@ namespace Infragistics.Win.UltraWinTabControl
 			ShowSelectedTab();
 		}
 
+		/// <summary>
+		/// Shows only the selected tab's page and moves the shared controls onto it.
+		/// </summary>
 		private void ShowSelectedTab()
 		{
-			foreach (UltraTab tab in tabs.list)
+			for (int i = 0; i < tabs.list.Count; i++)
+			{
+				UltraTab tab = tabs.list[i];
 				tab.TabPage.Visible = tab == selectedTab;
+			}
 			if (sharedControlsPage == null || selectedTab == null)
 				return;
-			foreach (Control control in sharedControlsPage.Controls)
-				sharedControls.Add(control);
-			foreach (Control control in sharedControls)
-				selectedTab.TabPage.Controls.Add(control);
+			for (int i = 0; i < sharedControlsPage.Controls.Count; i++)
+			{
+				sharedControls.Add(sharedControlsPage.Controls[i]);
+			}
+			for (int i = 0; i < sharedControls.Count; i++)
+			{
+				selectedTab.TabPage.Controls.Add(sharedControls[i]);
+			}
 		}
 
 		public void BeginInit()
@@ -193,9 +333,15 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
+	/// <summary>
+	/// The controls of a tab strip's shared controls page; the strip puts them on the page on Added.
+	/// </summary>
 	public class SharedControlsCollection
 	{
 		internal List<Control> list = new List<Control>();
+		/// <summary>
+		/// Raised after controls are added.
+		/// </summary>
 		internal event EventHandler Added;
 
 		public void AddRange(Control[] controls)
@@ -206,15 +352,23 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
-	// A row of tabs without pages of their own, over the shared controls page, which fills the
-	// rest of the control and stays the same whichever tab is selected.
+	/// <summary>
+	/// A row of tabs without pages of their own, over the shared controls page, which fills the
+	/// rest of the control and stays the same whichever tab is selected.
+	/// </summary>
 	public class UltraTabStripControl : Panel, ISupportInitialize
 	{
 		private UltraTabsCollection tabs = new UltraTabsCollection();
 		private SharedControlsCollection sharedControls = new SharedControlsCollection();
 		private UltraTabSharedControlsPage sharedControlsPage;
 		private TabControl strip = new TabControl();
+		private Appearance selectedTabAppearance;
+		private bool supportThemes;
+		private ViewStyle viewStyle;
 
+		/// <summary>
+		/// Raised when another tab is selected.
+		/// </summary>
 		public event SelectedTabChangedEventHandler SelectedTabChanged;
 
 		public UltraTabStripControl()
@@ -222,11 +376,11 @@ namespace Infragistics.Win.UltraWinTabControl
 			strip.Dock = DockStyle.Top;
 			strip.Height = 22;
 			strip.DrawMode = TabDrawMode.OwnerDrawFixed;
-			strip.DrawItem += Strip_DrawItem;
-			strip.SelectedIndexChanged += Strip_SelectedIndexChanged;
+			strip.DrawItem += new DrawItemEventHandler(Strip_DrawItem);
+			strip.SelectedIndexChanged += new EventHandler(Strip_SelectedIndexChanged);
 			Controls.Add(strip);
-			tabs.Added += Tabs_Added;
-			sharedControls.Added += SharedControls_Added;
+			tabs.Added += new EventHandler(Tabs_Added);
+			sharedControls.Added += new EventHandler(SharedControls_Added);
 		}
 
 		public UltraTabsCollection Tabs
@@ -239,12 +393,18 @@ namespace Infragistics.Win.UltraWinTabControl
 			get { return sharedControls; }
 		}
 
+		/// <summary>
+		/// The tab selected in the strip, or null when none is.
+		/// </summary>
 		public UltraTab SelectedTab
 		{
 			get { return strip.SelectedIndex < 0 ? null : tabs.list[strip.SelectedIndex]; }
 			set { strip.SelectedIndex = value.Index; }
 		}
 
+		/// <summary>
+		/// The page fills the control below the strip and takes the shared controls.
+		/// </summary>
 		public UltraTabSharedControlsPage SharedControlsPage
 		{
 			set
@@ -258,27 +418,57 @@ namespace Infragistics.Win.UltraWinTabControl
 			}
 		}
 
-		public Appearance SelectedTabAppearance { get; set; }
-		public bool SupportThemes { get; set; }
-		public ViewStyle ViewStyle { get; set; }
+		/// <summary>
+		/// Colour and weight of the selected tab's text.
+		/// </summary>
+		public Appearance SelectedTabAppearance
+		{
+			get { return selectedTabAppearance; }
+			set { selectedTabAppearance = value; }
+		}
 
+		public bool SupportThemes
+		{
+			get { return supportThemes; }
+			set { supportThemes = value; }
+		}
+
+		public ViewStyle ViewStyle
+		{
+			get { return viewStyle; }
+			set { viewStyle = value; }
+		}
+
+		/// <summary>
+		/// Makes the strip's tabs again, one per tab.
+		/// </summary>
 		private void Tabs_Added(object sender, EventArgs e)
 		{
 			strip.TabPages.Clear();
-			foreach (UltraTab tab in tabs.list)
-				strip.TabPages.Add(tab.Text);
+			for (int i = 0; i < tabs.list.Count; i++)
+			{
+				strip.TabPages.Add(tabs.list[i].Text);
+			}
 		}
 
+		/// <summary>
+		/// Puts the shared controls not on the shared controls page yet onto it.
+		/// </summary>
 		private void SharedControls_Added(object sender, EventArgs e)
 		{
 			if (sharedControlsPage == null)
 				return;
-			foreach (Control control in sharedControls.list)
+			for (int i = 0; i < sharedControls.list.Count; i++)
+			{
+				Control control = sharedControls.list[i];
 				if (control.Parent != sharedControlsPage)
 					sharedControlsPage.Controls.Add(control);
+			}
 		}
 
-		// The selected tab's text takes the colour and weight of SelectedTabAppearance.
+		/// <summary>
+		/// The selected tab's text takes the colour and weight of SelectedTabAppearance.
+		/// </summary>
 		private void Strip_DrawItem(object sender, DrawItemEventArgs e)
 		{
 			Color color = ForeColor;
@@ -296,6 +486,9 @@ namespace Infragistics.Win.UltraWinTabControl
 			}
 		}
 
+		/// <summary>
+		/// Raises SelectedTabChanged with the tab now selected.
+		/// </summary>
 		private void Strip_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (SelectedTabChanged != null)

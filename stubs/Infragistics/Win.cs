@@ -7,6 +7,9 @@ using System.Drawing;
 
 namespace Infragistics.Win
 {
+	/// <summary>
+	/// A setting that is true, false, or left to its default.
+	/// </summary>
 	public enum DefaultableBoolean
 	{
 		Default,
@@ -14,26 +17,51 @@ namespace Infragistics.Win
 		False
 	}
 
+	/// <summary>
+	/// Border of a control: the default one or none.
+	/// </summary>
 	public enum UIElementBorderStyle
 	{
 		Default,
 		None
 	}
 
+	/// <summary>
+	/// Look of a button: the default one or flat without a border.
+	/// </summary>
 	public enum UIElementButtonStyle
 	{
 		Default,
 		FlatBorderless
 	}
 
-	// Look of a control or of a part of it. The controls read the values when it is given to them.
+	/// <summary>
+	/// Look of a control or of a part of it. The controls read the values when it is given to them.
+	/// </summary>
 	public class Appearance
 	{
 		private FontData fontData = new FontData();
+		private Color borderColor;
+		private Color foreColor;
+		private object image;
 
-		public Color BorderColor { get; set; }
-		public Color ForeColor { get; set; }
-		public object Image { get; set; }
+		public Color BorderColor
+		{
+			get { return borderColor; }
+			set { borderColor = value; }
+		}
+
+		public Color ForeColor
+		{
+			get { return foreColor; }
+			set { foreColor = value; }
+		}
+
+		public object Image
+		{
+			get { return image; }
+			set { image = value; }
+		}
 
 		public FontData FontData
 		{
@@ -41,22 +69,30 @@ namespace Infragistics.Win
 		}
 	}
 
+	/// <summary>
+	/// Font settings of an appearance; only the bold weight is kept.
+	/// </summary>
 	public class FontData
 	{
 		internal bool bold;
 
-		// "True" or "False", as the designer writes it.
+		/// <summary>
+		/// "True" or "False", as the designer writes it.
+		/// </summary>
 		public string BoldAsString
 		{
 			set { bold = value == "True"; }
 		}
 	}
 
-	// One entry of a combo or option set: the value it stands for and the text it shows.
+	/// <summary>
+	/// One entry of a combo or option set: the value it stands for and the text it shows.
+	/// </summary>
 	public class ValueListItem
 	{
 		private string displayText;
 		internal ValueListItemsCollection owner;
+		private object dataValue;
 
 		public ValueListItem()
 		{
@@ -68,8 +104,15 @@ namespace Infragistics.Win
 			this.displayText = displayText;
 		}
 
-		public object DataValue { get; set; }
+		public object DataValue
+		{
+			get { return dataValue; }
+			set { dataValue = value; }
+		}
 
+		/// <summary>
+		/// Setting it tells the owning collection, so the control shows the new text.
+		/// </summary>
 		public string DisplayText
 		{
 			get { return displayText; }
@@ -87,10 +130,15 @@ namespace Infragistics.Win
 		}
 	}
 
-	// Items of an UltraComboEditor or UltraOptionSet; the control shows them again on Changed.
+	/// <summary>
+	/// Items of an UltraComboEditor or UltraOptionSet; the control shows them again on Changed.
+	/// </summary>
 	public class ValueListItemsCollection
 	{
 		internal List<ValueListItem> list = new List<ValueListItem>();
+		/// <summary>
+		/// Raised when an item is added, the items are cleared or an item's text changes.
+		/// </summary>
 		internal event EventHandler Changed;
 
 		public ValueListItem this[int index]
@@ -98,6 +146,9 @@ namespace Infragistics.Win
 			get { return list[index]; }
 		}
 
+		/// <summary>
+		/// Adds the item and returns its index.
+		/// </summary>
 		public int Add(ValueListItem item)
 		{
 			item.owner = this;
@@ -106,6 +157,9 @@ namespace Infragistics.Win
 			return list.Count - 1;
 		}
 
+		/// <summary>
+		/// Adds a new item with the value and text and returns it.
+		/// </summary>
 		public ValueListItem Add(object dataValue, string displayText)
 		{
 			ValueListItem item = new ValueListItem(dataValue, displayText);
