@@ -8,8 +8,14 @@ using NLayer;
 
 namespace VSDSupport.VisualCreator
 {
+	/// <summary>
+	/// Reads a WAV or MP3 music file into 16-bit samples interleaved by channel.
+	/// </summary>
 	internal static class MusicFile
 	{
+		/// <summary>
+		/// A file that starts with "RIFF" is read as WAV, any other as MP3.
+		/// </summary>
 		public static void Read(string filename, out short[] samples, out int channels, out int frequency)
 		{
 			byte[] head = new byte[4];
@@ -27,6 +33,10 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// Float samples (format 3) are scaled to 16 bits, 8-bit samples are widened and larger
+		/// integer samples keep their two most significant bytes.
+		/// </summary>
 		private static void ReadWav(string filename, out short[] samples, out int channels, out int frequency)
 		{
 			int format = 1;
@@ -86,6 +96,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// Decodes the file through NLayer.
+		/// </summary>
 		private static void ReadMp3(string filename, out short[] samples, out int channels, out int frequency)
 		{
 			using (MpegFile mp3 = new MpegFile(filename))
@@ -107,6 +120,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// A float sample clamped to -1..1 and scaled to 16 bits.
+		/// </summary>
 		private static short ToShort(float value)
 		{
 			return (short)Math.Round(Math.Max(-1f, Math.Min(1f, value)) * 32767);

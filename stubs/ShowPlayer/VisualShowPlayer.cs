@@ -10,42 +10,78 @@ using System.Windows.Forms;
 
 namespace VSDSupport.VisualCreator
 {
+	/// <summary>
+	/// Keeps the viewer's camera, site, show and music state, picks by projecting onto the
+	/// ground plane y = 0 and draws plain lines into the viewer window. It renders no
+	/// particles and plays no sound.
+	/// </summary>
 	public class VisualShowPlayer
 	{
-		// Vertical field of view of the camera, in degrees.
+		/// <summary>
+		/// Vertical field of view of the camera, in degrees.
+		/// </summary>
 		private const double FieldOfView = 45;
-		// Points nearer to the camera than this (in depth) are not projected.
+		/// <summary>
+		/// Points nearer to the camera than this (in depth) are not projected.
+		/// </summary>
 		private const float NearPlane = 1;
-		// Screen distance in pixels within which GetPosition finds a position.
+		/// <summary>
+		/// Screen distance in pixels within which GetPosition finds a position.
+		/// </summary>
 		private const int PickRadius = 8;
-		// Depth of a silhouette sample that hits nothing.
+		/// <summary>
+		/// Depth of a silhouette sample that hits nothing.
+		/// </summary>
 		private const float NoSample = 100000000;
 
+		/// <summary>
+		/// The viewer window drawn into.
+		/// </summary>
 		private Control viewer;
 		private int screenWidth = 640;
 		private int screenHeight = 480;
+		/// <summary>
+		/// Drawing goes to the back buffer; ShowScreen copies it to the viewer window.
+		/// </summary>
 		private Bitmap backBuffer;
 		private Graphics backGraphics;
 		private KeyState keyState;
 
+		/// <summary>
+		/// Camera position, and its angles in degrees (see CameraAxes).
+		/// </summary>
 		private float cameraX;
 		private float cameraY;
 		private float cameraZ;
 		private float cameraRX;
 		private float cameraRY;
 
+		/// <summary>
+		/// The project's models as of the last UpdateSites.
+		/// </summary>
 		private List<VisualModel> sites = new List<VisualModel>();
+		/// <summary>
+		/// Index of the site drawn and picked from; -1 for none.
+		/// </summary>
 		private int currentSite = -1;
 
+		/// <summary>
+		/// The loaded music as MusicFile reads it.
+		/// </summary>
 		private short[] musicSamples;
 		private int musicChannels;
 		private int musicFrequency;
 
 		private bool showPlaying;
+		/// <summary>
+		/// Environment.TickCount at the last Update; 0 before the first.
+		/// </summary>
 		private int lastUpdateTicks;
 		private int lastFrameSkip;
 
-		// Kept as the program gives them; nothing in this stand-in reads them back.
+		/// <summary>
+		/// Kept as the program gives them; nothing in this stand-in reads them back.
+		/// </summary>
 		internal int showTime;
 		internal bool musicPlaying;
 		internal int musicTime;
@@ -53,10 +89,19 @@ namespace VSDSupport.VisualCreator
 		internal int smokeEffect;
 		internal int coreLightEffect;
 		internal int windForce;
-		// Each effect the program asks to shoot: its name and the point it is shot from.
+		/// <summary>
+		/// The name of each effect the program asks to shoot.
+		/// </summary>
 		internal List<string> shotEffects = new List<string>();
+		/// <summary>
+		/// The point each of those effects is shot from, at the same index as its name.
+		/// </summary>
 		internal List<float[]> shotPoints = new List<float[]>();
 
+		/// <summary>
+		/// Takes the viewer window from the handle and starts watching its key messages; the mode,
+		/// the particle library and the texture size are not used.
+		/// </summary>
 		public void Initialize(IntPtr windowHandle, int mode, string particleLibraryFilename, int maxTextureSize)
 		{
 			viewer = Control.FromHandle(windowHandle);
@@ -65,6 +110,9 @@ namespace VSDSupport.VisualCreator
 			ResizeScreen();
 		}
 
+		/// <summary>
+		/// Takes the screen size from the viewer window's client area.
+		/// </summary>
 		public void ResizeScreen()
 		{
 			screenWidth = viewer.ClientSize.Width;
@@ -123,7 +171,9 @@ namespace VSDSupport.VisualCreator
 			cameraRY = v;
 		}
 
-		// Moves the camera along its own axes: dx to the right, dy up, dz forward.
+		/// <summary>
+		/// Moves the camera along its own axes: dx to the right, dy up, dz forward.
+		/// </summary>
 		public void MoveCamera(float dx, float dy, float dz)
 		{
 			float[] right, up, forward;
@@ -133,15 +183,20 @@ namespace VSDSupport.VisualCreator
 			cameraZ += right[2] * dx + up[2] * dy + forward[2] * dz;
 		}
 
+		/// <summary>
+		/// Turns the camera by the angles in degrees; rz is not used.
+		/// </summary>
 		public void RotateCamera(float rx, float ry, float rz)
 		{
 			cameraRX += rx;
 			cameraRY += ry;
 		}
 
-		// The camera's axes. Y is up; at zero angles the camera looks along +Z with +X on its
-		// right. RX (degrees) tilts the view down, 90 looking straight down; RY turns it right, 90
-		// looking along +X. RZ is not used.
+		/// <summary>
+		/// The camera's axes. Y is up; at zero angles the camera looks along +Z with +X on its
+		/// right. RX (degrees) tilts the view down, 90 looking straight down; RY turns it right, 90
+		/// looking along +X. RZ is not used.
+		/// </summary>
 		private void CameraAxes(out float[] right, out float[] up, out float[] forward)
 		{
 			float sx = (float)Math.Sin(cameraRX * Math.PI / 180);
@@ -153,7 +208,9 @@ namespace VSDSupport.VisualCreator
 			forward = new float[] { cx * sy, -sx, cx * cy };
 		}
 
-		// Pixels per scene unit at depth 1.
+		/// <summary>
+		/// Pixels per scene unit at depth 1.
+		/// </summary>
 		private float Focal()
 		{
 			return (float)(screenHeight / 2.0 / Math.Tan(FieldOfView * Math.PI / 360));
@@ -163,7 +220,9 @@ namespace VSDSupport.VisualCreator
 
 		#region Picking
 
-		// Screen point of a scene point; false when it is behind the camera.
+		/// <summary>
+		/// Screen point of a scene point; false when it is behind the camera.
+		/// </summary>
 		public bool ProjectVertexOnScreen(float x, float y, float z, ref Point screen)
 		{
 			float[] right, up, forward;
@@ -182,9 +241,11 @@ namespace VSDSupport.VisualCreator
 			return true;
 		}
 
-		// The point of the ground plane y = 0 under the screen point, the inverse of
-		// ProjectVertexOnScreen there. The ground's U axis is +X and its V axis is -Z, so that
-		// U x V, the Y axis the program gives a position made from them, is up.
+		/// <summary>
+		/// The point of the ground plane y = 0 under the screen point, the inverse of
+		/// ProjectVertexOnScreen there. The ground's U axis is +X and its V axis is -Z, so that
+		/// U x V, the Y axis the program gives a position made from them, is up.
+		/// </summary>
 		public SilhouetteSample GetSilhouetteSample(int x, int y)
 		{
 			float[] right, up, forward;
@@ -211,13 +272,17 @@ namespace VSDSupport.VisualCreator
 			return sample;
 		}
 
-		// The silhouette is computed from the camera at each call, so there is nothing to update.
+		/// <summary>
+		/// The silhouette is computed from the camera at each call, so there is nothing to update.
+		/// </summary>
 		public void UpdateSilhouetteBuffer()
 		{
 		}
 
-		// The current site's position drawn nearest the screen point, within PickRadius pixels;
-		// null when there is none.
+		/// <summary>
+		/// The current site's position drawn nearest the screen point, within PickRadius pixels;
+		/// null when there is none.
+		/// </summary>
 		public VisualModelPosition GetPosition(VisualCreatorProject project, int x, int y)
 		{
 			VisualModelPosition nearest = null;
@@ -244,7 +309,9 @@ namespace VSDSupport.VisualCreator
 			return nearest;
 		}
 
-		// Indexes of the current site's positions drawn inside the rectangle of the two corners.
+		/// <summary>
+		/// Indexes of the current site's positions drawn inside the rectangle of the two corners.
+		/// </summary>
 		public List<int> GetPositionIndexes(VisualCreatorProject project, int x1, int y1, int x2, int y2)
 		{
 			List<int> indexes = new List<int>();
@@ -270,12 +337,17 @@ namespace VSDSupport.VisualCreator
 
 		#region Sites
 
-		// The current site is the program's to choose (SwitchSite); clearing the sites keeps it.
+		/// <summary>
+		/// The current site is the program's to choose (SwitchSite); clearing the sites keeps it.
+		/// </summary>
 		public void ClearSites()
 		{
 			sites.Clear();
 		}
 
+		/// <summary>
+		/// Takes the project's models as the sites.
+		/// </summary>
 		public void UpdateSites(VisualCreatorProject project)
 		{
 			sites.Clear();
@@ -285,7 +357,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// The index is kept as given; the program checks it against its model count.
+		/// <summary>
+		/// The index is kept as given; the program checks it against its model count.
+		/// </summary>
 		public void SwitchSite(int index)
 		{
 			currentSite = index;
@@ -296,26 +370,44 @@ namespace VSDSupport.VisualCreator
 			return currentSite;
 		}
 
+		/// <summary>
+		/// Does nothing: positions are read from the project when drawn.
+		/// </summary>
 		public void UpdatePositions(VisualCreatorProject project, int site)
 		{
 		}
 
+		/// <summary>
+		/// Does nothing: the stage size is read from the project when drawn.
+		/// </summary>
 		public void UpdateStageSize(VisualCreatorProject project, int site)
 		{
 		}
 
+		/// <summary>
+		/// Does nothing in this stand-in.
+		/// </summary>
 		public void NormalizeEnvironments(VisualCreatorProject project)
 		{
 		}
 
+		/// <summary>
+		/// Does nothing in this stand-in.
+		/// </summary>
 		public void UpdateHierarchyTrees(VisualCreatorProject project)
 		{
 		}
 
+		/// <summary>
+		/// Does nothing: no show is rendered.
+		/// </summary>
 		public void UpdateScript(VisualCreatorProject project)
 		{
 		}
 
+		/// <summary>
+		/// Does nothing: no effects are rendered.
+		/// </summary>
 		public void LoadEffectLibrary(string filename)
 		{
 		}
@@ -324,8 +416,10 @@ namespace VSDSupport.VisualCreator
 
 		#region Drawing
 
-		// Clears the back buffer and draws the ground grid (the stage spans -500..500 on X and Z)
-		// and the current site's positions with their axes.
+		/// <summary>
+		/// Clears the back buffer and draws the ground grid (the stage spans -500..500 on X and Z)
+		/// and the current site's positions with their axes.
+		/// </summary>
 		public void Render(VisualCreatorProject project, float vectorsSize, bool showGrid, bool filtering, bool lighting, bool textureLowRes, bool showSkyAndTerrain)
 		{
 			if (!LockBackBuffer())
@@ -359,7 +453,9 @@ namespace VSDSupport.VisualCreator
 			UnlockBackBuffer();
 		}
 
-		// Makes the back buffer the size of the viewer window; false when there is no window area.
+		/// <summary>
+		/// Makes the back buffer the size of the viewer window; false when there is no window area.
+		/// </summary>
 		public bool LockBackBuffer()
 		{
 			if (viewer == null || screenWidth <= 0 || screenHeight <= 0)
@@ -379,10 +475,16 @@ namespace VSDSupport.VisualCreator
 			return true;
 		}
 
+		/// <summary>
+		/// Does nothing: the back buffer stays usable.
+		/// </summary>
 		public void UnlockBackBuffer()
 		{
 		}
 
+		/// <summary>
+		/// Copies the back buffer to the viewer window.
+		/// </summary>
 		public void ShowScreen()
 		{
 			if (backBuffer == null)
@@ -395,6 +497,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// Draws a line between two screen points; color is 0xRRGGBB.
+		/// </summary>
 		public void DrawLine(int x1, int y1, int x2, int y2, int color)
 		{
 			using (Pen pen = new Pen(ToColor(color)))
@@ -403,6 +508,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// Draws the line between two scene points when both are in front of the camera.
+		/// </summary>
 		public void DrawLine3D(float x1, float y1, float z1, float x2, float y2, float z2, int color, int width)
 		{
 			Point p1 = new Point();
@@ -416,7 +524,9 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// Draws the sphere's outline and returns its screen bounds (empty when behind the camera).
+		/// <summary>
+		/// Draws the sphere's outline and returns its screen bounds (empty when behind the camera).
+		/// </summary>
 		public Rectangle DrawSphere(float x, float y, float z, float radius, int color)
 		{
 			float[] right, up, forward;
@@ -436,7 +546,9 @@ namespace VSDSupport.VisualCreator
 			return bounds;
 		}
 
-		// Draws the three axis vectors from the point, each in its own colour.
+		/// <summary>
+		/// Draws the three axis vectors from the point, each in its own colour.
+		/// </summary>
 		public void DrawArrowModel(float x, float y, float z, float xx, float xy, float xz, float yx, float yy, float yz, float zx, float zy, float zz, int colorX, int colorY, int colorZ)
 		{
 			DrawLine3D(x, y, z, x + xx, y + xy, z + xz, colorX, 2);
@@ -444,6 +556,9 @@ namespace VSDSupport.VisualCreator
 			DrawLine3D(x, y, z, x + zx, y + zy, z + zz, colorZ, 2);
 		}
 
+		/// <summary>
+		/// The colour of a 0xRRGGBB value.
+		/// </summary>
 		private static Color ToColor(int color)
 		{
 			return Color.FromArgb((color >> 16) & 0xFF, (color >> 8) & 0xFF, color & 0xFF);
@@ -476,8 +591,10 @@ namespace VSDSupport.VisualCreator
 			showTime = 0;
 		}
 
-		// Advances the show time by the real time since the last update, or sets it when time
-		// is not negative.
+		/// <summary>
+		/// Advances the show time by the real time since the last update, or sets it when time
+		/// is not negative.
+		/// </summary>
 		public void Update(int time)
 		{
 			int now = Environment.TickCount;
@@ -493,26 +610,35 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// Milliseconds between the last two updates.
+		/// <summary>
+		/// Milliseconds between the last two updates.
+		/// </summary>
 		public int GetLastFrameSkip()
 		{
 			return lastFrameSkip;
 		}
 
-		// Keeps the effect's name and point; no particles are rendered.
+		/// <summary>
+		/// Keeps the effect's name and point; no particles are rendered.
+		/// </summary>
 		public void ShootEffect(string effectName, float caliber, float height, int duration, int[] colors, float pan, float tilt, float x, float y, float z, float xx, float xy, float xz, float yx, float yy, float yz, float zx, float zy, float zz)
 		{
 			shotEffects.Add(effectName);
 			shotPoints.Add(new float[] { x, y, z });
 		}
 
+		/// <summary>
+		/// Reads the music's samples; no sound is played.
+		/// </summary>
 		public void LoadMusic(string filename)
 		{
 			MusicFile.Read(filename, out musicSamples, out musicChannels, out musicFrequency);
 		}
 
-		// The loaded music resampled (linear interpolation) to the frequency; empty when no music
-		// is loaded.
+		/// <summary>
+		/// The loaded music resampled (linear interpolation) to the frequency; empty when no music
+		/// is loaded.
+		/// </summary>
 		public Waveform CreateWaveform(int frequency)
 		{
 			if (musicSamples == null || musicChannels == 0)
@@ -538,6 +664,9 @@ namespace VSDSupport.VisualCreator
 			return new Waveform(samples, musicChannels, frequency);
 		}
 
+		/// <summary>
+		/// Marks the music as playing from time; no sound is played.
+		/// </summary>
 		public void PlayMusic(int time)
 		{
 			musicPlaying = true;
@@ -549,6 +678,9 @@ namespace VSDSupport.VisualCreator
 			musicPlaying = false;
 		}
 
+		/// <summary>
+		/// Keeps whether sound is enabled; the volume is not used.
+		/// </summary>
 		public void SetSoundProperties(bool enabled, int volume)
 		{
 			soundEnabled = enabled;
@@ -564,6 +696,9 @@ namespace VSDSupport.VisualCreator
 			coreLightEffect = mode;
 		}
 
+		/// <summary>
+		/// The wind direction is not kept.
+		/// </summary>
 		public void SetWindDirection(int direction)
 		{
 		}
@@ -577,7 +712,9 @@ namespace VSDSupport.VisualCreator
 
 		#region Keys
 
-		// Shift, Ctrl and Alt from the modifier state, other keys from the key messages seen.
+		/// <summary>
+		/// Shift, Ctrl and Alt from the modifier state, other keys from the key messages seen.
+		/// </summary>
 		public bool IsKeyPressed(int virtualKey)
 		{
 			switch (virtualKey)
@@ -592,12 +729,20 @@ namespace VSDSupport.VisualCreator
 			return keyState != null && keyState.pressed[virtualKey & 0xFF];
 		}
 
-		// Keeps which virtual keys are down from the application's WM_KEYDOWN/WM_KEYUP messages
-		// (and their WM_SYS forms).
+		/// <summary>
+		/// Keeps which virtual keys are down from the application's WM_KEYDOWN/WM_KEYUP messages
+		/// (and their WM_SYS forms).
+		/// </summary>
 		private class KeyState : IMessageFilter
 		{
+			/// <summary>
+			/// Whether each virtual key is down.
+			/// </summary>
 			public bool[] pressed = new bool[256];
 
+			/// <summary>
+			/// Notes key downs and ups; never stops a message.
+			/// </summary>
 			public bool PreFilterMessage(ref Message m)
 			{
 				if (m.Msg == 0x100 || m.Msg == 0x104)

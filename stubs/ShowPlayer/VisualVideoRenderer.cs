@@ -6,8 +6,14 @@ using System.IO;
 
 namespace VSDSupport.VisualCreator
 {
+	/// <summary>
+	/// The settings of a video: codec, frame size, smoke, core light and wind.
+	/// </summary>
 	public class VisualVideoRendererParameters
 	{
+		/// <summary>
+		/// Index of the codec in the renderer's video codecs.
+		/// </summary>
 		public int codecIndex;
 		public int frameWidth;
 		public int frameHeight;
@@ -18,13 +24,22 @@ namespace VSDSupport.VisualCreator
 		public int windForce;
 	}
 
+	/// <summary>
+	/// Writes a plain text record of a show's video frames instead of encoding a video.
+	/// </summary>
 	public class VisualVideoRenderer
 	{
+		/// <summary>
+		/// The only codec is the text frame record.
+		/// </summary>
 		private static readonly string[] videoCodecs = { "Frame record (text)" };
 
 		private VisualCreatorProject project;
 		private VisualVideoRendererParameters parameters;
 		private StreamWriter writer;
+		/// <summary>
+		/// Time in milliseconds of the next frame.
+		/// </summary>
 		private int frameTime;
 
 		public int VideoCodecCount
@@ -32,24 +47,34 @@ namespace VSDSupport.VisualCreator
 			get { return videoCodecs.Length; }
 		}
 
+		/// <summary>
+		/// Name of the codec at index.
+		/// </summary>
 		public string get_VideoCodecs(int index)
 		{
 			return videoCodecs[index];
 		}
 
+		/// <summary>
+		/// Keeps the project and the parameters; the particle library is not read.
+		/// </summary>
 		public void Initialize(VisualCreatorProject project, VisualVideoRendererParameters parameters, string particleLibraryFilename)
 		{
 			this.project = project;
 			this.parameters = parameters;
 		}
 
-		// The frame record has no codec settings, so no dialog is shown.
+		/// <summary>
+		/// The frame record has no codec settings, so no dialog is shown.
+		/// </summary>
 		public unsafe void ConfigureVideoCodec(void* parentWindowHandle)
 		{
 		}
 
-		// Opens the file and returns the number of frames at fps that cover the show: the music
-		// and every cue up to the end of its longest effect.
+		/// <summary>
+		/// Opens the file and returns the number of frames at fps that cover the show: the music
+		/// and every cue up to the end of its longest effect.
+		/// </summary>
 		public int Start(string filename, int fps)
 		{
 			writer = new StreamWriter(filename);
@@ -58,12 +83,18 @@ namespace VSDSupport.VisualCreator
 			return (int)((long)ShowDuration() * fps / 1000);
 		}
 
+		/// <summary>
+		/// Writes the frame's time and text, then moves the time on by the frame's duration.
+		/// </summary>
 		public void NextFrame(int durationMs, string text)
 		{
 			writer.WriteLine(frameTime + "\t" + text);
 			frameTime += durationMs;
 		}
 
+		/// <summary>
+		/// Closes the file.
+		/// </summary>
 		public void End()
 		{
 			writer.Close();
@@ -76,7 +107,9 @@ namespace VSDSupport.VisualCreator
 			parameters = null;
 		}
 
-		// Length of the show in milliseconds.
+		/// <summary>
+		/// Length of the show in milliseconds.
+		/// </summary>
 		private int ShowDuration()
 		{
 			int duration = 0;

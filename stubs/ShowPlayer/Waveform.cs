@@ -4,6 +4,10 @@ using System;
 
 namespace VSDSupport.VisualCreator
 {
+	/// <summary>
+	/// The loaded music's 16-bit samples, interleaved by channel, at the frequency the player
+	/// was asked for.
+	/// </summary>
 	public class Waveform
 	{
 		private short[] samples;
@@ -11,12 +15,17 @@ namespace VSDSupport.VisualCreator
 		private int frequency;
 		private int maxAbsoluteValue;
 
-		// An empty waveform: no samples, no channels, frequency 0.
+		/// <summary>
+		/// An empty waveform: no samples, no channels, frequency 0.
+		/// </summary>
 		public Waveform()
 		{
 			samples = new short[0];
 		}
 
+		/// <summary>
+		/// Keeps the samples as given and finds their largest absolute value.
+		/// </summary>
 		public Waveform(short[] samples, int channelCount, int frequency)
 		{
 			this.samples = samples;
@@ -28,18 +37,25 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
-		// The samples of all channels, interleaved: frame f of channel c is at f * channels + c.
+		/// <summary>
+		/// The samples of all channels, interleaved: frame f of channel c is at f * channels + c.
+		/// </summary>
 		public short[] WaveformSamples
 		{
 			get { return samples; }
 		}
 
+		/// <summary>
+		/// The sample at index of the interleaved samples.
+		/// </summary>
 		public short get_WaveformSamples(int index)
 		{
 			return samples[index];
 		}
 
-		// Number of samples of all channels together (frames times channels).
+		/// <summary>
+		/// Number of samples of all channels together (frames times channels).
+		/// </summary>
 		public int WaveformLength
 		{
 			get { return samples.Length; }
@@ -50,13 +66,17 @@ namespace VSDSupport.VisualCreator
 			get { return channelCount; }
 		}
 
-		// Samples per second of one channel.
+		/// <summary>
+		/// Samples per second of one channel.
+		/// </summary>
 		public int WaveformFrequency
 		{
 			get { return frequency; }
 		}
 
-		// Length of the music in milliseconds.
+		/// <summary>
+		/// Length of the music in milliseconds.
+		/// </summary>
 		public int WaveformDuration
 		{
 			get
@@ -69,14 +89,19 @@ namespace VSDSupport.VisualCreator
 			}
 		}
 
+		/// <summary>
+		/// Largest absolute value of all samples of all channels.
+		/// </summary>
 		public int MaxAbsoluteValue
 		{
 			get { return maxAbsoluteValue; }
 		}
 
-		// Lowest and highest sample from index from (included) to index to (excluded), both
-		// counted over the interleaved samples, taking channel 0 when left is set and the other
-		// channels when right is set. Both are 0 when no sample is taken.
+		/// <summary>
+		/// Lowest and highest sample from index from (included) to index to (excluded), both
+		/// counted over the interleaved samples, taking channel 0 when left is set and the other
+		/// channels when right is set. Both are 0 when no sample is taken.
+		/// </summary>
 		public unsafe void GetMinAndMaxSample(bool left, bool right, int from, int to, int* min, int* max)
 		{
 			int low = int.MaxValue;
