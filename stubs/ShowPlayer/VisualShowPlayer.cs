@@ -80,7 +80,7 @@ namespace VSDSupport.VisualCreator
 		private int lastFrameSkip;
 
 		/// <summary>
-		/// Kept as the program gives them; nothing in this stand-in reads them back.
+		/// The show and music state and the sound and effect settings, as the program last set them.
 		/// </summary>
 		internal int showTime;
 		internal bool musicPlaying;
