@@ -62,10 +62,7 @@ namespace DalroTix
 			// A cancelled dialog or file name leaves no project open, as File > Close does.
 			if (projectFilename.Length == 0)
 			{
-				ResetProject();
-				UpdateWindowTitle();
-				projectModified = false;
-				UpdateScriptTable();
+				CloseProject();
 			}
 		}
 

@@ -717,13 +717,22 @@ namespace DalroTix
             {
                 // The timer is stopped during the reset so no tick runs against a cleared project.
                 timer.Enabled = false;
-                projectFilename = "";
-                ResetProject();
-                UpdateWindowTitle();
-                projectModified = false;
-                UpdateScriptTable();
+                CloseProject();
                 timer.Enabled = true;
             }
+        }
+
+        /// <summary>
+        /// Leaves no project open: nothing of the old one on screen, unsaved, and the commands
+        /// that need a project disabled. File > Close and a cancelled File > New end here.
+        /// </summary>
+        private void CloseProject()
+        {
+            projectFilename = "";
+            ResetProject();
+            UpdateWindowTitle();
+            projectModified = false;
+            UpdateScriptTable();
         }
 
         private void showHidePositionNames_toolStripButton_Click(object sender, System.EventArgs e)

@@ -76,11 +76,7 @@ namespace DalroTix.Tests
 					SetText(properties, "musicFilename_textBox", Path.Combine(folder, "music.wav"));
 					SetText(properties, "effectsLibraryFilename_textBox", Resources("Default.lib"));
 					Gui.Click(properties, "OK");
-				}, dialog =>
-				{
-					Gui.WaitForListing(dialog);
-					Gui.Click(dialog, "Cancel");
-				});
+				}, CancelFileDialog);
 				Gui.Handler(form, "newToolStripMenuItem_Click");
 				AssertNoProject(form);
 				Gui.Handler(form, "saveToolStripMenuItem_Click");
@@ -219,11 +215,7 @@ namespace DalroTix.Tests
 				// Cancel in the file dialog saves nothing.
 				form.project.Script.InsertCue(3500);
 				form.projectModified = true;
-				Answers(dialog =>
-				{
-					Gui.WaitForListing(dialog);
-					Gui.Click(dialog, "Cancel");
-				});
+				Answers(CancelFileDialog);
 				Gui.Handler(form, "saveAsToolStripMenuItem_Click");
 				saved.Load(Path.Combine(folder, "copy.vsc"));
 				Assert.Equal(5, saved.Script.CueCount);
@@ -559,6 +551,12 @@ namespace DalroTix.Tests
 					steps[0](form);
 				});
 			}
+		}
+
+		private static void CancelFileDialog(Form dialog)
+		{
+			Gui.WaitForListing(dialog);
+			Gui.Click(dialog, "Cancel");
 		}
 
 		private static Action<Form> MessageBoxAnswer(string button, List<string> shown)
