@@ -66,10 +66,15 @@ namespace DalroTix
         }
 
         /// <summary>
-        /// Closing event for the form. Hides the cue effects form instead of closing it.
+        /// Closing event for the form. Hides the cue effects form instead of closing it when the
+        /// user closes it.
         /// </summary>
         private void CueEffectsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Only the user's close is turned into a hide; the application's exit, a shutdown or
+            // the main window closing close the form.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             // The menu check is toggled rather than cleared. This assumes the check was on while
             // the window was visible.
             mainForm.cueEffectsWindowToolStripMenuItem.Checked = !mainForm.cueEffectsWindowToolStripMenuItem.Checked;

@@ -234,6 +234,10 @@ namespace DalroTix
         /// </summary>
         private void CueListForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Only the user's close is turned into a hide; the application's exit, a shutdown or
+            // the main window closing close the form.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             mainForm.cueListWindowToolStripMenuItem.Checked = !mainForm.cueListWindowToolStripMenuItem.Checked;
             this.Hide();
             e.Cancel = true;

@@ -471,8 +471,12 @@ namespace DalroTix
 
 		private void EffectsForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Closing only hides the form and flips the main menu check, so the same instance and
-			// its filter and sort settings survive reopening.
+			// Only the user's close is turned into a hide; the application's exit, a shutdown or
+			// the main window closing close the form.
+			if (e.CloseReason != CloseReason.UserClosing)
+				return;
+			// The user's close only hides the form and flips the main menu check, so the same
+			// instance and its filter and sort settings survive reopening.
 			mainForm.effectsLibraryWindowToolStripMenuItem.Checked = !(mainForm.effectsLibraryWindowToolStripMenuItem.Checked);
 			this.Hide();
 			e.Cancel = true;

@@ -165,8 +165,12 @@ namespace DalroTix
 
         private void ModelListForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the window and flips the menu check, so the form and its state
-            // stay alive for reuse.
+            // Only the user's close is turned into a hide; the application's exit, a shutdown or
+            // the main window closing close the form.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
+            // The user's close only hides the window and flips the menu check, so the form and its
+            // state stay alive for reuse.
             this.mainForm.modelListWindowToolStripMenuItem.Checked = !this.mainForm.modelListWindowToolStripMenuItem.Checked;
             this.Hide();
             // Cancelling the close keeps the form from being disposed.

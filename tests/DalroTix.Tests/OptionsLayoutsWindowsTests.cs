@@ -183,7 +183,18 @@ namespace DalroTix.Tests
 					Assert.True(window.Item3.Visible && menuItem.Checked, window.Item1);
 					Gui.Handler(form, window.Item2 + "_Click");
 					Assert.False(window.Item3.Visible || menuItem.Checked, window.Item2);
+					// The user's close hides the window and clears its menu check; the window stays.
+					Gui.Handler(form, window.Item1 + "_Click");
+					window.Item3.Close();
+					Assert.False(window.Item3.Visible || menuItem.Checked || window.Item3.IsDisposed, window.Item1);
+					Gui.Handler(form, window.Item1 + "_Click");
 				}
+
+				// With every tool window shown, the application's exit goes through and closes them.
+				System.ComponentModel.CancelEventArgs exit = new System.ComponentModel.CancelEventArgs();
+				Application.Exit(exit);
+				Assert.False(exit.Cancel);
+				Assert.All(windows, window => Assert.True(window.Item3.IsDisposed, window.Item1));
 			});
 		}
 
