@@ -231,6 +231,8 @@ namespace DalroTix
             // An empty filename means the file dialog was dismissed and nothing is rendered.
             if (filename.Length > 0)
             {
+                // The messages pumped below would let a second click start a render over this one.
+                createVideoOK_button.Enabled = false;
                 // The message form is refreshed and messages pumped twice, with a short sleep, so
                 // it is painted before the blocking renderer initialization begins.
                 MessageForm f = Utilities.CreateAsyncMessageForm(Utilities.messages.getMessage("initializingVideoRenderer"));
@@ -325,6 +327,7 @@ namespace DalroTix
                 renderer.Deinitialize();
 
                 f1.Close();
+                createVideoOK_button.Enabled = true;
 
                 if (renderCanceled)
                 {

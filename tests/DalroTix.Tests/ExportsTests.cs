@@ -107,12 +107,25 @@ namespace DalroTix.Tests
 				string folder = Gui.NewFolder();
 				MainForm form = OpenShow(folder);
 				string video = Path.Combine(folder, "show.avi");
+				// While the frames render, the Create Video button cannot be clicked again.
+				bool? clickableWhileRendering = null;
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+				timer.Interval = 1;
 				CreateVideo(form, dialog =>
 				{
-					Gui.AnswerFileDialog(video);
+					timer.Tick += (sender, e) =>
+					{
+						if (Gui.OpenForms().Exists(f => f is ProgressCancelMessageForm && f.Visible))
+						{
+							timer.Stop();
+							clickableWhileRendering = Gui.Field<Button>(dialog, "createVideoOK_button").Enabled;
+						}
+					};
+					Gui.AnswerFileDialog(video, () => timer.Start());
 					Gui.Field<Button>(dialog, "createVideoOK_button").PerformClick();
 				});
 
+				Assert.False(clickableWhileRendering);
 				// The show lasts 5 s: 125 frames of 40 ms at the 25 frames per second the window
 				// starts with, in its 640x360 preset.
 				string[] lines = File.ReadAllLines(video);
