@@ -218,15 +218,15 @@ namespace DalroTix
         {
             if (this.models_listView.SelectedItems.Count == 1)
             {
-                // Models are found by display name, so with two models of the same name only the
-                // first is ever matched.
-                string key = this.models_listView.SelectedItems[0].Text;
+                // Models are found by list index, as the list is built in model order, so two
+                // models of the same name are told apart.
+                int index = this.models_listView.SelectedIndices[0];
 
                 VisualModel tempModel = null;
 
                 for (int i = 0; i < this.mainForm.project.Environment.ModelCount; i++)
                 {
-                    if (this.mainForm.project.Environment.get_Models(i).Name.Equals(key))
+                    if (i == index)
                     {
                         tempModel = this.mainForm.project.Environment.get_Models(i);
                         break;
@@ -254,13 +254,13 @@ namespace DalroTix
 
             if (models_listView.SelectedItems.Count == 1)
             {                                
-                string name = this.models_listView.SelectedItems[0].Text;
+                int index = this.models_listView.SelectedIndices[0];
 
                 VisualModel tempModel = null;
 
                 for (int i = 0; i < this.mainForm.project.Environment.ModelCount; i++)
                 {
-                    if (this.mainForm.project.Environment.get_Models(i).Name.Equals(name))
+                    if (i == index)
                     {
                         tempModel = this.mainForm.project.Environment.get_Models(i);
                         break;
@@ -336,7 +336,7 @@ namespace DalroTix
         }
 
         /// <summary>
-        /// Applies a single edited grid value to the model matched by name and marks the project
+        /// Applies a single edited grid value to the selected model and marks the project
         /// modified.
         /// </summary>
         private void modelProperties_vsdPropertyGrid_OnValueChanged(VSDPropertyValueChangedEventArgs e)
@@ -345,13 +345,13 @@ namespace DalroTix
 
             if (this.models_listView.SelectedItems.Count == 1)
             {                           
-                string name = this.models_listView.SelectedItems[0].Text;
+                int index = this.models_listView.SelectedIndices[0];
 
                 VisualModel tempModel = null;
 
                 for (int i = 0; i < this.mainForm.project.Environment.ModelCount; i++)
                 {
-                    if (this.mainForm.project.Environment.get_Models(i).Name.Equals(name))
+                    if (i == index)
                     {
                         tempModel = this.mainForm.project.Environment.get_Models(i);
                         break;
@@ -363,8 +363,8 @@ namespace DalroTix
                     if (e.Item.Key.Equals("name"))
                     {
                         tempModel.Name = ((VSDPropertyGridItemString)e.Item).Value;
-                        // The list item text is renamed too, because later lookups find the model
-                        // by this text.
+                        // The list item text is renamed too, because the list shows it and Assign
+                        // to Cue hands it on as the cue's model name.
                         this.models_listView.SelectedItems[0].Text = tempModel.Name;                        
 
                         this.mainForm.projectModified = true;

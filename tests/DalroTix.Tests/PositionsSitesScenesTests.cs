@@ -588,13 +588,17 @@ namespace DalroTix.Tests
 		{
 			Gui.Run(() =>
 			{
-				MainForm form = NewFormWithSites("Harbour", "Castle");
+				// Two sites of the same name, as two files of the same base name give: the selected
+				// one is shown and edited.
+				MainForm form = NewFormWithSites("Harbour", "Castle", "Castle");
+				form.project.Environment.get_Models(2).TileV = 3;
 				ListView list = OpenModelList(form);
 				Assert.True(form.modelListForm.Visible);
-				SelectInList(list, 1);
+				SelectInList(list, 2);
 				Control grid = form.modelListForm.Controls.Find("modelProperties_vsdPropertyGrid", true)[0];
 				TextBox name = (TextBox)grid.Controls.Find("name", true)[0];
 				Assert.Equal("Castle", name.Text);
+				Assert.Equal("3", ((TextBox)grid.Controls.Find("tileV", true)[0]).Text);
 				name.Text = "Fort";
 				((TextBox)grid.Controls.Find("tileU", true)[0]).Text = "4";
 				form.modelListForm.ValidateChildren();
@@ -603,12 +607,14 @@ namespace DalroTix.Tests
 				Gui.AnswerFileDialog(sky);
 				((Button)grid.Controls.Find("skyFilename_button", true)[0]).PerformClick();
 
-				VisualModel fort = form.project.Environment.get_Models(1);
+				VisualModel fort = form.project.Environment.get_Models(2);
 				Assert.Equal("Fort", fort.Name);
-				Assert.Equal("Fort", list.Items[1].Text);
+				Assert.Equal("Fort", list.Items[2].Text);
 				Assert.Equal(4, fort.TileU);
 				Assert.Equal(sky, fort.SkyFilename);
 				Assert.Equal("", form.project.Environment.get_Models(0).SkyFilename);
+				VisualModel castle = form.project.Environment.get_Models(1);
+				Assert.Equal("Castle 1 ", castle.Name + " " + castle.TileU + " " + castle.SkyFilename);
 				Assert.True(form.projectModified);
 			});
 		}
