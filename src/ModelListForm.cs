@@ -41,8 +41,11 @@ namespace DalroTix
             models_listView.Items.Clear();
 
             // A fresh image list is built on every refresh, so image index i always matches model
-            // i.
+            // i; the previous one is released once replaced.
+            ImageList oldImageList = models_listView.LargeImageList;
             models_listView.LargeImageList = new ImageList();
+            if (oldImageList != null)
+                oldImageList.Dispose();
             models_listView.LargeImageList.ColorDepth = ColorDepth.Depth32Bit;
             models_listView.LargeImageList.ImageSize = new Size(128, 128);
 
