@@ -13,15 +13,13 @@ namespace DalroTix
         }
 
         /// <summary>
-        /// Enter confirms the dialog directly, bypassing the empty-name check done by the OK
-        /// button.
+        /// Enter confirms the dialog as the OK button does, with its empty-name check.
         /// </summary>
         private void positionName_textBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
             {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
+                setPositionNameOK_button_Click(sender, e);
             }
         }
 

@@ -161,9 +161,13 @@ namespace DalroTix.Tests
 				Gui.WhenModal(dialog =>
 				{
 					nameDialog = dialog;
-					((SetPositionNameForm)dialog).positionName_textBox.Text = "";
+					TextBox name = ((SetPositionNameForm)dialog).positionName_textBox;
+					name.Text = "";
 					Gui.AnswerMessageBox("OK", shown);
 					Gui.Click(dialog, "OK");
+					// Enter in the name box checks the name as OK does.
+					Gui.AnswerMessageBox("OK", shown);
+					Gui.Call(dialog, "positionName_textBox_KeyDown", name, new KeyEventArgs(Keys.Enter));
 					stayedOpen = dialog.Visible;
 					Gui.Click(dialog, "Cancel");
 				});
@@ -174,7 +178,7 @@ namespace DalroTix.Tests
 				GC.Collect();
 				GC.WaitForPendingFinalizers();
 
-				Assert.Equal(new[] { "Please insert a position name." }, shown);
+				Assert.Equal(new[] { "Please insert a position name.", "Please insert a position name." }, shown);
 				Assert.True(stayedOpen);
 				Assert.Equal(0, Positions(form, 0).PositionCount);
 			});
