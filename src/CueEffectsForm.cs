@@ -115,8 +115,14 @@ namespace DalroTix
                     cueEffectsImageList.ImageSize = new System.Drawing.Size(64, 64);
                 }                
                 // A fresh image list is built on every call, so switching between 64 and 128 pixel
-                // icons takes effect by calling this method again.
+                // icons takes effect by calling this method again; the previous one is released
+                // once replaced.
+                System.Windows.Forms.ImageList oldImageList = cueEffects_listView.LargeImageList;
                 cueEffects_listView.LargeImageList = cueEffectsImageList;
+                if (oldImageList != null)
+                {
+                    oldImageList.Dispose();
+                }
 
                 // Build the effects list view
                 for (int i = 0; i < cue.Effects.Count; i++)
@@ -330,6 +336,7 @@ namespace DalroTix
 
                     ((VSDPropertyGridItemString)cueEffectItem).Value = anglesString;
                     ((VSDPropertyGridItemString)cueEffectItem).ShowInPlaceButton = true;
+                    placeholderBitmap.Dispose();
                 }
 
                 if (item.Group.Name.Equals("camera"))

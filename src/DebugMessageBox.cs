@@ -20,6 +20,7 @@ namespace DalroTix
             msgBox.richTextBox.Clear();
             msgBox.richTextBox.AppendText(content);
             msgBox.ShowDialog();
+            msgBox.Dispose();
         }
     }
 }

@@ -190,7 +190,7 @@ namespace DalroTix
 			effectList_listView.SuspendLayout();
 
 			// A new ImageList is built on every call because ImageSize depends on the small/large
-			// choice.
+			// choice; the previous one is released once replaced.
 			ImageList imageList = new ImageList();
 			imageList.ColorDepth = ColorDepth.Depth32Bit;
 			if (smallIconsInListView)
@@ -199,7 +199,10 @@ namespace DalroTix
 				imageList.ImageSize = new System.Drawing.Size(128, 128);
 
 			effectList_listView.Items.Clear();
+			ImageList oldImageList = effectList_listView.LargeImageList;
 			effectList_listView.LargeImageList = imageList;
+			if (oldImageList != null)
+				oldImageList.Dispose();
 
 			for (int i = 0; i < thumbnails.Count; i++)
 			{
