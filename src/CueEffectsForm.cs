@@ -439,10 +439,12 @@ namespace DalroTix
                                 error = false;
                                 for (int i = 0; i < st.Length; i++)
                                 {
-                                    // Each entry must split into exactly two non-empty integer
-                                    // parts, pan then tilt. For example, "0-45" gives pan 0 and
-                                    // tilt 45, while "45" or "0-45-90" is rejected.
-                                    s = st[i].Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                                    // Each entry must split into exactly two integer parts, pan
+                                    // then tilt. For example, "0-45" gives pan 0 and tilt 45, while
+                                    // "45" or "0-45-90" is rejected. A minus opening either part is
+                                    // its sign, so "-30-20" gives pan -30 and tilt 20.
+                                    s = st[i].Substring(1).Split(new string[] { "-" }, 2, StringSplitOptions.None);
+                                    s[0] = st[i].Substring(0, 1) + s[0];
 
                                     if (s != null)
                                     {
