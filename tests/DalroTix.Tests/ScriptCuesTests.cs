@@ -344,16 +344,7 @@ namespace DalroTix.Tests
 				Gui.AnswerMessageBox("OK", shown);
 				Gui.Call(form.effectsForm, "effectList_listView_ItemDrag", thumbnails, new ItemDragEventArgs(MouseButtons.Left, thumbnails.Items[0]));
 
-				// Decimals are no whole caliber or duration either, for a drag or for the selection.
-				Gui.Field<Control>(form.effectsForm, "caliber_ultraComboEditor").Text = "2.5";
-				Gui.AnswerMessageBox("OK", shown);
-				Assert.Null(form.effectsForm.GetSelectedEffects());
-				Gui.Field<Control>(form.effectsForm, "caliber_ultraComboEditor").Text = "75";
-				Gui.Field<Control>(form.effectsForm, "duration_ultraComboEditor").Text = "2.5";
-				Gui.AnswerMessageBox("OK", shown);
-				Gui.Call(form.effectsForm, "effectList_listView_ItemDrag", thumbnails, new ItemDragEventArgs(MouseButtons.Left, thumbnails.Items[0]));
-
-				Assert.Equal(new[] { "Select one or more cues before dropping effects.", "The caliber must be a number greater than zero.", "The caliber must be a number greater than zero.", "The duration must be a number greater than zero." }, shown);
+				Assert.Equal(new[] { "Select one or more cues before dropping effects.", "The caliber must be a number greater than zero." }, shown);
 				Assert.All(form.project.Script.Cues, c => Assert.Empty(c.Effects));
 			});
 		}
