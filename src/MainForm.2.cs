@@ -176,6 +176,7 @@ namespace DalroTix
 
         private byte[] GetWebResource(string URL, bool usePOST, string postMessage)
         {
+            HttpWebResponse response = null;
             try
             {
                 // The POST body is encoded as Windows code page 1252, so characters outside that
@@ -209,7 +210,7 @@ namespace DalroTix
                     request.ContentLength = 0;
                 }
 
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
                 Stream strmResponse = response.GetResponseStream();
 
                 // The body is read only when the server sends a positive Content-Length. A length
@@ -243,6 +244,15 @@ namespace DalroTix
                 MessageBox.Show(exc.Message);
 
                 return null;
+            }
+            finally
+            {
+                // Closing the response also closes its stream and frees the connection, whatever
+                // the length was and whether reading failed.
+                if (response != null)
+                {
+                    response.Close();
+                }
             }
         }
 
