@@ -731,8 +731,8 @@ namespace DalroTix
 					else
 					{
 						// As in the right-arrow branch, selected cues are pulled out and re-added
-						// through InsertCue after their time drops by 10, so the script stays in
-						// time order.
+						// through InsertCue after their time drops by 10, never below 0, so the
+						// script stays in time order.
 						List<VisualScriptCue> rearranging = new List<VisualScriptCue>();
 						for (i = project.Script.CueCount - 1; i >= 0; i--)
 						{
@@ -740,6 +740,8 @@ namespace DalroTix
 							if (cue.IsSelected)
 							{
 								cue.Time -= 10;
+								if (cue.Time < 0)
+									cue.Time = 0;
 								rearranging.Add(cue);
 								project.Script.RemoveCue(i);
 							}

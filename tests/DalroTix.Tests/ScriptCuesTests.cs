@@ -143,6 +143,11 @@ namespace DalroTix.Tests
 				HoldKey(form, Keys.Right);
 				HoldKey(form, Keys.Right);
 				Assert.Equal("0 995 1005 1010*", Times(form));
+
+				// Moved earlier, a cue stops at 0.
+				AddCue(form, 5, "Red Peony", "P1").IsSelected = true;
+				HoldKey(form, Keys.Left);
+				Assert.Equal("0 0* 995 1000* 1005", Times(form));
 			});
 		}
 
