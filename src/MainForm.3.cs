@@ -290,14 +290,14 @@ namespace DalroTix
                 // Ticks are spread out so that an "00:00:00" label plus 10 pixels fits between
                 // them. For example, at zoom 0.01 a 1470-sample step is only 14.7 pixels, so the
                 // step grows to about 6000 samples if the label takes 60 pixels. The step is then
-                // capped so at least two ticks fit across the panel.
+                // capped so at least two ticks fit across the panel, but never below one sample.
                 if ((dFactor*waveformZoomingFactor) < w)
                 {
                     dFactor = (int)(w / waveformZoomingFactor);
                 }
                 if ((dFactor * waveformZoomingFactor) > ww/2)
                 {
-                    dFactor = (int)(ww / (2f * waveformZoomingFactor));
+                    dFactor = Math.Max(1, (int)(ww / (2f * waveformZoomingFactor)));
                 }
             }
 

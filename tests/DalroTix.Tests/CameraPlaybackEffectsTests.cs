@@ -98,6 +98,17 @@ namespace DalroTix.Tests
 			return count;
 		}
 
+		/// <summary>
+		/// The waveform panel's back layer drawn at the given zoom and start frame.
+		/// </summary>
+		private static Bitmap DrawWaveform(MainForm form, float zoom, float start)
+		{
+			typeof(MainForm).GetField("waveformZoomingFactor", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, zoom);
+			typeof(MainForm).GetField("waveformStartTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, start);
+			Gui.Call(form, "UpdateWaveformBackBuffer");
+			return (Bitmap)Gui.Field<Bitmap>(form, "waveformBackBufferBack").Clone();
+		}
+
 		private static Color WaveColor(MainForm form)
 		{
 			return Gui.Field<CreatorOptions>(form, "settings").GuiSettings.WaveformWaveColor;
@@ -231,6 +242,31 @@ namespace DalroTix.Tests
 				Mouse(form, "splitContainer2_Panel2_MouseDown", width - 64, 5);
 				Assert.Equal((zoom + 120 * 0.00001f) / 2, Gui.Field<float>(form, "waveformZoomingFactor"));
 
+				// Zoomed in, a view scrolled by whole cycles of the tone (100 frames are 11 cycles of
+				// 440 Hz) draws the wave as the view at the start does.
+				Bitmap atStart = DrawWaveform(form, 4, 0);
+				Bitmap later = DrawWaveform(form, 4, 2000);
+				Color text = Gui.Field<CreatorOptions>(form, "settings").GuiSettings.WaveformTextForeColor;
+				int waveHeight = Gui.Field<SplitterPanel>(form, "waveformPanel").ClientSize.Height - Gui.Field<Font>(form, "waveformTextFont").Height - Gui.Field<CreatorOptions>(form, "settings").GuiSettings.WaveformCuesSize;
+				int differing = 0;
+				for (int column = 3; column < width; column++)
+				{
+					bool gridLine = false;
+					for (int y = 1; y < waveHeight; y++)
+					{
+						gridLine |= atStart.GetPixel(column, y).ToArgb() == text.ToArgb() || later.GetPixel(column, y).ToArgb() == text.ToArgb();
+					}
+					for (int y = 0; y < waveHeight && !gridLine; y++)
+					{
+						if ((atStart.GetPixel(column, y).ToArgb() == WaveColor(form).ToArgb()) != (later.GetPixel(column, y).ToArgb() == WaveColor(form).ToArgb()))
+						{
+							differing++;
+						}
+					}
+				}
+				Assert.True(CountPixels(later, WaveColor(form)) > 500);
+				Assert.Equal(0, differing);
+
 				// The close icon closes the panel.
 				Mouse(form, "splitContainer2_Panel2_MouseDown", width - 10, 5);
 				Assert.True(Gui.Field<SplitContainer>(form, "splitContainer2").Panel2Collapsed);
@@ -281,6 +317,12 @@ namespace DalroTix.Tests
 				}
 				Assert.True(gridLines[0] > 1);
 				Assert.Equal(0, gridLines[1]);
+
+				// Zoomed in to one frame across the panel, the labels still step on frame by frame.
+				Thread drawing = new Thread(() => DrawWaveform(form, width, 0));
+				drawing.IsBackground = true;
+				drawing.Start();
+				Assert.True(drawing.Join(10000));
 			});
 		}
 
