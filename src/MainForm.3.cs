@@ -70,6 +70,7 @@ namespace DalroTix
         {
             Graphics g = storyboardPanel.CreateGraphics();
             g.DrawImage(storyboardBackBuffer, 0, 0);
+            g.Dispose();
         }
 
 
@@ -90,6 +91,7 @@ namespace DalroTix
                 // nothing is drawn.
                 if (ss < 5)
                 {
+                    g.Dispose();
                     return;
                 }
                 for (int pn1 = 0; pn1 < project.Script.CueCount; pn1++)
@@ -151,6 +153,7 @@ namespace DalroTix
                 }
             }
             g.DrawImage(GetResourceBitmap("CloseWaveform", false), waveformPanel.ClientSize.Width - 18, 2);
+            g.Dispose();
         }
         public void UpdateStoryboardBackBuffer()
         {
@@ -169,6 +172,7 @@ namespace DalroTix
                 }
                 if (ss < 5)
                 {
+                    g.Dispose();
                     return;
                 }
                 // Scenes are found by walking the cues in order. curModel carries the last model
@@ -251,6 +255,7 @@ namespace DalroTix
                 }
             }
             g.DrawImage(GetResourceBitmap("CloseWaveform", false), waveformPanel.ClientSize.Width - 18, 2);
+            g.Dispose();
         }
         public unsafe void UpdateWaveformBackBuffer()
         {
@@ -353,7 +358,9 @@ namespace DalroTix
             }
             if (waveform.WaveformFrequency > 0)
             {
+                waveformPen.Dispose();
                 waveformPen = new Pen(settings.GuiSettings.WaveformTextForeColor);
+                br.Dispose();
                 br = new SolidBrush(settings.GuiSettings.WaveformTextForeColor);
                 for (int pn = ic; pn <= fc; pn += dFactor)
                 {
@@ -447,11 +454,13 @@ namespace DalroTix
                         // ordinary cue line.
                         if (!cue.NewScene)
                         {
+                            waveformPen.Dispose();
                             waveformPen = new Pen(settings.GuiSettings.WaveformCueMarkerColor);
                             g.DrawLine(waveformPen, x, 0, x, wh - 1);
                         }
                         else
                         {
+                            waveformPen.Dispose();
                             waveformPen = new Pen(settings.GuiSettings.WaveformCueMarkerColor);
                             waveformPen.DashPattern = new float[] { 2, 2 };
                             g.DrawLine(waveformPen, x, 0, x, wh - 1);
@@ -516,11 +525,24 @@ namespace DalroTix
                             int hh, mm, ss, ff;
                             Utilities.GetHHMMSSFF(cue.Time, out hh, out mm, out ss, out ff);
                             s = Utilities.GetStringByMMSSFF(mm, ss, ff);
-                            g.DrawString(s, waveformTextFont, new SolidBrush(settings.GuiSettings.WaveformMarkerTextColor), (float)(x + 2), 2);
+                            SolidBrush markerTextBrush = new SolidBrush(settings.GuiSettings.WaveformMarkerTextColor);
+                            g.DrawString(s, waveformTextFont, markerTextBrush, (float)(x + 2), 2);
+                            markerTextBrush.Dispose();
                         }
                     }
                 }
             }
+            waveformPen.Dispose();
+            br.Dispose();
+            cuePenEmptyFocused.Dispose();
+            cuePenFilledFocused.Dispose();
+            cuePenEmptyNotFocused.Dispose();
+            cuePenFilledNotFocused.Dispose();
+            cueBrushEmptyFocused.Dispose();
+            cueBrushFilledFocused.Dispose();
+            cueBrushEmptyNotFocused.Dispose();
+            cueBrushFilledNotFocused.Dispose();
+            g.Dispose();
         }
 
         /// <summary>
@@ -551,13 +573,16 @@ namespace DalroTix
                 hw = (int)((ut - waveformStartTime) * waveformZoomingFactor);
                 p = new Pen(settings.GuiSettings.WaveformMarkerColor);
                 g.DrawLine(p, hw, 0, hw, h);
+                p.Dispose();
                 if (waveform.WaveformFrequency > 0)
                 {
                     ff = (ut % (waveform.WaveformFrequency)) * 30 / waveform.WaveformFrequency;
                     ss = (ut / waveform.WaveformFrequency) % 60;
                     mm = (ut / (waveform.WaveformFrequency)) / 60 % 60;
                     s = Utilities.GetStringByMMSSFF(mm, ss, ff);
-                    g.DrawString(s, waveformTextFont, new SolidBrush(settings.GuiSettings.WaveformMarkerTextColor), (float)(hw + 2), 2);
+                    SolidBrush markerTextBrush = new SolidBrush(settings.GuiSettings.WaveformMarkerTextColor);
+                    g.DrawString(s, waveformTextFont, markerTextBrush, (float)(hw + 2), 2);
+                    markerTextBrush.Dispose();
                 }
             }
             // The icons sit 18 pixels apart, packed from the right edge. Mouse handling elsewhere
@@ -592,8 +617,11 @@ namespace DalroTix
                 g.DrawImage(GetResourceBitmap("RightChannel",false), 16, 2);
             }
 
+            g.Dispose();
+
             Graphics g1=waveform_userControl.CreateGraphics();
             g1.DrawImage(waveformBackBufferFront, 0, 0);
+            g1.Dispose();
         }
 
 
@@ -660,6 +688,7 @@ namespace DalroTix
         {
             Graphics g = cuesPanel.CreateGraphics();
             g.DrawImage(cuesBackBuffer, 0, 0);
+            g.Dispose();
         }
 
         private void cueEffectsWindowToolStripMenuItem_Click(object sender, EventArgs e)
