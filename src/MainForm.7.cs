@@ -38,7 +38,8 @@ namespace DalroTix
                 projectModified = true;
             }
 
-            // Copy also sets projectModified, like cut and paste.
+            // Copy leaves the script as it is, so unlike cut and paste it does not set
+            // projectModified.
             if (e.KeyCode == System.Windows.Forms.Keys.C && ctrlPressed)
             {
                 CopyCues();
@@ -46,7 +47,6 @@ namespace DalroTix
                 UpdateCuesBackBuffer();
 				UpdateStoryboardBackBuffer();
                 RefreshWaveformPanels();
-                projectModified = true;
             }
 
             if (e.KeyCode == System.Windows.Forms.Keys.V && ctrlPressed)
@@ -137,7 +137,6 @@ namespace DalroTix
         private void copy_toolStripButton_Click(object sender, System.EventArgs e)
         {
             CopyCues();
-            projectModified = true;
         }
 
         private void paste_toolStripButton_Click(object sender, System.EventArgs e)
@@ -163,7 +162,6 @@ namespace DalroTix
         private void copyToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             CopyCues();
-            projectModified = true;
         }
 
         private void pasteToolStripMenuItem_Click(object sender, System.EventArgs e)
