@@ -250,6 +250,7 @@ namespace DalroTix
 
                 timer.Enabled = true;
             }
+            openFileDialog1.Dispose();
         }
 
         private void addModelToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -593,6 +594,7 @@ namespace DalroTix
                 RefreshWaveformPanels();
                 RefreshToolbarIcons();
             }
+            optionsForm.Dispose();
             preventTimerNesting = false;
         }
 
