@@ -179,11 +179,12 @@ namespace DalroTix
 								pixToMetr = (float)(Math.Sqrt(xDist * xDist + yDist * yDist + zDist * zDist));
 								// Resets to one, not zero, before the modal dialog; the final
 								// assignment below restores zero whether the dialog is accepted or
-								// cancelled.
+								// cancelled. Two clicks on the same point measure no span, so no
+								// measure is asked for.
 								stageSizeSettingStep = 1;
 
 								form = new SetStageSizeByMeasureForm();
-								if (form.ShowDialog() == DialogResult.OK)
+								if ((pixToMetr > 0) && (form.ShowDialog() == DialogResult.OK))
 								{
 									urStack.InsertItem(new CreatorURItemModels(project.Environment.CloneModelCollection(), false));
 									measure = Utilities.ToFloat(form.measure_textBox.Text, ".");
