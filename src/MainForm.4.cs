@@ -408,7 +408,9 @@ namespace DalroTix
 			if (this.storyboardPanel != null)
 			{
 				// Backbuffers are recreated at the new client size. The null check covers resize
-				// events that fire before the panels exist.
+				// events that fire before the panels exist; the old backbuffer is released.
+				if (storyboardBackBuffer != null)
+					storyboardBackBuffer.Dispose();
 				storyboardBackBuffer = new Bitmap(storyboardPanel.ClientSize.Width, storyboardPanel.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 				UpdateStoryboardBackBuffer();
 			}
@@ -421,6 +423,10 @@ namespace DalroTix
 		{
 			if (this.waveformPanel != null)
 			{
+				if (waveformBackBufferBack != null)
+					waveformBackBufferBack.Dispose();
+				if (waveformBackBufferFront != null)
+					waveformBackBufferFront.Dispose();
 				waveformBackBufferBack = new Bitmap(waveformPanel.ClientSize.Width, waveformPanel.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 				waveformBackBufferFront = new Bitmap(waveformPanel.ClientSize.Width, waveformPanel.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 				UpdateWaveformBackBuffer();
@@ -436,6 +442,8 @@ namespace DalroTix
 		{
 			if (this.cuesPanel != null)
 			{
+				if (cuesBackBuffer != null)
+					cuesBackBuffer.Dispose();
 				cuesBackBuffer = new Bitmap(cuesPanel.ClientSize.Width, cuesPanel.ClientSize.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
 				UpdateCuesBackBuffer();
 			}
@@ -611,14 +619,15 @@ namespace DalroTix
 				// move waveform
 				if (waveformMouseClicked)
 				{
-					// Scrolls by the mouse delta in samples. The start is kept between 0 and one
-					// second of samples (WaveformFrequency) before the end. Unlike cue dragging,
-					// oldX is advanced here, so each move applies only its own delta.
+					// Scrolls by the mouse delta in samples. The start is kept no later than one
+					// second of samples (WaveformFrequency) before the end, and never below 0, also
+					// for music shorter than a second. Unlike cue dragging, oldX is advanced here,
+					// so each move applies only its own delta.
 					waveformStartTime -= (e.X - oldX) / waveformZoomingFactor;
-					if (waveformStartTime < 0)
-						waveformStartTime = 0;
 					if (waveformStartTime > waveform.WaveformLength - waveform.WaveformFrequency)
 						waveformStartTime = waveform.WaveformLength - waveform.WaveformFrequency;
+					if (waveformStartTime < 0)
+						waveformStartTime = 0;
 					UpdateWaveformBackBuffer();
 					UpdateCuesBackBuffer();
 					UpdateStoryboardBackBuffer();
