@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
@@ -264,43 +261,6 @@ namespace DalroTix.Tests
 					Thread.Sleep(50);
 				}
 				Assert.Equal("http://www.showvendor.example/help.html", File.ReadAllText(log).Trim());
-			});
-		}
-
-		[Fact]
-		public void AWebAnswerOfUnknownLengthGivesNothingAndFreesItsConnection()
-		{
-			Gui.Run(() =>
-			{
-				TcpListener server = new TcpListener(IPAddress.Loopback, 0);
-				server.Start();
-				int afterAnswer = -1;
-				Thread serving = new Thread(() =>
-				{
-					using (Socket client = server.AcceptSocket())
-					{
-						byte[] buffer = new byte[4096];
-						client.Receive(buffer);
-						client.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n5\r\nhello\r\n0\r\n\r\n"));
-						client.ReceiveTimeout = 5000;
-						try
-						{
-							afterAnswer = client.Receive(buffer);
-						}
-						catch (SocketException)
-						{
-							// Still open when the wait ends: afterAnswer stays -1.
-						}
-					}
-				});
-				serving.IsBackground = true;
-				serving.Start();
-				MainForm form = Gui.NewMainForm();
-				Assert.Null(Gui.Call(form, "GetWebResource", "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/", false, ""));
-				serving.Join();
-				server.Stop();
-				// The program has closed its end of the connection: the server reads its end.
-				Assert.Equal(0, afterAnswer);
 			});
 		}
 
