@@ -205,7 +205,7 @@ namespace DalroTix
             try
             {
                 NumberFormatInfo info = new NumberFormatInfo();
-                info.CurrencyDecimalSeparator = commaDef;
+                info.NumberDecimalSeparator = commaDef;
 
                 return Convert.ToSingle(value, info);
             }
@@ -219,7 +219,7 @@ namespace DalroTix
         public static string FloatToString(float value, string commaDef)
         {
             NumberFormatInfo info = new NumberFormatInfo();
-            info.CurrencyDecimalSeparator = commaDef;
+            info.NumberDecimalSeparator = commaDef;
 
             return Convert.ToString(value,info);
         }

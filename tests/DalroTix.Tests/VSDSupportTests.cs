@@ -18,5 +18,14 @@ namespace DalroTix.Tests
 				Assert.False(Utilities.CheckEffectLibrary(folder + "/garbage.lib"));
 			});
 		}
+
+		[Fact]
+		public void NumbersAreReadAndWrittenWithTheDecimalSeparatorAsked()
+		{
+			Assert.Equal(2.5f, Utilities.ToFloat("2,5", ","));
+			Assert.Equal("-0,25", Utilities.FloatToString(-0.25f, ","));
+			Assert.Equal(1234.5f, Utilities.ToFloat("1234.5", "."));
+			Assert.Equal("-0.25", Utilities.FloatToString(-0.25f, "."));
+		}
 	}
 }
