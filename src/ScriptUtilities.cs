@@ -309,7 +309,7 @@ namespace DalroTix
                     line += cue.GetAdditionalFieldValue("type") + "^";
                     line += Utilities.GetScriptDurationFromMillis(cue.Effects[j].Duration) + "^";
                     line += cue.Effects[j].GetAdditionalFieldValue("effect description") + "^";
-                    line += cue.GetAdditionalFieldValue("ref") + "^";
+                    line += cue.Effects[j].EffectRef + "^";
                     line += cue.Effects[j].GetAdditionalFieldValue("mfg") + "^";
                     line += cue.Effects[j].GetAdditionalFieldValue("magazine") + "^";
                     line += cue.Effects[j].GetAdditionalFieldValue("price1") + "^";

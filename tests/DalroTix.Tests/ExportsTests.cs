@@ -76,6 +76,7 @@ namespace DalroTix.Tests
 			effect.ColorString = "FF2020";
 			effect.AddAngles(pan, 20);
 			effect.SetAdditionalFieldValue("addr", "26");
+			effect.EffectRef = "R" + caliber;
 			return effect;
 		}
 
@@ -344,7 +345,7 @@ namespace DalroTix.Tests
 				Assert.Equal(6, lines.Length);
 				Assert.Equal("", lines[5]);
 				Assert.Contains("^\"New Scene\"^\"\"^\"\"^\"camera(0*0*-40*0*0*0*60*2)\"^", lines[0]);
-				Assert.StartsWith("1^1^0^0^1^0^^^^26^^\"P1\"^^1^75^^300^", lines[1]);
+				Assert.StartsWith("1^1^0^0^1^0^^^^26^^\"P1\"^^1^75^^300^^R75^", lines[1]);
 				Assert.Contains("^\"-30\"^\"20\"^\"\"^\"shoot(Red Peony*FF2020*75*150)\"^", lines[1]);
 				Assert.Contains("^\"beam(FF0000*10*45)\"^", lines[4]);
 

@@ -405,7 +405,9 @@ namespace DalroTix.Tests
 				MainForm form = NewProject();
 				form.project.Script.InsertCue(4000);
 				string scx = Path.Combine(Gui.NewFolder(), "show.scx");
-				ScriptUtilities.ExportVSDScriptFromProject(ShowWithOneCue(), scx);
+				VisualCreatorProject show = ShowWithOneCue();
+				show.Script.get_Cues(1).ModelName = "Beach";
+				ScriptUtilities.ExportVSDScriptFromProject(show, scx);
 
 				Gui.AnswerFileDialog(scx);
 				Gui.Handler(form, "importVSDScriptToolStripMenuItem_Click");
@@ -415,6 +417,8 @@ namespace DalroTix.Tests
 				Assert.True(cue.CameraSet);
 				Assert.Equal(700, cue.CameraTransitionTime);
 				Assert.Equal("Gold Willow P3 100 5000  10-80", Describe(cue.Effects[0]));
+				// The effect's row, which names no site, leaves the site switch of the cue's row.
+				Assert.Equal("Beach", cue.ModelName);
 				Assert.True(form.projectModified);
 
 				Gui.Handler(form, "undoToolStripMenuItem_Click");
