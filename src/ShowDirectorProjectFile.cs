@@ -80,7 +80,7 @@ namespace DalroTix
 
         public static bool ImportShowDirectorProject(VisualCreatorProject project, string filename)
         {
-            BinaryReader br = new BinaryReader(new FileStream(filename, FileMode.Open));
+            BinaryReader br = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
 
             // Skips the 10-byte header (five 16-bit values) before the twelve 256-byte path
             // fields.

@@ -539,7 +539,7 @@ namespace DalroTix
             byte[] buffer;
             int sz;
 
-            source = new FileStream(sourceFilename, FileMode.Open);
+            source = new FileStream(sourceFilename, FileMode.Open, FileAccess.Read);
             dest = new FileStream(destFilename, FileMode.Create);
             buffer = new byte[4096];
             while (source.Position < source.Length)

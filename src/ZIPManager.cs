@@ -37,7 +37,7 @@ namespace DalroTix
 
         public static byte[] ReadFile(string filename)
         {
-            FileStream fstr = new FileStream(filename, FileMode.Open);
+            FileStream fstr = new FileStream(filename, FileMode.Open, FileAccess.Read);
             byte[] content = new byte[fstr.Length];
 
             fstr.Read(content,0,content.Length);
@@ -117,7 +117,7 @@ namespace DalroTix
 
             project = new VisualCreatorProject();
 
-            fstr = new FileStream(zipFilename, FileMode.Open);
+            fstr = new FileStream(zipFilename, FileMode.Open, FileAccess.Read);
             zfile = new ZipInputStream(fstr);
 
             // Count the number of entries
@@ -127,7 +127,7 @@ namespace DalroTix
             }
 
             zfile.Close();
-            fstr = new FileStream(zipFilename, FileMode.Open);
+            fstr = new FileStream(zipFilename, FileMode.Open, FileAccess.Read);
             zfile = new ZipInputStream(fstr);
 
             ProgressMessageForm form = Utilities.CreateAsyncProgressMessageForm("Importing files...");
@@ -144,8 +144,10 @@ namespace DalroTix
                 byte[] data;
                 string filename;
 
-                data = new byte[currEntry.Size];
-                zfile.Read(data, 0, data.Length);
+                // The entry is read to its end: its size may be unknown (-1) until then.
+                MemoryStream entryData = new MemoryStream();
+                zfile.CopyTo(entryData);
+                data = entryData.ToArray();
                 filename = currEntry.Name.Replace("/", "\\");
 
                 if (IsInsideFolder(destinationFolder, filename))

@@ -230,7 +230,10 @@ namespace DalroTix.Tests
 				MainForm form = OpenShow(folder);
 				string target = Gui.NewFolder();
 				Gui.AnswerFolderDialog(target);
-				Gui.Handler(form, "exportVSDProjectToolStripMenuItem_Click");
+				// The library and the project file below are open in another program that lets others only
+				// read them, as read-only files would.
+				using (File.Open(Path.Combine(folder, "Default.lib"), FileMode.Open, FileAccess.Read, FileShare.Read))
+					Gui.Handler(form, "exportVSDProjectToolStripMenuItem_Click");
 
 				foreach (string name in new[] { "show.pyr", "show.scx", "show.chr", "show.pos", "Default.lib", "Default.efx", "Models/Field/field.bmp" })
 					Assert.True(File.Exists(Path.Combine(target, name)), name);
@@ -246,7 +249,8 @@ namespace DalroTix.Tests
 				Assert.Equal(Path.Combine(folder, "field.bmp"), form.project.Environment.get_Models(0).StageFilename);
 
 				Gui.AnswerFileDialog(Path.Combine(target, "show.pyr"), () => Gui.AnswerFileDialog(Path.Combine(target, "imported.vsc")));
-				Gui.Handler(form, "importVSDProjectToolStripMenuItem_Click");
+				using (File.Open(Path.Combine(target, "show.pyr"), FileMode.Open, FileAccess.Read, FileShare.Read))
+					Gui.Handler(form, "importVSDProjectToolStripMenuItem_Click");
 
 				VisualCreatorProject project = form.project;
 				Assert.True(File.Exists(Path.Combine(target, "imported.vsc")));

@@ -318,7 +318,9 @@ namespace DalroTix.Tests
 				MainForm form = Gui.NewMainForm();
 				LoadProject(form, sample);
 				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "show.zip")));
-				Gui.Handler(form, "exportProjectToolStripMenuItem_Click");
+				// The music is open in another program that lets others only read it, as a read-only file would.
+				using (File.Open(Path.Combine(folder, "music.wav"), FileMode.Open, FileAccess.Read, FileShare.Read))
+					Gui.Handler(form, "exportProjectToolStripMenuItem_Click");
 
 				List<string> entries = new List<string>();
 				using (ZipFile zip = new ZipFile(Path.Combine(folder, "show.zip")))
@@ -360,6 +362,25 @@ namespace DalroTix.Tests
 				Assert.Equal(2, project.Environment.get_Models(1).PositionCollection.PositionCount);
 				Assert.Equal(4000 * 300 / 1000, Waveform(form).WaveformLength);
 				Assert.Equal(15, form.effectsForm.effectManager.EffectDescriptorCount);
+
+				// The same files written as a stream, each entry's size following its data, and the ZIP held
+				// open by a program that lets others only read it.
+				MemoryStream streamed = new UnseekableStream();
+				using (ZipFile zip = new ZipFile(Path.Combine(folder, "show.zip")))
+				using (ZipOutputStream output = new ZipOutputStream(streamed))
+					foreach (ZipEntry entry in zip)
+					{
+						output.PutNextEntry(new ZipEntry(entry.Name));
+						zip.GetInputStream(entry).CopyTo(output);
+					}
+				File.WriteAllBytes(Path.Combine(folder, "streamed.zip"), streamed.ToArray());
+				string other = Gui.NewFolder();
+				Answers(dialog => Gui.TypeFileName(dialog, Path.Combine(folder, "streamed.zip")), dialog => Gui.ChooseFolder(dialog, other));
+				using (File.Open(Path.Combine(folder, "streamed.zip"), FileMode.Open, FileAccess.Read, FileShare.Read))
+					Gui.Handler(form, "importProjectToolStripMenuItem_Click");
+				Assert.EndsWith(other + "\\show.vsc", form.Text);
+				Assert.Equal(File.ReadAllBytes(Path.Combine(folder, "music.wav")), File.ReadAllBytes(Path.Combine(other, "music.wav")));
+				Assert.Equal(4, form.project.Script.CueCount);
 
 				using (ZipFile zip = ZipFile.Create(Path.Combine(folder, "music.zip")))
 				{
@@ -445,6 +466,15 @@ namespace DalroTix.Tests
 
 		// A project with four cues, effects at positions of two sites, music, the sample library and
 		// effect manager, and a layout with the effects window shown.
+		// A stream that cannot seek, as a pipe: a ZIP written to it gives each entry's sizes after its data.
+		private class UnseekableStream : MemoryStream
+		{
+			public override bool CanSeek
+			{
+				get { return false; }
+			}
+		}
+
 		private static string SampleProject(string folder)
 		{
 			Gui.WriteTone(Path.Combine(folder, "music.wav"), 300);
