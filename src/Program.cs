@@ -27,7 +27,11 @@ namespace DalroTix
 		[STAThread]
 		static void Main()
 		{
-			log4net.Config.BasicConfigurator.Configure();
+			// The console is the default only when no settings file configured the log.
+			if (!log4net.LogManager.GetRepository().Configured)
+			{
+				log4net.Config.BasicConfigurator.Configure();
+			}
 			Log.Info("================================================================================");
 			Log.Info("DalroTix (" + "8.2.5" + ")  Startup");
 			Log.Info("================================================================================");
