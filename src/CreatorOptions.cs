@@ -627,16 +627,23 @@ namespace DalroTix
 
 		/// <summary>
 		/// A missing file throws from FileStream. A document of another type yields null from the
-		/// as cast, and a failed deserialize leaves the stream open.
+		/// as cast. The stream is closed whether or not the deserialize succeeds.
 		/// </summary>
 		public static CreatorOptions Load(string filename)
 		{
 			XmlSerializer xmlSerializer;
 			FileStream fileStream = new FileStream(filename, FileMode.Open);
+			Object retObject;
 
 			xmlSerializer = new XmlSerializer(typeof(CreatorOptions));
-			Object retObject = xmlSerializer.Deserialize(fileStream);
-			fileStream.Close();
+			try
+			{
+				retObject = xmlSerializer.Deserialize(fileStream);
+			}
+			finally
+			{
+				fileStream.Close();
+			}
 			return retObject as CreatorOptions;
 		}
 

@@ -776,8 +776,12 @@ namespace DalroTix
                                         effect.Height = effect.Caliber * 2;
                                     }
                                     effect.PositionName = positionName;
-                                    effect.EffectDescription = myReader["EFFECT DESCRIPTION"].ToString();
-                                    effect.EffectRef = myReader["REF"].ToString();
+                                    if (CheckForColumn(myReader, "EFFECT DESCRIPTION")) {
+                                        effect.EffectDescription = myReader["EFFECT DESCRIPTION"].ToString();
+                                    }
+                                    if (CheckForColumn(myReader, "REF")) {
+                                        effect.EffectRef = myReader["REF"].ToString();
+                                    }
 
                                     for (int i = 0; i < maxAngles; i++)
                                     {
@@ -845,6 +849,7 @@ namespace DalroTix
                 }
             }
 
+            myReader.Close();
             myConnection.Close();
         }
 

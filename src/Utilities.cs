@@ -271,7 +271,9 @@ namespace DalroTix
         public static MessageForm CreateAsyncMessageForm(string message)
         {
             MessageForm mf = new MessageForm();
-            int textSize = (int)mf.CreateGraphics().MeasureString(message,mf.Font).Width;
+            Graphics graphics = mf.CreateGraphics();
+            int textSize = (int)graphics.MeasureString(message,mf.Font).Width;
+            graphics.Dispose();
 
             mf.label.Text = message;
             mf.ClientSize = new Size(100 + textSize, mf.ClientSize.Height);
@@ -283,7 +285,9 @@ namespace DalroTix
         public static ProgressMessageForm CreateAsyncProgressMessageForm(string message)
         {
             ProgressMessageForm mf = new ProgressMessageForm();
-            int textSize = (int)mf.CreateGraphics().MeasureString(message, mf.Font).Width;
+            Graphics graphics = mf.CreateGraphics();
+            int textSize = (int)graphics.MeasureString(message, mf.Font).Width;
+            graphics.Dispose();
 
             mf.label.Text = message;
             mf.ClientSize = new Size(100 + textSize, mf.ClientSize.Height);
@@ -295,7 +299,9 @@ namespace DalroTix
         public static ProgressCancelMessageForm CreateAsyncProgressCancelMessageForm(string message)
         {
             ProgressCancelMessageForm mf = new ProgressCancelMessageForm();
-            int textSize = (int)mf.CreateGraphics().MeasureString(message, mf.Font).Width;
+            Graphics graphics = mf.CreateGraphics();
+            int textSize = (int)graphics.MeasureString(message, mf.Font).Width;
+            graphics.Dispose();
 
             mf.label.Text = message;
             mf.ClientSize = new Size(100 + textSize, mf.ClientSize.Height);
@@ -540,16 +546,23 @@ namespace DalroTix
             int sz;
 
             source = new FileStream(sourceFilename, FileMode.Open, FileAccess.Read);
-            dest = new FileStream(destFilename, FileMode.Create);
-            buffer = new byte[4096];
-            while (source.Position < source.Length)
+            dest = null;
+            try
             {
-                sz = source.Read(buffer, 0, 4096);
-                dest.Write(buffer, 0, sz);
+                dest = new FileStream(destFilename, FileMode.Create);
+                buffer = new byte[4096];
+                while (source.Position < source.Length)
+                {
+                    sz = source.Read(buffer, 0, 4096);
+                    dest.Write(buffer, 0, sz);
+                }
+                dest.Flush();
             }
-            dest.Flush();
-            dest.Close();
-            source.Close();
+            finally
+            {
+                if (dest != null) dest.Close();
+                source.Close();
+            }
         }
     }
 }

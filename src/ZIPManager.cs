@@ -30,9 +30,15 @@ namespace DalroTix
         {
             FileStream fstr = new FileStream(filename,FileMode.Create);
 
-            fstr.Write(content,0,content.Length);
-            fstr.Flush();
-            fstr.Close();
+            try
+            {
+                fstr.Write(content,0,content.Length);
+                fstr.Flush();
+            }
+            finally
+            {
+                fstr.Close();
+            }
         }
 
         public static byte[] ReadFile(string filename)
@@ -40,8 +46,14 @@ namespace DalroTix
             FileStream fstr = new FileStream(filename, FileMode.Open, FileAccess.Read);
             byte[] content = new byte[fstr.Length];
 
-            fstr.Read(content,0,content.Length);
-            fstr.Close();
+            try
+            {
+                fstr.Read(content,0,content.Length);
+            }
+            finally
+            {
+                fstr.Close();
+            }
 
             return content;
         }
@@ -121,12 +133,18 @@ namespace DalroTix
             zfile = new ZipInputStream(fstr);
 
             // Count the number of entries
-            while ((currEntry = zfile.GetNextEntry()) != null)
+            try
             {
-                numEntry++;
+                while ((currEntry = zfile.GetNextEntry()) != null)
+                {
+                    numEntry++;
+                }
+            }
+            finally
+            {
+                zfile.Close();
             }
 
-            zfile.Close();
             fstr = new FileStream(zipFilename, FileMode.Open, FileAccess.Read);
             zfile = new ZipInputStream(fstr);
 
@@ -139,34 +157,39 @@ namespace DalroTix
             Application.DoEvents();
 
             currNum = 0;
-            while ((currEntry = zfile.GetNextEntry()) != null)
+            try
             {
-                byte[] data;
-                string filename;
-
-                // The entry is read to its end: its size may be unknown (-1) until then.
-                MemoryStream entryData = new MemoryStream();
-                zfile.CopyTo(entryData);
-                data = entryData.ToArray();
-                filename = currEntry.Name.Replace("/", "\\");
-
-                if (IsInsideFolder(destinationFolder, filename))
+                while ((currEntry = zfile.GetNextEntry()) != null)
                 {
-                    CreateDirectoryStructure(destinationFolder, filename);
-                    WriteFile(data, destinationFolder + "\\" + filename);
+                    byte[] data;
+                    string filename;
 
-                    if (filename.ToLower().EndsWith(".vsc")) output = destinationFolder + "\\" + filename;
+                    // The entry is read to its end: its size may be unknown (-1) until then.
+                    MemoryStream entryData = new MemoryStream();
+                    zfile.CopyTo(entryData);
+                    data = entryData.ToArray();
+                    filename = currEntry.Name.Replace("/", "\\");
+
+                    if (IsInsideFolder(destinationFolder, filename))
+                    {
+                        CreateDirectoryStructure(destinationFolder, filename);
+                        WriteFile(data, destinationFolder + "\\" + filename);
+
+                        if (filename.ToLower().EndsWith(".vsc")) output = destinationFolder + "\\" + filename;
+                    }
+
+                    form.progressBar.Value = currNum * 100 / numEntry;
+                    form.Refresh();
+                    Application.DoEvents();
+
+                    currNum++;
                 }
-
-                form.progressBar.Value = currNum * 100 / numEntry;
-                form.Refresh();
-                Application.DoEvents();
-
-                currNum++;
             }
-
-            zfile.Close();
-            form.Close();
+            finally
+            {
+                zfile.Close();
+                form.Close();
+            }
             // A ZIP without a project file imports nothing: the caller is told by the empty name.
             if (output.Length == 0) return output;
 
@@ -286,24 +309,29 @@ namespace DalroTix
             form.Refresh();
             Application.DoEvents();
 
-            for (i = 0; i < fileList.Count; i++)
+            try
             {
-                ZipEntry e;
-                byte[] content = ReadFile(fileList[i].filename);
+                for (i = 0; i < fileList.Count; i++)
+                {
+                    ZipEntry e;
+                    byte[] content = ReadFile(fileList[i].filename);
 
-                e = new ZipEntry(fileList[i].entryName);
+                    e = new ZipEntry(fileList[i].entryName);
 
-                outfile.PutNextEntry(e);
-                outfile.Write(content, 0, content.Length);
+                    outfile.PutNextEntry(e);
+                    outfile.Write(content, 0, content.Length);
 
-                form.progressBar.Value = i * 100 / fileList.Count;
-                form.Refresh();
-                Application.DoEvents();
+                    form.progressBar.Value = i * 100 / fileList.Count;
+                    form.Refresh();
+                    Application.DoEvents();
+                }
+                outfile.Finish();
             }
-
-            form.Close();
-            outfile.Finish();
-            outfile.Close();
+            finally
+            {
+                form.Close();
+                outfile.Close();
+            }
 
             File.Delete(path + "\\" + Utilities.GetFilename(projectFilename));
         }
