@@ -632,7 +632,7 @@ namespace DalroTix
 		public static CreatorOptions Load(string filename)
 		{
 			XmlSerializer xmlSerializer;
-			FileStream fileStream = new FileStream(filename, FileMode.Open);
+			FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
 			Object retObject;
 
 			xmlSerializer = new XmlSerializer(typeof(CreatorOptions));

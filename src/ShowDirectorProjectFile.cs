@@ -81,35 +81,29 @@ namespace DalroTix
         public static bool ImportShowDirectorProject(VisualCreatorProject project, string filename)
         {
             BinaryReader br = new BinaryReader(new FileStream(filename, FileMode.Open, FileAccess.Read));
-            string scriptFilename, effectManagerFilename, musicFilename, modelFilename, libraryFilename;
 
-            try
-            {
-                // Skips the 10-byte header (five 16-bit values) before the twelve 256-byte path
-                // fields.
-                br.ReadInt16();
-                br.ReadInt16();
-                br.ReadInt16();
-                br.ReadInt16();
-                br.ReadInt16();
+            // Skips the 10-byte header (five 16-bit values) before the twelve 256-byte path
+            // fields.
+            br.ReadInt16();
+            br.ReadInt16();
+            br.ReadInt16();
+            br.ReadInt16();
+            br.ReadInt16();
 
-                ReadSDString(br, 256);
-                scriptFilename = ReadSDString(br, 256);
-                ReadSDString(br, 256);
-                ReadSDString(br, 256);
-                effectManagerFilename = ReadSDString(br, 256);
-                ReadSDString(br, 256);
-                ReadSDString(br, 256);
-                musicFilename = ReadSDString(br, 256);
-                ReadSDString(br, 256);
-                modelFilename = ReadSDString(br, 256);
-                ReadSDString(br, 256);
-                libraryFilename = ReadSDString(br, 256);
-            }
-            finally
-            {
-                br.Close();
-            }
+            ReadSDString(br, 256);
+            string scriptFilename = ReadSDString(br, 256);
+            ReadSDString(br, 256);
+            ReadSDString(br, 256);
+            string effectManagerFilename = ReadSDString(br, 256);
+            ReadSDString(br, 256);
+            ReadSDString(br, 256);
+            string musicFilename = ReadSDString(br, 256);
+            ReadSDString(br, 256);
+            string modelFilename = ReadSDString(br, 256);
+            ReadSDString(br, 256);
+            string libraryFilename = ReadSDString(br, 256);
+
+            br.Close();
 
             // Any unresolved path returns false before project.Clear, so a failed import leaves
             // the project untouched.
@@ -149,39 +143,33 @@ namespace DalroTix
         {
             BinaryWriter bw = new BinaryWriter(new FileStream(filename, FileMode.Create));
 
-            try
-            {
-                // Header bytes are copied from the template so the output matches the expected layout.
-                bw.Write(PYRTemplate.content, 0, 10);
+            // Header bytes are copied from the template so the output matches the expected layout.
+            bw.Write(PYRTemplate.content, 0, 10);
 
-                // Drops a four-character extension such as ".pyr" to build sibling file names.
-                string basePath = filename.Substring(0, filename.Length - 4);
+            // Drops a four-character extension such as ".pyr" to build sibling file names.
+            string basePath = filename.Substring(0, filename.Length - 4);
 
-                WriteSDString(bw, filename, 256);
-                WriteSDString(bw, basePath + ".scx", 256);
-                WriteSDString(bw, "", 256);
-                WriteSDString(bw, "", 256);
-                WriteSDString(bw, project.EffectManagerFilename, 256);
-                WriteSDString(bw, "", 256);
-                WriteSDString(bw, "", 256);
-                WriteSDString(bw, project.MusicFilename, 256);
-                WriteSDString(bw, basePath + ".chr", 256);
-                WriteSDString(bw, basePath + ".pos", 256);
-                WriteSDString(bw, "", 256);
-                WriteSDString(bw, project.LibraryFilename, 256);
+            WriteSDString(bw, filename, 256);
+            WriteSDString(bw, basePath + ".scx", 256);
+            WriteSDString(bw, "", 256);
+            WriteSDString(bw, "", 256);
+            WriteSDString(bw, project.EffectManagerFilename, 256);
+            WriteSDString(bw, "", 256);
+            WriteSDString(bw, "", 256);
+            WriteSDString(bw, project.MusicFilename, 256);
+            WriteSDString(bw, basePath + ".chr", 256);
+            WriteSDString(bw, basePath + ".pos", 256);
+            WriteSDString(bw, "", 256);
+            WriteSDString(bw, project.LibraryFilename, 256);
             
-                // 3082 = 10-byte header + 12 × 256 bytes of path fields; the template tail from here
-                // is copied unchanged.
-                int c = 3082;
+            // 3082 = 10-byte header + 12 × 256 bytes of path fields; the template tail from here
+            // is copied unchanged.
+            int c = 3082;
 
-                bw.Write(PYRTemplate.content, c, PYRTemplate.content.Length - c);
+            bw.Write(PYRTemplate.content, c, PYRTemplate.content.Length - c);
 
-                bw.Flush();
-            }
-            finally
-            {
-                bw.Close();
-            }
+            bw.Flush();
+            bw.Close();
         }
     }
 }

@@ -30,15 +30,9 @@ namespace DalroTix
         {
             FileStream fstr = new FileStream(filename,FileMode.Create);
 
-            try
-            {
-                fstr.Write(content,0,content.Length);
-                fstr.Flush();
-            }
-            finally
-            {
-                fstr.Close();
-            }
+            fstr.Write(content,0,content.Length);
+            fstr.Flush();
+            fstr.Close();
         }
 
         public static byte[] ReadFile(string filename)
@@ -46,14 +40,8 @@ namespace DalroTix
             FileStream fstr = new FileStream(filename, FileMode.Open, FileAccess.Read);
             byte[] content = new byte[fstr.Length];
 
-            try
-            {
-                fstr.Read(content,0,content.Length);
-            }
-            finally
-            {
-                fstr.Close();
-            }
+            fstr.Read(content,0,content.Length);
+            fstr.Close();
 
             return content;
         }
@@ -133,18 +121,12 @@ namespace DalroTix
             zfile = new ZipInputStream(fstr);
 
             // Count the number of entries
-            try
+            while ((currEntry = zfile.GetNextEntry()) != null)
             {
-                while ((currEntry = zfile.GetNextEntry()) != null)
-                {
-                    numEntry++;
-                }
-            }
-            finally
-            {
-                zfile.Close();
+                numEntry++;
             }
 
+            zfile.Close();
             fstr = new FileStream(zipFilename, FileMode.Open, FileAccess.Read);
             zfile = new ZipInputStream(fstr);
 
@@ -157,39 +139,34 @@ namespace DalroTix
             Application.DoEvents();
 
             currNum = 0;
-            try
+            while ((currEntry = zfile.GetNextEntry()) != null)
             {
-                while ((currEntry = zfile.GetNextEntry()) != null)
+                byte[] data;
+                string filename;
+
+                // The entry is read to its end: its size may be unknown (-1) until then.
+                MemoryStream entryData = new MemoryStream();
+                zfile.CopyTo(entryData);
+                data = entryData.ToArray();
+                filename = currEntry.Name.Replace("/", "\\");
+
+                if (IsInsideFolder(destinationFolder, filename))
                 {
-                    byte[] data;
-                    string filename;
+                    CreateDirectoryStructure(destinationFolder, filename);
+                    WriteFile(data, destinationFolder + "\\" + filename);
 
-                    // The entry is read to its end: its size may be unknown (-1) until then.
-                    MemoryStream entryData = new MemoryStream();
-                    zfile.CopyTo(entryData);
-                    data = entryData.ToArray();
-                    filename = currEntry.Name.Replace("/", "\\");
-
-                    if (IsInsideFolder(destinationFolder, filename))
-                    {
-                        CreateDirectoryStructure(destinationFolder, filename);
-                        WriteFile(data, destinationFolder + "\\" + filename);
-
-                        if (filename.ToLower().EndsWith(".vsc")) output = destinationFolder + "\\" + filename;
-                    }
-
-                    form.progressBar.Value = currNum * 100 / numEntry;
-                    form.Refresh();
-                    Application.DoEvents();
-
-                    currNum++;
+                    if (filename.ToLower().EndsWith(".vsc")) output = destinationFolder + "\\" + filename;
                 }
+
+                form.progressBar.Value = currNum * 100 / numEntry;
+                form.Refresh();
+                Application.DoEvents();
+
+                currNum++;
             }
-            finally
-            {
-                zfile.Close();
-                form.Close();
-            }
+
+            zfile.Close();
+            form.Close();
             // A ZIP without a project file imports nothing: the caller is told by the empty name.
             if (output.Length == 0) return output;
 
@@ -309,29 +286,24 @@ namespace DalroTix
             form.Refresh();
             Application.DoEvents();
 
-            try
+            for (i = 0; i < fileList.Count; i++)
             {
-                for (i = 0; i < fileList.Count; i++)
-                {
-                    ZipEntry e;
-                    byte[] content = ReadFile(fileList[i].filename);
+                ZipEntry e;
+                byte[] content = ReadFile(fileList[i].filename);
 
-                    e = new ZipEntry(fileList[i].entryName);
+                e = new ZipEntry(fileList[i].entryName);
 
-                    outfile.PutNextEntry(e);
-                    outfile.Write(content, 0, content.Length);
+                outfile.PutNextEntry(e);
+                outfile.Write(content, 0, content.Length);
 
-                    form.progressBar.Value = i * 100 / fileList.Count;
-                    form.Refresh();
-                    Application.DoEvents();
-                }
-                outfile.Finish();
+                form.progressBar.Value = i * 100 / fileList.Count;
+                form.Refresh();
+                Application.DoEvents();
             }
-            finally
-            {
-                form.Close();
-                outfile.Close();
-            }
+
+            form.Close();
+            outfile.Finish();
+            outfile.Close();
 
             File.Delete(path + "\\" + Utilities.GetFilename(projectFilename));
         }

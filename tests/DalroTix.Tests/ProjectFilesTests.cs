@@ -464,8 +464,6 @@ namespace DalroTix.Tests
 			});
 		}
 
-		// A project with four cues, effects at positions of two sites, music, the sample library and
-		// effect manager, and a layout with the effects window shown.
 		// A stream that cannot seek, as a pipe: a ZIP written to it gives each entry's sizes after its data.
 		private class UnseekableStream : MemoryStream
 		{
@@ -475,6 +473,8 @@ namespace DalroTix.Tests
 			}
 		}
 
+		// A project with four cues, effects at positions of two sites, music, the sample library and
+		// effect manager, and a layout with the effects window shown.
 		private static string SampleProject(string folder)
 		{
 			Gui.WriteTone(Path.Combine(folder, "music.wav"), 300);
