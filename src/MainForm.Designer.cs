@@ -1899,7 +1899,7 @@ namespace DalroTix
             this.toggleSkyAndTerrain_toolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toggleSkyAndTerrain_toolStripButton.Name = "toggleSkyAndTerrain_toolStripButton";
             this.toggleSkyAndTerrain_toolStripButton.Size = new System.Drawing.Size(23, 22);
-            this.toggleSkyAndTerrain_toolStripButton.Click += new System.EventHandler(this.toggleSky_toolStripButton_Click);
+            this.toggleSkyAndTerrain_toolStripButton.Click += new System.EventHandler(this.toggleSkyAndTerrain_toolStripButton_Click);
             // 
             // button_restoreCuesPanel
             // 
@@ -1949,7 +1949,7 @@ namespace DalroTix
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "PyroCreator 4D";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyUp);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.MainForm_PreviewKeyDown);

@@ -742,13 +742,13 @@ namespace DalroTix
             }
         }
 
-        private void item_Click(object sender, EventArgs e)
+        private void recentFileItem_Click(object sender, EventArgs e)
         {
-            ToolStripItem patt = (ToolStripItem)sender;
+            ToolStripItem item = (ToolStripItem)sender;
             if (ClearProject())
             {
                 // The recent-file menu item's text is used as the project path.
-                projectFilename = patt.Text;
+                projectFilename = item.Text;
                 LoadProject(projectFilename);
                 projectModified = false;
             }

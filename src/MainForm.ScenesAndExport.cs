@@ -861,7 +861,7 @@ namespace DalroTix {
 			this.removeSplit_toolStripButton_Click(sender, e);
 		}
 		
-		private void toggleSky_toolStripButton_Click(object sender, EventArgs e) {
+		private void toggleSkyAndTerrain_toolStripButton_Click(object sender, EventArgs e) {
 			this.toggleSkyAndTerrain_toolStripButton.Checked = ! this.toggleSkyAndTerrain_toolStripButton.Checked;
 		}
 

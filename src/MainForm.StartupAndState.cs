@@ -271,7 +271,7 @@ namespace DalroTix
 // ============================================================================
 #region Load
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void MainForm_Load(object sender, System.EventArgs e)
         {
             int n = 0;
             // start splash screen
@@ -813,10 +813,10 @@ namespace DalroTix
             this.recentFilesToolStripMenuItem.DropDownItems.Clear();
             for (int idx = 0; idx < mru.Count; idx++)
             {
-                // Each entry's text is the stored path, and item_Click receives the item whose
-                // text it is.
+                // Each entry's text is the stored path, and recentFileItem_Click receives the item
+                // whose text it is.
                 ToolStripItem item = this.recentFilesToolStripMenuItem.DropDownItems.Add(mru[idx]);
-                item.Click +=new EventHandler(item_Click);
+                item.Click +=new EventHandler(recentFileItem_Click);
             }
         }
 

@@ -342,8 +342,7 @@ namespace DalroTix {
 		private System.Windows.Forms.ToolStripButton importScene_toolStripButton;
 		private System.Windows.Forms.ToolStripMenuItem uniformVectorsToolStripMenuItem;
 		/// <summary>
-		/// Starts checked. Unlike the other buttons it has no Text, so it shows no tooltip. Its
-		/// Click handler is named toggleSky rather than after the button.
+		/// Starts checked. Unlike the other buttons it has no Text, so it shows no tooltip.
 		/// </summary>
 		private System.Windows.Forms.ToolStripButton toggleSkyAndTerrain_toolStripButton;
 		/// <summary>

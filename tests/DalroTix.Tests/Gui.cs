@@ -100,7 +100,7 @@ namespace DalroTix.Tests
 		{
 			MainForm form = new MainForm(log4net.LogManager.GetLogger("tests"));
 			EventInfo load = typeof(Form).GetEvent("Load");
-			load.RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load"));
+			load.RemoveEventHandler(form, Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load"));
 			form.Show();
 			Application.DoEvents();
 			return form;

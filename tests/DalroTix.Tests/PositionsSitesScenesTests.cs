@@ -398,7 +398,7 @@ namespace DalroTix.Tests
 				CreateTwoPositions(form);
 				Gui.Handler(form, "showHidePositions_toolStripButton_Click");
 				Gui.Handler(form, "showHidePositionNames_toolStripButton_Click");
-				Gui.Handler(form, "toggleSky_toolStripButton_Click");
+				Gui.Handler(form, "toggleSkyAndTerrain_toolStripButton_Click");
 				Gui.Handler(form, "timer_Tick");
 
 				foreach (VisualModelPosition position in Positions(form, 0).Positions)
