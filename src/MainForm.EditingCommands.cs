@@ -753,8 +753,8 @@ namespace DalroTix
 
         private void uniformVectors_toolStripButton_Click(object sender, System.EventArgs e)
         {
-            VisualModel x_vectors;
-            VisualModelPosition x_vector;
+            VisualModel model;
+            VisualModelPosition position;
             float X_x_value = 0;
             float X_y_value = 0;
             float X_z_value = 0;
@@ -771,37 +771,37 @@ namespace DalroTix
             int site = showPlayer.GetCurrentSite();
             if (site >= 0 && site < project.Environment.ModelCount)
             {
-                x_vectors = project.Environment.get_Models(site);
-                for (int i = 0; i < x_vectors.PositionCollection.PositionCount; i++)
+                model = project.Environment.get_Models(site);
+                for (int i = 0; i < model.PositionCollection.PositionCount; i++)
                 {
-                    x_vector = x_vectors.PositionCollection.get_Positions(i);
-                    if (x_vector.IsSelected)
+                    position = model.PositionCollection.get_Positions(i);
+                    if (position.IsSelected)
                     {
                         // Every selected position copies the axis vectors of the first selected
                         // position in list order; that first one keeps its own values.
                         if (!firstSelected)
                         {
-                            X_x_value = x_vector.X_x;
-                            X_y_value = x_vector.X_y;
-                            X_z_value = x_vector.X_z;
-                            Y_x_value = x_vector.Y_x;
-                            Y_y_value = x_vector.Y_y;
-                            Y_z_value = x_vector.Y_z;
-                            Z_x_value = x_vector.Z_x;
-                            Z_y_value = x_vector.Z_y;
-                            Z_z_value = x_vector.Z_z;
+                            X_x_value = position.X_x;
+                            X_y_value = position.X_y;
+                            X_z_value = position.X_z;
+                            Y_x_value = position.Y_x;
+                            Y_y_value = position.Y_y;
+                            Y_z_value = position.Y_z;
+                            Z_x_value = position.Z_x;
+                            Z_y_value = position.Z_y;
+                            Z_z_value = position.Z_z;
                             firstSelected = true;
                             projectModified = true;
                         }
-                        x_vector.X_x = X_x_value;
-                        x_vector.X_y = X_y_value;
-                        x_vector.X_z = X_z_value;
-                        x_vector.Y_x = Y_x_value;
-                        x_vector.Y_y = Y_y_value;
-                        x_vector.Y_z = Y_z_value;
-                        x_vector.Z_x = Z_x_value;
-                        x_vector.Z_y = Z_y_value;
-                        x_vector.Z_z = Z_z_value;
+                        position.X_x = X_x_value;
+                        position.X_y = X_y_value;
+                        position.X_z = X_z_value;
+                        position.Y_x = Y_x_value;
+                        position.Y_y = Y_y_value;
+                        position.Y_z = Y_z_value;
+                        position.Z_x = Z_x_value;
+                        position.Z_y = Z_y_value;
+                        position.Z_z = Z_z_value;
                     }
                 }
                 // The player is refreshed so the preview shows the new orientations.
@@ -872,7 +872,7 @@ namespace DalroTix
         private void captureCamera_toolStripButton_Click(object sender, System.EventArgs e)
         {
             VisualScriptCue scriptCue = null;
-            VisualScriptCue toBeDeletedScriptCue = null;
+            VisualScriptCue shownScriptCue = null;
             float x = showPlayer.GetCameraX();
             float y = showPlayer.GetCameraY();
             float z = showPlayer.GetCameraZ();
@@ -905,8 +905,8 @@ namespace DalroTix
                     projectModified = true;
                     // The first cue that receives the camera is shown in the cue effects window,
                     // but only when it is the sole selection.
-                    if (toBeDeletedScriptCue == null)
-                        toBeDeletedScriptCue = scriptCue;
+                    if (shownScriptCue == null)
+                        shownScriptCue = scriptCue;
                     scriptIsChanged = true;
                 }
             }
@@ -916,7 +916,7 @@ namespace DalroTix
             RefreshWaveformPanels();
             if (GetSelectedCuesCount() == 1)
             {
-                cueEffectsForm.ShowCueEffects(toBeDeletedScriptCue);
+                cueEffectsForm.ShowCueEffects(shownScriptCue);
             }
         }
 
@@ -925,13 +925,13 @@ namespace DalroTix
             if (GetSelectedCuesCount() > 0 && System.Windows.Forms.MessageBox.Show(Utilities.messages.getMessage("removeCameraInformation"), "PyroCreator Message", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 VisualScriptCue scriptCue;
-                VisualScriptCue toBeDeletedScriptCue = null;
+                VisualScriptCue shownScriptCue = null;
                 urStack.InsertItem(new CreatorURItemScript(project.Script.CloneScript()));
                 // The cue is captured before flags change, so that a single selection can be shown
                 // again afterwards.
                 if (GetSelectedCuesCount() == 1)
                 {
-                    toBeDeletedScriptCue = GetFirstSelectedCue();
+                    shownScriptCue = GetFirstSelectedCue();
                 }
                 for (int i = 0; i < project.Script.CueCount; i++)
                 {
@@ -947,9 +947,9 @@ namespace DalroTix
                 RefreshWaveformPanels();
                 projectModified = true;
                 scriptIsChanged = true;
-                if (toBeDeletedScriptCue != null)
+                if (shownScriptCue != null)
                 {
-                    cueEffectsForm.ShowCueEffects(toBeDeletedScriptCue);
+                    cueEffectsForm.ShowCueEffects(shownScriptCue);
                 }
             }
         }
@@ -976,7 +976,7 @@ namespace DalroTix
         private void createSplit_toolStripButton_Click(object sender, System.EventArgs e)
         {
             VisualScriptCue scriptCue = null;
-            VisualScriptCue toBeDeletedScriptCue = null;
+            VisualScriptCue shownScriptCue = null;
             urStack.InsertItem(new CreatorURItemScript(project.Script.CloneScript()));
             // As with camera capture, a split with no selection inserts a cue at the play time and
             // marks it as a new scene with an empty name.
@@ -994,8 +994,8 @@ namespace DalroTix
                     scriptCue.NewSceneName = "";
                     projectModified = true;
                     scriptIsChanged = true;
-                    if (toBeDeletedScriptCue == null)
-                        toBeDeletedScriptCue = scriptCue;
+                    if (shownScriptCue == null)
+                        shownScriptCue = scriptCue;
                 }
             }
             UpdateWaveformBackBuffer();
@@ -1004,7 +1004,7 @@ namespace DalroTix
             RefreshWaveformPanels();
             if (GetSelectedCuesCount() == 1)
             {
-                cueEffectsForm.ShowCueEffects(toBeDeletedScriptCue);
+                cueEffectsForm.ShowCueEffects(shownScriptCue);
             }
         }
 
@@ -1013,11 +1013,11 @@ namespace DalroTix
             if (GetSelectedCuesCount() > 0 && System.Windows.Forms.MessageBox.Show(Utilities.messages.getMessage("removeSceneSplitInformation"), "PyroCreator Message", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
                 VisualScriptCue scriptCue;
-                VisualScriptCue toBeDeletedScriptCue = null;
+                VisualScriptCue shownScriptCue = null;
                 urStack.InsertItem(new CreatorURItemScript(project.Script.CloneScript()));
                 if (GetSelectedCuesCount() == 1)
                 {
-                    toBeDeletedScriptCue = GetFirstSelectedCue();
+                    shownScriptCue = GetFirstSelectedCue();
                 }
                 // Removing a split also clears the scene name, so re-adding a split later starts
                 // from an empty name.
@@ -1036,9 +1036,9 @@ namespace DalroTix
                 RefreshWaveformPanels();
                 scriptIsChanged = true;
                 projectModified = true;
-                if (toBeDeletedScriptCue != null)
+                if (shownScriptCue != null)
                 {
-                    cueEffectsForm.ShowCueEffects(toBeDeletedScriptCue);
+                    cueEffectsForm.ShowCueEffects(shownScriptCue);
                 }
             }
         }

@@ -221,7 +221,6 @@ namespace DalroTix
 
 				// compute the maximum zooming factor
 				int width = waveformPanel.ClientSize.Width;
-				int width_ms = width;
 				for (int n = 0; n < 100; n++)
 				{
 					// Tries zoom factors 32, 16, 8, ... and stops at the first one where the panel
@@ -230,8 +229,8 @@ namespace DalroTix
 					// settles at 32/2^6 = 0.5, since 2000 * 2 = 4000 is still short and 0.5 gives
 					// 4000 * 2 = 8000. If no factor fits within 100 steps, the last and smallest
 					// one is kept.
-					waveformZoomingFactor = (float)32.0 / (float)Math.Pow(2, n);
-					long full_width = (int)(width_ms / waveformZoomingFactor) * waveform.WaveformChannelCount;
+					waveformZoomingFactor = 32.0f / (float)Math.Pow(2, n);
+					long full_width = (int)(width / waveformZoomingFactor) * waveform.WaveformChannelCount;
 					if (full_width >= waveform.WaveformLength)
 						break;
 				}

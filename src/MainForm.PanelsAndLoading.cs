@@ -238,8 +238,7 @@ namespace DalroTix
                                         {
                                             if (modelsSnapshots != null)
                                             {
-                                                int mod = project.Environment.GetModelIndex(checkpoints[pn1].ModelName);
-                                                mod = project.Environment.GetModelIndex(modelchanges[pn2].ModelName);
+                                                int mod = project.Environment.GetModelIndex(modelchanges[pn2].ModelName);
                                                 if ((mod >= 0) && (mod < modelsSnapshots.Length))
                                                 {
                                                     g.DrawImage(modelsSnapshots[mod], mr.X + 1, 17, ss - 26, ss - 26);
@@ -385,45 +384,45 @@ namespace DalroTix
             }
 
             // draw cues
-            Pen cuePenEmptyFocused = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformEmptyCuesColor, 0.65f));
-            Pen cuePenFilledFocused = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformFilledCuesColor, 0.65f));
-            Pen cuePenEmptyNotFocused = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformSelectedEmptyCuesColor, 0.65f));
-            Pen cuePenFilledNotFocused = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformSelectedFilledCuesColor, 0.65f));
-            SolidBrush cueBrushEmptyFocused = new SolidBrush(settings.GuiSettings.WaveformEmptyCuesColor);
-            SolidBrush cueBrushFilledFocused = new SolidBrush(settings.GuiSettings.WaveformFilledCuesColor);
-            SolidBrush cueBrushEmptyNotFocused = new SolidBrush(settings.GuiSettings.WaveformSelectedEmptyCuesColor);
-            SolidBrush cueBrushFilledNotFocused = new SolidBrush(settings.GuiSettings.WaveformSelectedFilledCuesColor);
+            Pen cuePenEmpty = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformEmptyCuesColor, 0.65f));
+            Pen cuePenFilled = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformFilledCuesColor, 0.65f));
+            Pen cuePenEmptySelected = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformSelectedEmptyCuesColor, 0.65f));
+            Pen cuePenFilledSelected = new Pen(Utilities.GetLitColor(settings.GuiSettings.WaveformSelectedFilledCuesColor, 0.65f));
+            SolidBrush cueBrushEmpty = new SolidBrush(settings.GuiSettings.WaveformEmptyCuesColor);
+            SolidBrush cueBrushFilled = new SolidBrush(settings.GuiSettings.WaveformFilledCuesColor);
+            SolidBrush cueBrushEmptySelected = new SolidBrush(settings.GuiSettings.WaveformSelectedEmptyCuesColor);
+            SolidBrush cueBrushFilledSelected = new SolidBrush(settings.GuiSettings.WaveformSelectedFilledCuesColor);
             Point[] sharp = new Point[3];
             sharp[0] = new Point() ;
             sharp[1] = new Point();
             sharp[2] = new Point();
             for (int pn = 0; pn < project.Script.CueCount; pn++)
             {
-                bool ra = false;
+                bool shown = false;
                 VisualScriptCue cue = project.Script.Cues[pn];
                 // A cue is shown if any of its kinds has its filter checked. A cue with no content
                 // at all is always shown.
                 if ((cue.Effects.Count > 0) && (filterEffectsToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.CameraSet) && (filterCameraToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.NewScene) && (filterSceneCutToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.ModelName.Length > 0) && (filterModelChangeToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.Effects.Count == 0) && (!cue.CameraSet) && (!cue.NewScene) && (cue.ModelName.Length == 0))
                 {
-                    ra = true;
+                    shown = true;
                 }
-                if (ra)
+                if (shown)
                 {
                     int ut = (int)(((long)cue.Time) * waveform.WaveformFrequency / 1000);
                     if ((ut >= waveformStartTime) && (ut < (waveformStartTime + (int)(ww / waveformZoomingFactor))))
@@ -441,13 +440,13 @@ namespace DalroTix
                         {
                             if ((cue.ModelName.Length > 0) || (cue.Effects.Count > 0) || (cue.NewScene) || (cue.CameraSet))
                             {
-                                g.FillPolygon(cueBrushFilledFocused, sharp);
-                                g.DrawPolygon(cuePenFilledFocused, sharp);
+                                g.FillPolygon(cueBrushFilled, sharp);
+                                g.DrawPolygon(cuePenFilled, sharp);
                             }
                             else
                             {
-                                g.FillPolygon(cueBrushEmptyFocused, sharp);
-                                g.DrawPolygon(cuePenEmptyFocused, sharp);
+                                g.FillPolygon(cueBrushEmpty, sharp);
+                                g.DrawPolygon(cuePenEmpty, sharp);
                             }
                         }
                         // A scene cut is drawn as five dashed lines so it stands out from an
@@ -476,29 +475,29 @@ namespace DalroTix
             // triangles and time labels on top of any overlapping unselected markers.
             for (int pn = 0; pn < project.Script.CueCount; pn++)
             {
-                bool ra = false;
+                bool shown = false;
                 VisualScriptCue cue = project.Script.Cues[pn];
                 if ((cue.Effects.Count > 0) && (filterEffectsToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.CameraSet) && (filterCameraToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.NewScene) && (filterSceneCutToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.ModelName.Length > 0) && (filterModelChangeToolStripMenuItem.Checked))
                 {
-                    ra = true;
+                    shown = true;
                 }
                 if ((cue.Effects.Count == 0) && (!cue.CameraSet) && (!cue.NewScene) && (cue.ModelName.Length == 0))
                 {
-                    ra = true;
+                    shown = true;
                 }
-                if (ra)
+                if (shown)
                 {
                     int ut = (int)(((long)cue.Time) * waveform.WaveformFrequency / 1000);
                     if ((ut >= waveformStartTime) && (ut < (waveformStartTime + (int)(ww / waveformZoomingFactor))))
@@ -514,13 +513,13 @@ namespace DalroTix
                         {
                             if ((cue.ModelName.Length > 0) || (cue.Effects.Count > 0) || (cue.NewScene) || (cue.CameraSet))
                             {
-                                g.FillPolygon(cueBrushFilledNotFocused, sharp);
-                                g.DrawPolygon(cuePenFilledNotFocused, sharp);
+                                g.FillPolygon(cueBrushFilledSelected, sharp);
+                                g.DrawPolygon(cuePenFilledSelected, sharp);
                             }
                             else
                             {
-                                g.FillPolygon(cueBrushEmptyNotFocused, sharp);
-                                g.DrawPolygon(cuePenEmptyNotFocused, sharp);
+                                g.FillPolygon(cueBrushEmptySelected, sharp);
+                                g.DrawPolygon(cuePenEmptySelected, sharp);
                             }
                             int hh, mm, ss, ff;
                             Utilities.GetHHMMSSFF(cue.Time, out hh, out mm, out ss, out ff);
@@ -534,14 +533,14 @@ namespace DalroTix
             }
             waveformPen.Dispose();
             br.Dispose();
-            cuePenEmptyFocused.Dispose();
-            cuePenFilledFocused.Dispose();
-            cuePenEmptyNotFocused.Dispose();
-            cuePenFilledNotFocused.Dispose();
-            cueBrushEmptyFocused.Dispose();
-            cueBrushFilledFocused.Dispose();
-            cueBrushEmptyNotFocused.Dispose();
-            cueBrushFilledNotFocused.Dispose();
+            cuePenEmpty.Dispose();
+            cuePenFilled.Dispose();
+            cuePenEmptySelected.Dispose();
+            cuePenFilledSelected.Dispose();
+            cueBrushEmpty.Dispose();
+            cueBrushFilled.Dispose();
+            cueBrushEmptySelected.Dispose();
+            cueBrushFilledSelected.Dispose();
             g.Dispose();
         }
 
@@ -726,13 +725,13 @@ namespace DalroTix
         /// </summary>
         public void RefreshStatusBar()
         {
-            int sa = showPlayer.GetCurrentSite();
-            if ((sa >= 0) && (sa < project.Environment.ModelCount))
+            int siteIndex = showPlayer.GetCurrentSite();
+            if ((siteIndex >= 0) && (siteIndex < project.Environment.ModelCount))
             {
-                currentSite_toolStripStatusLabel.Text = project.Environment.Models[sa].Name;
-                currentModelFilename_toolStripStatusLabel.Text = Utilities.GetFilename(project.Environment.Models[sa].StageFilename);
-                currentModelFilename_toolStripStatusLabel.ToolTipText = project.Environment.Models[sa].StageFilename;
-                currentModelStageSize_toolStripStatusLabel.Text = Utilities.FloatToString(project.Environment.Models[sa].StageSize, ".");
+                currentSite_toolStripStatusLabel.Text = project.Environment.Models[siteIndex].Name;
+                currentModelFilename_toolStripStatusLabel.Text = Utilities.GetFilename(project.Environment.Models[siteIndex].StageFilename);
+                currentModelFilename_toolStripStatusLabel.ToolTipText = project.Environment.Models[siteIndex].StageFilename;
+                currentModelStageSize_toolStripStatusLabel.Text = Utilities.FloatToString(project.Environment.Models[siteIndex].StageSize, ".");
             }
             else
             {

@@ -599,8 +599,8 @@ namespace DalroTix {
 				for(int i = 0; i < sceneProject.Script.CueCount; i++) {
 					sceneProject.Script.get_Cues(i).IsSelected = true;
 				}
-				Bitmap[] _modelsSnapshots = UpdateModelsSnapshots(sceneProject);
-				List<CreatorSceneDescriptor> scenes = ScriptUtilities.GetScenesFromScript(sceneProject.Script, sceneProject.Environment, _modelsSnapshots);
+				Bitmap[] sceneSnapshots = UpdateModelsSnapshots(sceneProject);
+				List<CreatorSceneDescriptor> scenes = ScriptUtilities.GetScenesFromScript(sceneProject.Script, sceneProject.Environment, sceneSnapshots);
 				
 				SceneManagerForm form = new SceneManagerForm();
 				form.ShowScenes(scenes, sceneProject, SceneManagerMode.Import);

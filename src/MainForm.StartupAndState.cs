@@ -259,13 +259,13 @@ namespace DalroTix
         private void CreateContextMenuStripForToolStrip(ToolStripMenuItem menuItem, ToolStrip toolStrip)
         {
             // Each tool strip gets its own context menu with a single "Hide" entry.
-            ContextMenuStrip m = new ContextMenuStrip();
+            ContextMenuStrip contextMenu = new ContextMenuStrip();
 
-            m.Items.Add("Hide", null, new EventHandler(this.toolbar_contextMenuStrip_Click));
+            contextMenu.Items.Add("Hide", null, new EventHandler(this.toolbar_contextMenuStrip_Click));
             // The click handler receives the menu item and the tool strip it hides through the Tag
             // of the first item, as a two-element array in that order.
-            m.Items[0].Tag = new object[] { menuItem, toolStrip };
-            toolStrip.ContextMenuStrip = m;
+            contextMenu.Items[0].Tag = new object[] { menuItem, toolStrip };
+            toolStrip.ContextMenuStrip = contextMenu;
         }
         
 // ============================================================================
@@ -562,116 +562,116 @@ namespace DalroTix
 // ============================================================================
 #region GUI state
 
-        private void SetAllMenuesState(bool flag)
+        private void SetAllMenusState(bool enabled)
         {
-            saveToolStripMenuItem.Enabled               = flag;
-            saveAsToolStripMenuItem.Enabled             = flag;
-            closeToolStripMenuItem.Enabled              = flag;
-            exportProjectToolStripMenuItem.Enabled      = flag;
+            saveToolStripMenuItem.Enabled               = enabled;
+            saveAsToolStripMenuItem.Enabled             = enabled;
+            closeToolStripMenuItem.Enabled              = enabled;
+            exportProjectToolStripMenuItem.Enabled      = enabled;
 
-            undoToolStripMenuItem.Enabled               = flag;
-            redoToolStripMenuItem.Enabled               = flag;
+            undoToolStripMenuItem.Enabled               = enabled;
+            redoToolStripMenuItem.Enabled               = enabled;
 
-            exportVSDProjectToolStripMenuItem.Enabled   = flag;
-            projectPropertiesToolStripMenuItem.Enabled  = flag;
+            exportVSDProjectToolStripMenuItem.Enabled   = enabled;
+            projectPropertiesToolStripMenuItem.Enabled  = enabled;
 
-            cutToolStripMenuItem.Enabled                = flag;
-            copyToolStripMenuItem.Enabled               = flag;
-            pasteToolStripMenuItem.Enabled              = flag;
+            cutToolStripMenuItem.Enabled                = enabled;
+            copyToolStripMenuItem.Enabled               = enabled;
+            pasteToolStripMenuItem.Enabled              = enabled;
 
-            cueEffectsWindowToolStripMenuItem.Enabled   = flag;
-            effectsLibraryWindowToolStripMenuItem.Enabled= flag;
-            modelListWindowToolStripMenuItem.Enabled    = flag;
-            cueListWindowToolStripMenuItem.Enabled      = flag;
+            cueEffectsWindowToolStripMenuItem.Enabled   = enabled;
+            effectsLibraryWindowToolStripMenuItem.Enabled= enabled;
+            modelListWindowToolStripMenuItem.Enabled    = enabled;
+            cueListWindowToolStripMenuItem.Enabled      = enabled;
 
-            captureToolStripMenuItem.Enabled            = flag;
-            removeModelToolStripMenuItem.Enabled        = flag;
-            addNewToolStripMenuItem.Enabled             = flag;
-            deleteToolStripMenuItem.Enabled             = flag;
-            renameToolStripMenuItem.Enabled             = flag;
-            movePositionsToolStripMenuItem.Enabled      = flag;
-            rotatePositionsToolStripMenuItem.Enabled    = flag;
-            uniformVectorsToolStripMenuItem.Enabled     = flag;
+            captureToolStripMenuItem.Enabled            = enabled;
+            removeModelToolStripMenuItem.Enabled        = enabled;
+            addNewToolStripMenuItem.Enabled             = enabled;
+            deleteToolStripMenuItem.Enabled             = enabled;
+            renameToolStripMenuItem.Enabled             = enabled;
+            movePositionsToolStripMenuItem.Enabled      = enabled;
+            rotatePositionsToolStripMenuItem.Enabled    = enabled;
+            uniformVectorsToolStripMenuItem.Enabled     = enabled;
 
-            addNewSceneSplitToolStripMenuItem.Enabled   = flag;
-            removeSceneSplitToolStripMenuItem.Enabled   = flag;
-            createSceneToolStripMenuItem.Enabled        = flag;
-            importingSceneToolStripMenuItem.Enabled     = flag;
-            exportingSceneToolStripMenuItem.Enabled     = flag;
+            addNewSceneSplitToolStripMenuItem.Enabled   = enabled;
+            removeSceneSplitToolStripMenuItem.Enabled   = enabled;
+            createSceneToolStripMenuItem.Enabled        = enabled;
+            importingSceneToolStripMenuItem.Enabled     = enabled;
+            exportingSceneToolStripMenuItem.Enabled     = enabled;
 
-            addModelToolStripMenuItem.Enabled           = flag;
-            switchModelToolStripMenuItem.Enabled        = flag;
-            assignToCueToolStripMenuItem.Enabled        = flag;
-            removeToolStripMenuItem.Enabled             = flag;
+            addModelToolStripMenuItem.Enabled           = enabled;
+            switchModelToolStripMenuItem.Enabled        = enabled;
+            assignToCueToolStripMenuItem.Enabled        = enabled;
+            removeToolStripMenuItem.Enabled             = enabled;
 
-            setStageSizeToolStripMenuItem.Enabled       = flag;
-            importPOSFileToolStripMenuItem.Enabled      = flag;
-            exportPOSFileToolStripMenuItem.Enabled      = flag;
-            getModelSketchupToolStripMenuItem.Enabled   = flag;
+            setStageSizeToolStripMenuItem.Enabled       = enabled;
+            importPOSFileToolStripMenuItem.Enabled      = enabled;
+            exportPOSFileToolStripMenuItem.Enabled      = enabled;
+            getModelSketchupToolStripMenuItem.Enabled   = enabled;
 
-            importVSDScriptToolStripMenuItem.Enabled    = flag;
-            exportVSDScriptToolStripMenuItem.Enabled    = flag;
+            importVSDScriptToolStripMenuItem.Enabled    = enabled;
+            exportVSDScriptToolStripMenuItem.Enabled    = enabled;
 
-            createPlayerFileToolStripMenuItem.Enabled   = flag;
-            createVideoToolStripMenuItem.Enabled        = flag;
+            createPlayerFileToolStripMenuItem.Enabled   = enabled;
+            createVideoToolStripMenuItem.Enabled        = enabled;
         }
 
         /// <summary>
         /// Enables or disables every project-dependent toolbar button together.
         /// </summary>
-        private void SetAllToolState(bool flag)
+        private void SetAllToolState(bool enabled)
         {
-            cameraTool_toolStripButton.Enabled          = flag;
+            cameraTool_toolStripButton.Enabled          = enabled;
 
-            frontView_toolStripButton.Enabled           = flag;
-            leftView_toolStripButton.Enabled            = flag;
-            topView_toolStripButton.Enabled             = flag;
+            frontView_toolStripButton.Enabled           = enabled;
+            leftView_toolStripButton.Enabled            = enabled;
+            topView_toolStripButton.Enabled             = enabled;
 
-            cut_toolStripButton.Enabled                 = flag;
-            copy_toolStripButton.Enabled                = flag;
-            paste_toolStripButton.Enabled               = flag;
-            changeShellParameters_toolStripButton.Enabled= flag;
+            cut_toolStripButton.Enabled                 = enabled;
+            copy_toolStripButton.Enabled                = enabled;
+            paste_toolStripButton.Enabled               = enabled;
+            changeShellParameters_toolStripButton.Enabled= enabled;
 
-            goToBegin_toolStripButton.Enabled           = flag;
-            rewind_toolStripButton.Enabled              = flag;
-            stop_toolStripButton.Enabled                = flag;
-            pause_toolStripButton.Enabled               = flag;
-            play_toolStripButton.Enabled                = flag;                
-            fastForward_toolStripButton.Enabled         = flag;
-            markCue_toolStripButton.Enabled             = flag;
-            markEmptyCue_toolStripButton.Enabled        = flag;
+            goToBegin_toolStripButton.Enabled           = enabled;
+            rewind_toolStripButton.Enabled              = enabled;
+            stop_toolStripButton.Enabled                = enabled;
+            pause_toolStripButton.Enabled               = enabled;
+            play_toolStripButton.Enabled                = enabled;                
+            fastForward_toolStripButton.Enabled         = enabled;
+            markCue_toolStripButton.Enabled             = enabled;
+            markEmptyCue_toolStripButton.Enabled        = enabled;
 
-            bringCueEffectsFormToFront_toolStripButton.Enabled = flag;
-            bringEffectsFormToFront_toolStripButton.Enabled = flag;
-            bringModelListFormToFront_toolStripButton.Enabled = flag;
-            bringCueListFormToFront_toolStripButton.Enabled = flag;
+            bringCueEffectsFormToFront_toolStripButton.Enabled = enabled;
+            bringEffectsFormToFront_toolStripButton.Enabled = enabled;
+            bringModelListFormToFront_toolStripButton.Enabled = enabled;
+            bringCueListFormToFront_toolStripButton.Enabled = enabled;
 
-            captureCamera_toolStripButton.Enabled       = flag;
-            removeCamera_toolStripButton.Enabled        = flag;
+            captureCamera_toolStripButton.Enabled       = enabled;
+            removeCamera_toolStripButton.Enabled        = enabled;
 
-            positionSelection_toolStripButton.Enabled   = flag;
-            setStageSizeByMeasure_toolStripButton.Enabled= flag;
-            createPosition_toolStripButton.Enabled      = flag;
-            removePosition_toolStripButton.Enabled      = flag;
-            renamePosition_toolStripButton.Enabled      = flag;
-            movePositions_toolStripButton.Enabled       = flag;
-            rotatePositions_toolStripButton.Enabled     = flag;
-            uniformVectors_toolStripButton.Enabled      = flag;
-            showHidePositionNames_toolStripButton.Enabled = flag;
-            showHidePositions_toolStripButton.Enabled   = flag;
+            positionSelection_toolStripButton.Enabled   = enabled;
+            setStageSizeByMeasure_toolStripButton.Enabled= enabled;
+            createPosition_toolStripButton.Enabled      = enabled;
+            removePosition_toolStripButton.Enabled      = enabled;
+            renamePosition_toolStripButton.Enabled      = enabled;
+            movePositions_toolStripButton.Enabled       = enabled;
+            rotatePositions_toolStripButton.Enabled     = enabled;
+            uniformVectors_toolStripButton.Enabled      = enabled;
+            showHidePositionNames_toolStripButton.Enabled = enabled;
+            showHidePositions_toolStripButton.Enabled   = enabled;
 
-            createSplit_toolStripButton.Enabled         = flag;
-            removeSplit_toolStripButton.Enabled         = flag;
-            createScene_toolStripButton.Enabled         = flag;
-            importScene_toolStripButton.Enabled         = flag;
+            createSplit_toolStripButton.Enabled         = enabled;
+            removeSplit_toolStripButton.Enabled         = enabled;
+            createScene_toolStripButton.Enabled         = enabled;
+            importScene_toolStripButton.Enabled         = enabled;
 
-            addModel_toolStripButton.Enabled            = flag;
-            switchToModel_toolStripButton.Enabled       = flag;
-            assignToCue_toolStripButton.Enabled         = flag;
+            addModel_toolStripButton.Enabled            = enabled;
+            switchToModel_toolStripButton.Enabled       = enabled;
+            assignToCue_toolStripButton.Enabled         = enabled;
 
-            googleWarehouse_toolStripButton.Enabled     = flag;
+            googleWarehouse_toolStripButton.Enabled     = enabled;
 
-            toggleSkyAndTerrain_toolStripButton.Enabled = flag;
+            toggleSkyAndTerrain_toolStripButton.Enabled = enabled;
         }
 
         private void UpdateToolState()
@@ -682,12 +682,12 @@ namespace DalroTix
                 // Everything is enabled first, and the selection rules below then switch off the
                 // commands that need a selection.
                 SetAllToolState(true);
-                SetAllMenuesState(true);
+                SetAllMenusState(true);
             }
             else
             {
                 SetAllToolState(false);
-                SetAllMenuesState(false);
+                SetAllMenusState(false);
 
                 return;
             }
@@ -696,7 +696,7 @@ namespace DalroTix
             int showModelIndex = showPlayer.GetCurrentSite();
             if (showModelIndex >= 0 && showModelIndex < project.Environment.ModelCount)
             {
-                bool flag = false;
+                bool anySelected = false;
                 VisualModel visualModel = project.Environment.Models[showModelIndex];
                 // Position commands are enabled only when at least one position of the current
                 // model is selected.
@@ -704,46 +704,46 @@ namespace DalroTix
                 {
                     if (visualModel.PositionCollection.Positions[idx].IsSelected == true)
                     {
-                        flag = true;
+                        anySelected = true;
                         break;
                     }
                 }
 
-                removePosition_toolStripButton.Enabled      = flag;
-                movePositions_toolStripButton.Enabled       = flag;
-                rotatePositions_toolStripButton.Enabled     = flag;
-                uniformVectors_toolStripButton.Enabled      = flag;
-                deleteToolStripMenuItem.Enabled             = flag;
-                movePositionsToolStripMenuItem.Enabled      = flag;
-                rotatePositionsToolStripMenuItem.Enabled    = flag;
-                uniformVectorsToolStripMenuItem.Enabled     = flag;
+                removePosition_toolStripButton.Enabled      = anySelected;
+                movePositions_toolStripButton.Enabled       = anySelected;
+                rotatePositions_toolStripButton.Enabled     = anySelected;
+                uniformVectors_toolStripButton.Enabled      = anySelected;
+                deleteToolStripMenuItem.Enabled             = anySelected;
+                movePositionsToolStripMenuItem.Enabled      = anySelected;
+                rotatePositionsToolStripMenuItem.Enabled    = anySelected;
+                uniformVectorsToolStripMenuItem.Enabled     = anySelected;
                 
-                flag = false;
+                anySelected = false;
                 // Cue commands, including paste, are enabled only when at least one cue in the
                 // script is selected.
                 for(int idx = 0; idx < project.Script.CueCount; idx++)
                 {
                     if (project.Script.Cues[idx].IsSelected == true)
                     {
-                        flag = true;
+                        anySelected = true;
                         break;
                     }
                 }
 
-                cut_toolStripButton.Enabled                 = flag;
-                copy_toolStripButton.Enabled                = flag;
-                paste_toolStripButton.Enabled               = flag;
-                changeShellParameters_toolStripButton.Enabled= flag;
-                removeCamera_toolStripButton.Enabled        = flag;
-                removeSplit_toolStripButton.Enabled         = flag;
-                assignToCue_toolStripButton.Enabled         = flag;
+                cut_toolStripButton.Enabled                 = anySelected;
+                copy_toolStripButton.Enabled                = anySelected;
+                paste_toolStripButton.Enabled               = anySelected;
+                changeShellParameters_toolStripButton.Enabled= anySelected;
+                removeCamera_toolStripButton.Enabled        = anySelected;
+                removeSplit_toolStripButton.Enabled         = anySelected;
+                assignToCue_toolStripButton.Enabled         = anySelected;
 
-                cutToolStripMenuItem.Enabled                = flag;
-                copyToolStripMenuItem.Enabled               = flag;
-                pasteToolStripMenuItem.Enabled              = flag;
-                removeToolStripMenuItem.Enabled             = flag;
-                removeSceneSplitToolStripMenuItem.Enabled   = flag;
-                assignToCueToolStripMenuItem.Enabled        = flag;
+                cutToolStripMenuItem.Enabled                = anySelected;
+                copyToolStripMenuItem.Enabled               = anySelected;
+                pasteToolStripMenuItem.Enabled              = anySelected;
+                removeToolStripMenuItem.Enabled             = anySelected;
+                removeSceneSplitToolStripMenuItem.Enabled   = anySelected;
+                assignToCueToolStripMenuItem.Enabled        = anySelected;
             }
             else
             {

@@ -580,7 +580,7 @@ namespace DalroTix
 		{
 			int i, j;
 			Size sz;
-			int currentMilliseconds, controlMilliseconds;
+			int currentSample, panelWidth;
 			bool hold;
 			VisualModel model;
 			bool up, down, left, right, pageUp, pageDown;
@@ -609,7 +609,7 @@ namespace DalroTix
 
 			// SE SI ESEGUE LO SHOW, REINIZIALIZZA I CONTATORI DI LETTURA MUSICA
 			sz = waveformPanel.ClientSize;
-			controlMilliseconds = sz.Width;
+			panelWidth = sz.Width;
 			switch (waveformStatus)
 			{
 				case WAVEFORM_STATUS.PAUSE:
@@ -618,7 +618,7 @@ namespace DalroTix
 					{
 						// Play time is scaled by WaveformFrequency / 1000 into the same units as
 						// waveformStartTime; e.g. 2000 at 44100 gives 88200.
-						currentMilliseconds = (int)(((long)waveformPausedTime * waveform.WaveformFrequency) / 1000);
+						currentSample = (int)(((long)waveformPausedTime * waveform.WaveformFrequency) / 1000);
 					}
 					else
 					{
@@ -626,13 +626,13 @@ namespace DalroTix
 						// milliseconds, plus the base time at which that capture began; e.g. 1500
 						// ms elapsed from base 4000 gives 5500.
 						waveformPlayTime = (int)((DateTime.Now.Ticks - waveformCapturedStartTime) / TimeSpan.TicksPerMillisecond) + waveformCapturedBaseTime;
-						currentMilliseconds = (int)(((long)waveformPlayTime * waveform.WaveformFrequency) / 1000);
+						currentSample = (int)(((long)waveformPlayTime * waveform.WaveformFrequency) / 1000);
 						// The visible window spans panel width divided by the zoom factor; once
 						// playback leaves it the window jumps to the current point and all three
 						// back buffers are rebuilt.
-						if (currentMilliseconds < waveformStartTime || currentMilliseconds >= waveformStartTime + (int)(controlMilliseconds / waveformZoomingFactor))
+						if (currentSample < waveformStartTime || currentSample >= waveformStartTime + (int)(panelWidth / waveformZoomingFactor))
 						{
-							waveformStartTime = currentMilliseconds;
+							waveformStartTime = currentSample;
 							UpdateWaveformBackBuffer();
 							UpdateCuesBackBuffer();
 							UpdateStoryboardBackBuffer();
@@ -805,10 +805,10 @@ namespace DalroTix
 				if (hold)
 				{
 					int width = waveformPanel.ClientSize.Width;
-					int waveMilli = (int)(((long)waveformPlayTime * waveform.WaveformFrequency) / 1000);
-					if (waveMilli < waveformStartTime || waveMilli >= waveformStartTime + (int)(width / waveformZoomingFactor))
+					int playSample = (int)(((long)waveformPlayTime * waveform.WaveformFrequency) / 1000);
+					if (playSample < waveformStartTime || playSample >= waveformStartTime + (int)(width / waveformZoomingFactor))
 					{
-						waveformStartTime = waveMilli;
+						waveformStartTime = playSample;
 						UpdateWaveformBackBuffer();
 						UpdateCuesBackBuffer();
 						UpdateStoryboardBackBuffer();

@@ -45,13 +45,13 @@ namespace DalroTix
 		private string ChooseUniquePositionName(string baseName, int siteIdx)
 		{
 			string retName = "";
-			int    num = 1;
+			int    number = 1;
 			VisualModel model = project.Environment.get_Models(siteIdx);
 			bool nameUsed;
 
 			for (;;)
 			{
-				retName = baseName + num;
+				retName = baseName + number;
 
 				nameUsed = false;
 
@@ -70,7 +70,7 @@ namespace DalroTix
 				}
 				else
 				{
-					num++;
+					number++;
 				}
 			}
 		}
@@ -164,7 +164,7 @@ namespace DalroTix
 								float xDist;
 								float yDist;
 								float zDist;
-								float pixToMetr;
+								float measuredLength;
 								float measure;
 								float newStageSize;
 								SetStageSizeByMeasureForm form;
@@ -174,9 +174,8 @@ namespace DalroTix
 								zDist = Math.Abs(stageSizeSettingZ[0] - stageSizeSettingZ[1]);
 
 								// Straight-line distance between the two picked model points in
-								// model units; despite the name it is the model-space length, not
-								// a pixel count.
-								pixToMetr = (float)(Math.Sqrt(xDist * xDist + yDist * yDist + zDist * zDist));
+								// model units.
+								measuredLength = (float)(Math.Sqrt(xDist * xDist + yDist * yDist + zDist * zDist));
 								// Resets to one, not zero, before the modal dialog; the final
 								// assignment below restores zero whether the dialog is accepted or
 								// cancelled. Two clicks on the same point measure no span, so no
@@ -184,7 +183,7 @@ namespace DalroTix
 								stageSizeSettingStep = 1;
 
 								form = new SetStageSizeByMeasureForm();
-								if ((pixToMetr > 0) && (form.ShowDialog() == DialogResult.OK))
+								if ((measuredLength > 0) && (form.ShowDialog() == DialogResult.OK))
 								{
 									urStack.InsertItem(new CreatorURItemModels(project.Environment.CloneModelCollection(), false));
 									measure = Utilities.ToFloat(form.measure_textBox.Text, ".");
@@ -193,7 +192,7 @@ namespace DalroTix
 									// measured span. Example: 12 m between points 300 units apart
 									// gives 12000 / 300 = 40. A measure entered as zero gives a
 									// stage size of zero.
-									newStageSize = (measure * 1000) / pixToMetr;
+									newStageSize = (measure * 1000) / measuredLength;
 									project.Environment.get_Models(siteIdx).StageSize = newStageSize;
 									showPlayer.UpdateStageSize(project, siteIdx);
 								}
@@ -527,15 +526,15 @@ namespace DalroTix
 				case TOOL_TYPE.ROTATE_POSITIONS:
 					if (mouseActivated)
 					{
-						float debug_nXx = 0;
-						float debug_nXy = 0;
-						float debug_nXz = 0;
-						float debug_nYx = 0;
-						float debug_nYy = 0;
-						float debug_nYz = 0;
-						float debug_nZx = 0;
-						float debug_nZy = 0;
-						float debug_nZz = 0;
+						float newXx = 0;
+						float newXy = 0;
+						float newXz = 0;
+						float newYx = 0;
+						float newYy = 0;
+						float newYz = 0;
+						float newZx = 0;
+						float newZy = 0;
+						float newZz = 0;
 						int siteIdx = showPlayer.GetCurrentSite();
 
 						if ((siteIdx >= 0) && (siteIdx < project.Environment.ModelCount))
@@ -558,39 +557,39 @@ namespace DalroTix
 									switch (selectedVector_type)
 									{
 										case 0:
-											debug_nXx = pos.X_x;
-											debug_nXy = pos.X_y*x - pos.X_z*y;
-											debug_nXz = pos.X_y*y + pos.X_z*x;
-											debug_nYx = pos.Y_x;
-											debug_nYy = pos.Y_y*x - pos.Y_z*y;
-											debug_nYz = pos.Y_y*y + pos.Y_z*x;
-											debug_nZx = pos.Z_x;
-											debug_nZy = pos.Z_y*x - pos.Z_z*y;
-											debug_nZz = pos.Z_y*y + pos.Z_z*x;
+											newXx = pos.X_x;
+											newXy = pos.X_y*x - pos.X_z*y;
+											newXz = pos.X_y*y + pos.X_z*x;
+											newYx = pos.Y_x;
+											newYy = pos.Y_y*x - pos.Y_z*y;
+											newYz = pos.Y_y*y + pos.Y_z*x;
+											newZx = pos.Z_x;
+											newZy = pos.Z_y*x - pos.Z_z*y;
+											newZz = pos.Z_y*y + pos.Z_z*x;
 											break;
 
 										case 1:
-											debug_nXy = pos.X_y;
-											debug_nXx = pos.X_x *x - pos.X_z * y;
-											debug_nXz = pos.X_x *y + pos.X_z * x;
-											debug_nYy = pos.Y_y;
-											debug_nYx = pos.Y_x *x - pos.Y_z * y;
-											debug_nYz = pos.Y_x *y + pos.Y_z * x;
-											debug_nZy = pos.Z_y;
-											debug_nZx = pos.Z_x *x - pos.Z_z * y;
-											debug_nZz = pos.Z_x *y + pos.Z_z * x;
+											newXy = pos.X_y;
+											newXx = pos.X_x *x - pos.X_z * y;
+											newXz = pos.X_x *y + pos.X_z * x;
+											newYy = pos.Y_y;
+											newYx = pos.Y_x *x - pos.Y_z * y;
+											newYz = pos.Y_x *y + pos.Y_z * x;
+											newZy = pos.Z_y;
+											newZx = pos.Z_x *x - pos.Z_z * y;
+											newZz = pos.Z_x *y + pos.Z_z * x;
 											break;
 
 										case 2:
-											debug_nXz = pos.X_z;
-											debug_nXx = pos.X_x*x - pos.X_y*y;
-											debug_nXy = pos.X_x*y + pos.X_y*x;
-											debug_nYz = pos.Y_z;
-											debug_nYx = pos.Y_x*x - pos.Y_y*y;
-											debug_nYy = pos.Y_x*y + pos.Y_y*x;
-											debug_nZz = pos.Z_z;
-											debug_nZx = pos.Z_x*x - pos.Z_y*y;
-											debug_nZy = pos.Z_x*y + pos.Z_y*x;
+											newXz = pos.X_z;
+											newXx = pos.X_x*x - pos.X_y*y;
+											newXy = pos.X_x*y + pos.X_y*x;
+											newYz = pos.Y_z;
+											newYx = pos.Y_x*x - pos.Y_y*y;
+											newYy = pos.Y_x*y + pos.Y_y*x;
+											newZz = pos.Z_z;
+											newZx = pos.Z_x*x - pos.Z_y*y;
+											newZy = pos.Z_x*y + pos.Z_y*x;
 											break;
 									}
 
@@ -599,15 +598,15 @@ namespace DalroTix
 									// orientation.
 									if ((selectedVector_type >= 0) && (selectedVector_type <= 2))
 									{
-										pos.X_x = debug_nXx;
-										pos.X_y = debug_nXy;
-										pos.X_z = debug_nXz;
-										pos.Y_x = debug_nYx;
-										pos.Y_y = debug_nYy;
-										pos.Y_z = debug_nYz;
-										pos.Z_x = debug_nZx;
-										pos.Z_y = debug_nZy;
-										pos.Z_z = debug_nZz;
+										pos.X_x = newXx;
+										pos.X_y = newXy;
+										pos.X_z = newXz;
+										pos.Y_x = newYx;
+										pos.Y_y = newYy;
+										pos.Y_z = newYz;
+										pos.Z_x = newZx;
+										pos.Z_y = newZy;
+										pos.Z_z = newZz;
 									}
 								}
 							}
@@ -753,13 +752,13 @@ namespace DalroTix
 		{
 			if (waveform.WaveformFrequency > 0)
 			{
-				int   mtxPos;
+				int   playSample;
 				int   screenPos;
 
 				// Converts play time in milliseconds to a sample index, using long to avoid
 				// overflow of ms * frequency.
-				mtxPos   = (int)(((long)waveformPlayTime * waveform.WaveformFrequency) / 1000);
-				screenPos    = (int)((mtxPos - waveformStartTime) * waveformZoomingFactor);
+				playSample   = (int)(((long)waveformPlayTime * waveform.WaveformFrequency) / 1000);
+				screenPos    = (int)((playSample - waveformStartTime) * waveformZoomingFactor);
 				// Zoom is clamped to 0.00001..10000 so it never reaches zero or goes negative,
 				// which would break the division below.
 				waveformZoomingFactor += e.Delta * 0.00001F;
@@ -777,7 +776,7 @@ namespace DalroTix
 				// The start offset is recomputed so the play cursor stays at the same screen
 				// column after the zoom changes, then clamped so the view never starts before
 				// zero.
-				waveformStartTime = mtxPos - (int)(screenPos / waveformZoomingFactor);
+				waveformStartTime = playSample - (int)(screenPos / waveformZoomingFactor);
 				if (waveformStartTime < 0.0F)
 				{
 					waveformStartTime = 0.0F;
