@@ -16,11 +16,6 @@ namespace DalroTix
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-                
-#region Form's designer code
-
-#endregion
-
         /// <summary>
         /// Builds the whole window tree. Every container is suspended before children are added and
         /// resumed only at the end, so the nested split containers and tool strips lay out once

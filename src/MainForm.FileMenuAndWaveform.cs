@@ -598,7 +598,7 @@ namespace DalroTix
 				// update globally the waveform display
 				for (int n = 0; n < project.Script.CueCount; n++)
 				{
-					cue = (VisualScriptCue)project.Script.get_Cues(n);
+					cue = project.Script.get_Cues(n);
 					if (cue.IsSelected == true)
 						cue.Time += timeShift;
 				}
@@ -608,7 +608,7 @@ namespace DalroTix
 				RefreshWaveformPanels();
 				for (int n = 0; n < project.Script.CueCount; n++)
 				{
-					cue = (VisualScriptCue)project.Script.get_Cues(n);
+					cue = project.Script.get_Cues(n);
 					if (cue.IsSelected == true)
 						cue.Time -= timeShift;
 				}
@@ -659,7 +659,7 @@ namespace DalroTix
 				VisualScriptCue cue;
 				for (int n = project.Script.CueCount - 1; n >= 0; n--)
 				{
-					cue = (VisualScriptCue)project.Script.get_Cues(n);
+					cue = project.Script.get_Cues(n);
 					if (cue.IsSelected == true)
 					{
 						lCues.Add(cue);
@@ -668,7 +668,7 @@ namespace DalroTix
 				}
 				for (int n = 0; n < lCues.Count; n++)
 				{
-					cue = (VisualScriptCue)lCues[n];
+					cue = lCues[n];
 					cue.Time += timeShift;
 					project.Script.InsertCue(cue);
 				}
@@ -696,7 +696,7 @@ namespace DalroTix
 					lastCue_status = null;
 					for (int n = 0; n < project.Script.CueCount; n++)
 					{
-						cue = (VisualScriptCue)project.Script.get_Cues(n);
+						cue = project.Script.get_Cues(n);
 						if (cue.IsSelected && (cue.Time > time))
 						{
 							time = cue.Time;
@@ -709,7 +709,7 @@ namespace DalroTix
 					int cuesSelected = 0;
 					for (int n = 0; n < project.Script.CueCount; n++)
 					{
-						cue = (VisualScriptCue)project.Script.get_Cues(n);
+						cue = project.Script.get_Cues(n);
 						int xx = (int)((long)cue.Time * waveform.WaveformFrequency / 1000);
 						// Only cues inside the visible window can be hit: the sample range from
 						// waveformStartTime spanning width / zoom samples. A cue is hit when the
@@ -745,7 +745,7 @@ namespace DalroTix
 											// gets selected.
 											for (int n2 = 0; n2 < project.Script.CueCount; n2++)
 											{
-												VisualScriptCue cue2 = (VisualScriptCue)project.Script.get_Cues(n2);
+												VisualScriptCue cue2 = project.Script.get_Cues(n2);
 												if (cue2.Time >= lastCue_status.Time && cue2.Time <= cue.Time)
 													cue2.IsSelected = true;
 											}

@@ -127,16 +127,16 @@ namespace DalroTix
                                                 // Each cell is (ss - 4) / sqrBm pixels. With ss = 60
                                                 // and a 3x3 grid, that is 56 / 3 = 18 pixels,
                                                 // starting 2 pixels down from the top.
-                                                g.DrawImage(bm[bmi], new Rectangle((int)(x + pn3 * (ss - 4) / sqrBm), 2 + pn2 * (ss - 4) / sqrBm, (ss - 4) / sqrBm, (ss - 4) / sqrBm));
+                                                g.DrawImage(bm[bmi], new Rectangle(x + pn3 * (ss - 4) / sqrBm, 2 + pn2 * (ss - 4) / sqrBm, (ss - 4) / sqrBm, (ss - 4) / sqrBm));
                                             }
                                             else
                                             {
-                                                g.FillRectangle(Brushes.Black, new Rectangle((int)(x + pn3 * (ss - 4) / sqrBm), 2 + pn2 * (ss - 4) / sqrBm, (ss - 4) / sqrBm, (ss - 4) / sqrBm));
+                                                g.FillRectangle(Brushes.Black, new Rectangle(x + pn3 * (ss - 4) / sqrBm, 2 + pn2 * (ss - 4) / sqrBm, (ss - 4) / sqrBm, (ss - 4) / sqrBm));
                                             }
                                         }
                                         else
                                         {
-                                            g.FillRectangle(Brushes.Black, new Rectangle((int)(x + pn3 * (ss - 4) / sqrBm), 2 + pn2 * (ss - 4) / sqrBm, (ss - 4) / sqrBm, (ss - 4) / sqrBm));
+                                            g.FillRectangle(Brushes.Black, new Rectangle(x + pn3 * (ss - 4) / sqrBm, 2 + pn2 * (ss - 4) / sqrBm, (ss - 4) / sqrBm, (ss - 4) / sqrBm));
                                         }
                                     }
                                 }
@@ -345,7 +345,7 @@ namespace DalroTix
                 // fractional part of the start position in pixels, and it shifts the segments so
                 // scrolling is smooth below one sample.
                 int dssp= (int)waveformStartTime;
-                float dsp = (float)((waveformStartTime - dssp) * waveformZoomingFactor);
+                float dsp = (waveformStartTime - dssp) * waveformZoomingFactor;
                 for (float pn = 0; pn < ww+waveformZoomingFactor; pn += waveformZoomingFactor)
                 {
                     w1 = ((int)(pn / waveformZoomingFactor + waveformStartTime) * chc) % waveform.WaveformLength;
@@ -525,7 +525,7 @@ namespace DalroTix
                             Utilities.GetHHMMSSFF(cue.Time, out hh, out mm, out ss, out ff);
                             s = Utilities.GetStringByMMSSFF(mm, ss, ff);
                             SolidBrush markerTextBrush = new SolidBrush(settings.GuiSettings.WaveformMarkerTextColor);
-                            g.DrawString(s, waveformTextFont, markerTextBrush, (float)(x + 2), 2);
+                            g.DrawString(s, waveformTextFont, markerTextBrush, x + 2, 2);
                             markerTextBrush.Dispose();
                         }
                     }
@@ -580,7 +580,7 @@ namespace DalroTix
                     mm = (ut / (waveform.WaveformFrequency)) / 60 % 60;
                     s = Utilities.GetStringByMMSSFF(mm, ss, ff);
                     SolidBrush markerTextBrush = new SolidBrush(settings.GuiSettings.WaveformMarkerTextColor);
-                    g.DrawString(s, waveformTextFont, markerTextBrush, (float)(hw + 2), 2);
+                    g.DrawString(s, waveformTextFont, markerTextBrush, hw + 2, 2);
                     markerTextBrush.Dispose();
                 }
             }
@@ -695,7 +695,7 @@ namespace DalroTix
             cueEffectsWindowToolStripMenuItem.Checked = !cueEffectsWindowToolStripMenuItem.Checked;
             if (cueEffectsWindowToolStripMenuItem.Checked)
             {
-                cueEffectsForm.Owner = (Form)this;
+                cueEffectsForm.Owner = this;
                 cueEffectsForm.Show();
             }
             else
@@ -709,7 +709,7 @@ namespace DalroTix
             effectsLibraryWindowToolStripMenuItem.Checked = !effectsLibraryWindowToolStripMenuItem.Checked;
             if (effectsLibraryWindowToolStripMenuItem.Checked)
             {
-                effectsForm.Owner = (Form)this;
+                effectsForm.Owner = this;
                 effectsForm.Show();
             }
             else

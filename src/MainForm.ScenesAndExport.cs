@@ -253,14 +253,7 @@ namespace DalroTix {
 		}
 		
 		private void splitContainer1_Panel2_MouseUp(object sender, MouseEventArgs e) {
-			int waveformWidth = this.waveformPanel.ClientSize.Width;
-			int waveformHeight = this.waveformPanel.ClientSize.Height;
-
 			int cueTimeMillis;
-			
-			int waveformTextHeight = this.waveformTextFont.Height;
-
-			int cuesHeight = settings.GuiSettings.WaveformCuesSize;
 			
 			if(waveformMovedCues) {
 				// The drag distance is first turned into waveform samples, then into milliseconds.
@@ -317,8 +310,7 @@ namespace DalroTix {
 					int firstSelected = 0;
 					VisualScriptCue firstSelectedCue = null;
 
-					Size storyboardCuesSize = this.cuesPanel.ClientSize;
-					cuesWidth = storyboardCuesSize.Width;
+					cuesWidth = this.cuesPanel.ClientSize.Width;
 					height = this.cuesPanel.ClientSize.Height;
 					maxSize = cuesWidth;
 					if(height < maxSize) {
@@ -333,7 +325,7 @@ namespace DalroTix {
 						// milliseconds * frequency / 1000. For example, 2000 ms at 44100 Hz is
 						// 88200. It is compared with waveformStartTime, which is in samples. The
 						// long casts keep the product from overflowing int.
-						cueTimeMillis = (int)((long)cue.Time * (long)this.waveform.WaveformFrequency / 1000);
+						cueTimeMillis = (int)((long)cue.Time * this.waveform.WaveformFrequency / 1000);
 						if(cueTimeMillis >= this.waveformStartTime && cueTimeMillis < this.waveformStartTime + (int)(cuesWidth / this.waveformZoomingFactor)) {
 							y = (int)((cueTimeMillis - this.waveformStartTime) * this.waveformZoomingFactor);
 							
@@ -347,7 +339,7 @@ namespace DalroTix {
 							bottom = middle + maxSize - 4;
 							
 							if(x != project.Script.CueCount - 1) {
-								cueTimeMillis = (int)((long)project.Script.get_Cues(x + 1).Time * (long)this.waveform.WaveformFrequency / 1000);
+								cueTimeMillis = (int)((long)project.Script.get_Cues(x + 1).Time * this.waveform.WaveformFrequency / 1000);
 								if(cueTimeMillis >= this.waveformStartTime && cueTimeMillis < this.waveformStartTime + (int)(cuesWidth / this.waveformZoomingFactor)) {
 									nextCueStartPos = (int)((cueTimeMillis - this.waveformStartTime) * this.waveformZoomingFactor);
 									if(nextCueStartPos < nextCueLeft)
@@ -431,14 +423,7 @@ namespace DalroTix {
 		}
 		
 		private void splitContainer3_Panel2_MouseUp(object sender, MouseEventArgs e) {
-			int waveformWidth = this.waveformPanel.ClientSize.Width;
-			int waveformHeight = this.waveformPanel.ClientSize.Height;
-
 			int cueTimeMillis;
-			
-			int waveformTextHeight = this.waveformTextFont.Height;
-
-			int cuesHeight = settings.GuiSettings.WaveformCuesSize;
 			
 			if(waveformMovedCues) {
 				cueTimeMillis = (int)((e.X - this.oldX) / this.waveformZoomingFactor);
@@ -485,8 +470,7 @@ namespace DalroTix {
 					List<CreatorModelChangeDescriptor> changes=new List<CreatorModelChangeDescriptor>();
 					List<CreatorCheckpointDescriptor> checkpoints=new List<CreatorCheckpointDescriptor>();
 
-					Size storyboardCuesSize = this.storyboardPanel.ClientSize;
-					cuesWidth = storyboardCuesSize.Width;
+					cuesWidth = this.storyboardPanel.ClientSize.Width;
 					height = this.storyboardPanel.ClientSize.Height;
 					maxSize = cuesWidth;
 					if(height < maxSize) {

@@ -288,13 +288,13 @@ namespace DalroTix
 						// axis is drawn red.
 						showPlayer.DrawArrowModel(movePositions_xCentre, movePositions_yCentre, movePositions_zCentre,
 							movePositions_vectorSize * 5, 0, 0, 0, movePositions_vectorSize * 0.1f, 0, 0, 0, movePositions_vectorSize * 0.1f,
-							selectedVector_type == 0 ? (int)0xFF0000 : (int)0xFFFF00, 0, 0);
+							selectedVector_type == 0 ? 0xFF0000 : 0xFFFF00, 0, 0);
 						showPlayer.DrawArrowModel(movePositions_xCentre, movePositions_yCentre, movePositions_zCentre,
 							movePositions_vectorSize * 0.1f, 0, 0, 0, movePositions_vectorSize * 5, 0, 0, 0, movePositions_vectorSize * 0.1f,
-							0, selectedVector_type == 1 ? (int)0xFF0000 : (int)0xFFFF00, 0);
+							0, selectedVector_type == 1 ? 0xFF0000 : 0xFFFF00, 0);
 						showPlayer.DrawArrowModel(movePositions_xCentre, movePositions_yCentre, movePositions_zCentre,
 							movePositions_vectorSize * 0.1f, 0, 0, 0, movePositions_vectorSize * 0.1f, 0, 0, 0, movePositions_vectorSize * 5,
-							0, 0, selectedVector_type == 2 ? (int)0xFF0000 : (int)0xFFFF00);
+							0, 0, selectedVector_type == 2 ? 0xFF0000 : 0xFFFF00);
 					}
 					break;
 
@@ -345,9 +345,9 @@ namespace DalroTix
 
 						showPlayer.DrawArrowModel(movePositions_xCentre, movePositions_yCentre, movePositions_zCentre,
 							movePositions_vectorSize, 0, 0, 0, movePositions_vectorSize, 0, 0, 0, movePositions_vectorSize,
-							selectedVector_type == 0 ? (int)0xFF0000 : (int)0xFFFF00,
-							selectedVector_type == 1 ? (int)0xFF0000 : (int)0xFFFF00,
-							selectedVector_type == 2 ? (int)0xFF0000 : (int)0xFFFF00);
+							selectedVector_type == 0 ? 0xFF0000 : 0xFFFF00,
+							selectedVector_type == 1 ? 0xFF0000 : 0xFFFF00,
+							selectedVector_type == 2 ? 0xFF0000 : 0xFFFF00);
 					}
 					break;
 
@@ -561,12 +561,12 @@ namespace DalroTix
 			// screen.
 			if (x > Screen.PrimaryScreen.Bounds.Width - 64)
 			{
-				x = (int)Screen.PrimaryScreen.Bounds.Width - 64;
+				x = Screen.PrimaryScreen.Bounds.Width - 64;
 				correct = true;
 			}
 			if (y > Screen.PrimaryScreen.Bounds.Height - 64)
 			{
-				y = (int)Screen.PrimaryScreen.Bounds.Height - 64;
+				y = Screen.PrimaryScreen.Bounds.Height - 64;
 				correct = true;
 			}
 
@@ -658,7 +658,7 @@ namespace DalroTix
 			if (showPlayer.GetCurrentSite() >= 0 && showPlayer.GetCurrentSite() < project.Environment.ModelCount)
 			{
 				model = project.Environment.get_Models(showPlayer.GetCurrentSite());
-				for (j = 0; j < (int)project.Environment.get_Models(showPlayer.GetCurrentSite()).PositionCollection.PositionCount; j++)
+				for (j = 0; j < project.Environment.get_Models(showPlayer.GetCurrentSite()).PositionCollection.PositionCount; j++)
 				{
 					model.PositionCollection.get_Positions(j).IsVisible = showHidePositions_toolStripButton.Checked;
 					model.PositionCollection.get_Positions(j).IsNameVisible = showHidePositionNames_toolStripButton.Checked;
@@ -682,12 +682,12 @@ namespace DalroTix
 
 			if (viewer_userControl.Focused)
 			{
-				UpdateKeyboardControl(upControl, shiftPressed, showPlayer.IsKeyPressed(38));
-				UpdateKeyboardControl(downControl, shiftPressed, showPlayer.IsKeyPressed(40));
-				UpdateKeyboardControl(leftControl, shiftPressed, showPlayer.IsKeyPressed(37));
-				UpdateKeyboardControl(rightControl, shiftPressed, showPlayer.IsKeyPressed(39));
-				UpdateKeyboardControl(pageUpControl, shiftPressed, showPlayer.IsKeyPressed(33));
-				UpdateKeyboardControl(pageDownControl, shiftPressed, showPlayer.IsKeyPressed(34));
+				UpdateKeyboardControl(upControl, shiftPressed, showPlayer.IsKeyPressed((int)Keys.Up));
+				UpdateKeyboardControl(downControl, shiftPressed, showPlayer.IsKeyPressed((int)Keys.Down));
+				UpdateKeyboardControl(leftControl, shiftPressed, showPlayer.IsKeyPressed((int)Keys.Left));
+				UpdateKeyboardControl(rightControl, shiftPressed, showPlayer.IsKeyPressed((int)Keys.Right));
+				UpdateKeyboardControl(pageUpControl, shiftPressed, showPlayer.IsKeyPressed((int)Keys.PageUp));
+				UpdateKeyboardControl(pageDownControl, shiftPressed, showPlayer.IsKeyPressed((int)Keys.PageDown));
 
 				// SPOSTA LA CAMERA
 				up = upControl.pressed;
@@ -697,25 +697,25 @@ namespace DalroTix
 				pageUp = pageUpControl.pressed;
 				pageDown = pageDownControl.pressed;
 
-				if (up) showPlayer.MoveCamera(0.0f, updateTime * 0.1f * upControl.strength, (float)0.0);
-				if (down) showPlayer.MoveCamera(0.0f, -updateTime * 0.1f * downControl.strength, (float)0.0);
+				if (up) showPlayer.MoveCamera(0.0f, updateTime * 0.1f * upControl.strength, 0.0f);
+				if (down) showPlayer.MoveCamera(0.0f, -updateTime * 0.1f * downControl.strength, 0.0f);
 				if (left) showPlayer.MoveCamera(-updateTime * 0.1f * leftControl.strength, 0.0f, 0.0f);
 				if (right) showPlayer.MoveCamera(updateTime * 0.1f * rightControl.strength, 0.0f, 0.0f);
 				if (pageUp) showPlayer.MoveCamera(0.0f, 0.0f, updateTime * 0.1f * pageUpControl.strength);
 				if (pageDown) showPlayer.MoveCamera(0.0f, 0.0f, -updateTime * 0.1f * pageDownControl.strength);
 
 				// RUOTA LA CAMERA
-				if (showPlayer.IsKeyPressed(97)) showPlayer.RotateCamera(0, -updateTime / 9.0f, 0); // NUM 1
-				if (showPlayer.IsKeyPressed(99)) showPlayer.RotateCamera(0, updateTime / 9.0f, 0); // NUM 3
-				if (showPlayer.IsKeyPressed(101)) showPlayer.RotateCamera(-updateTime / 9.0f, 0, 0); // NUM 5
-				if (showPlayer.IsKeyPressed(98)) showPlayer.RotateCamera(updateTime / 9.0f, 0, 0); // NUM 2
+				if (showPlayer.IsKeyPressed((int)Keys.NumPad1)) showPlayer.RotateCamera(0, -updateTime / 9.0f, 0);
+				if (showPlayer.IsKeyPressed((int)Keys.NumPad3)) showPlayer.RotateCamera(0, updateTime / 9.0f, 0);
+				if (showPlayer.IsKeyPressed((int)Keys.NumPad5)) showPlayer.RotateCamera(-updateTime / 9.0f, 0, 0);
+				if (showPlayer.IsKeyPressed((int)Keys.NumPad2)) showPlayer.RotateCamera(updateTime / 9.0f, 0, 0);
 			}
 
 			// TASTI FRECCIA SWEEP LEFT //SWEEP RIGHT
 			if (waveform_userControl.Focused)
 			{
 				hold = false;
-				if (showPlayer.IsKeyPressed(37))
+				if (showPlayer.IsKeyPressed((int)Keys.Left))
 				{
 					if (GetSelectedCuesCount() == 0)
 					{
@@ -759,7 +759,7 @@ namespace DalroTix
 					}
 				}
 
-				if (showPlayer.IsKeyPressed(39))
+				if (showPlayer.IsKeyPressed((int)Keys.Right))
 				{
 					if (GetSelectedCuesCount() == 0)
 					{
@@ -773,9 +773,9 @@ namespace DalroTix
 						// Selected cues are pulled out from the last index down so each RemoveCue
 						// leaves the lower indexes unchanged, then re-added through InsertCue
 						// after their time grows by 10.
-						List<VSDSupport.VisualCreator.VisualScriptCue> rearranging = new List<VSDSupport.VisualCreator.VisualScriptCue>();
+						List<VisualScriptCue> rearranging = new List<VisualScriptCue>();
 
-						for (i = (int)project.Script.CueCount - 1; i >= 0; i--)
+						for (i = project.Script.CueCount - 1; i >= 0; i--)
 						{
 							VisualScriptCue cue = project.Script.get_Cues(i);
 							if (cue.IsSelected)

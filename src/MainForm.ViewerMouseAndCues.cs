@@ -16,9 +16,9 @@ namespace DalroTix
 			if (waveformStatus == WAVEFORM_STATUS.PLAY)
 			{
 				long curTime = DateTime.Now.Ticks;
-				// Ticks are 100 ns units, so dividing by 10000 gives milliseconds; elapsed play
-				// time plus the base captured at the last restart is the current position.
-				waveformPlayTime = (int)((curTime - waveformCapturedStartTime) / 10000) + waveformCapturedBaseTime;
+				// Elapsed play time in milliseconds plus the base captured at the last restart is
+				// the current position.
+				waveformPlayTime = (int)((curTime - waveformCapturedStartTime) / TimeSpan.TicksPerMillisecond) + waveformCapturedBaseTime;
 				// Jump forward five seconds, clamped to the track length below.
 				waveformPlayTime += 5000;
 				if (waveformPlayTime > waveform.WaveformDuration)
@@ -397,8 +397,8 @@ namespace DalroTix
 						maxSelectRange = distance_z;
 					}
 
-					vectorMouse_x = (float)(e.X - screenPoint0.X);
-					vectorMouse_y = (float)(e.Y - screenPoint0.Y);
+					vectorMouse_x = e.X - screenPoint0.X;
+					vectorMouse_y = e.Y - screenPoint0.Y;
 
 					// Projections of mouse pointer on X, Y, Z vectors
 					projection_x = vectorMouse_x * vectorScreen_xx + vectorMouse_y * vectorScreen_xy;
@@ -881,7 +881,7 @@ namespace DalroTix
 			{
 				// While playing, the cue time is the live playback position in milliseconds,
 				// computed the same way as in fastForward.
-				time = (int)((DateTime.Now.Ticks - waveformCapturedStartTime) / 10000) + waveformCapturedBaseTime;
+				time = (int)((DateTime.Now.Ticks - waveformCapturedStartTime) / TimeSpan.TicksPerMillisecond) + waveformCapturedBaseTime;
 			}
 
 			cue = project.Script.InsertCue(time);
@@ -961,7 +961,7 @@ namespace DalroTix
 			{
 				if (project.Script.get_Cues(i).IsSelected == true)
 				{
-					clipboard.cues.Add((VisualScriptCue)project.Script.get_Cues(i).CloneCue());
+					clipboard.cues.Add(project.Script.get_Cues(i).CloneCue());
 				}
 			}
 		}
@@ -971,12 +971,10 @@ namespace DalroTix
 			// Pasting happens only while paused, since the paste anchor is waveformPausedTime.
 			if (waveformStatus == WAVEFORM_STATUS.PAUSE)
 			{
-				int minTime = 0;
-
 				// Start value larger than any expected cue time so the first clipboard cue sets
 				// the minimum; pasted cues keep their spacing with the earliest placed at the
 				// paused time.
-				minTime = 80000000;
+				int minTime = 80000000;
 
 				for (int i = 0; i < clipboard.cues.Count; i++)
 				{
