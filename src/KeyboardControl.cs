@@ -1,8 +1,9 @@
 namespace DalroTix
 {
     /// <summary>
-    /// Key-state holder whose fields all start cleared or zero; the meaning of delay and strength
-    /// comes from its callers.
+    /// State of one camera navigation key: whether it acts on this tick, whether it was down on
+    /// the last one, the ticks left in the window for a quick repeated tap with Shift, and the
+    /// speed multiplier that such taps build up.
     /// </summary>
     public class KeyboardControl
     {

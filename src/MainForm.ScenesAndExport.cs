@@ -22,8 +22,8 @@ namespace DalroTix {
 				effectmanager_name = project.EffectManagerFilename;
 				library_name = project.LibraryFilename;
 				music_name = project.MusicFilename;
-				// The environment is cloned before any model paths are rewritten below, so line
-				// 186 can put the original collection back once the export files are written.
+				// The environment is cloned before any model paths are rewritten below, so the
+				// original collection can be put back once the export files are written.
 				environment = project.Environment.CloneModelCollection();
 
 				dir_name = folder_name;
@@ -65,8 +65,8 @@ namespace DalroTix {
 				message.Close();
                 
 				// An MP3 track is decoded through the player at 44100 Hz and saved as a WAV beside
-				// the scripts. MusicFilename points at that WAV only until line 185 restores it,
-				// so the exported project refers to the copy.
+				// the scripts. MusicFilename points at that WAV only until it is restored at the
+				// end, so the exported project refers to the copy.
 				if(project.MusicFilename.ToLower().EndsWith(".mp3")) {
 					Waveform wavData = showPlayer.CreateWaveform(44100);
 					message = Utilities.CreateAsyncMessageForm(Utilities.messages.getMessage("creatingWAVFile") + " " + visual_project_name + ".wav");
@@ -92,8 +92,8 @@ namespace DalroTix {
 				message.Close();
 
 				// The effect manager file is optional, so it is copied only when a name is set and
-				// the file exists. Line 166 uses the same test, so the project is repointed only
-				// to a file that was copied.
+				// the file exists. The project is repointed below with the same test, so only to
+				// a file that was copied.
 				if(project.EffectManagerFilename.Length > 0 && File.Exists(project.EffectManagerFilename)) {
 					message = Utilities.CreateAsyncMessageForm(Utilities.messages.getMessage("creatingEffectManagerFile") + " " + Utilities.GetFilename(project.EffectManagerFilename));
 					message.Show();
@@ -144,9 +144,9 @@ namespace DalroTix {
 						}
 						
 						// Model, sky and terrain paths are rewritten to their places under the
-						// export folder. ExportModels at line 163 writes the .pos file from these
-						// rewritten paths, so this has to happen before that call. An empty sky or
-						// terrain name stays empty.
+						// export folder. ExportModels writes the .pos file from these rewritten
+						// paths, so this has to happen before that call. An empty sky or terrain
+						// name stays empty.
 						modelDescriptor.StageFilename = path + "Models\\" + modelDescriptor.Name + "\\" + Utilities.GetFilename(modelDescriptor.StageFilename);
 						if(modelDescriptor.SkyFilename.Length > 0) {
 							modelDescriptor.SkyFilename = path + "Sky\\" + Utilities.GetFilename(modelDescriptor.SkyFilename);
