@@ -181,10 +181,10 @@ namespace DalroTix
 											{
 												// Each segment is drawn at 3x3 pixel offsets to give
 												// a thick line.
-												for (int disp = -1; disp <= 1; disp++)
-													for (int i2 = -1; i2 <= 1; i2++)
-														showPlayer.DrawLine(guiHelperCircles[guiHelperCircleCount].screenX[counter] + disp, guiHelperCircles[guiHelperCircleCount].screenY[counter] + i2,
-															guiHelperCircles[guiHelperCircleCount].screenX[(counter + 1) % 90] + disp, guiHelperCircles[guiHelperCircleCount].screenY[(counter + 1) % 90] + i2,
+												for (int dispX = -1; dispX <= 1; dispX++)
+													for (int dispY = -1; dispY <= 1; dispY++)
+														showPlayer.DrawLine(guiHelperCircles[guiHelperCircleCount].screenX[counter] + dispX, guiHelperCircles[guiHelperCircleCount].screenY[counter] + dispY,
+															guiHelperCircles[guiHelperCircleCount].screenX[(counter + 1) % 90] + dispX, guiHelperCircles[guiHelperCircleCount].screenY[(counter + 1) % 90] + dispY,
 															guiHelperCircles[guiHelperCircleCount] == selectedGUIHelper ? 0x00FF00 : 0x008000);
 											}
 											guiHelperCircleCount++;
@@ -219,10 +219,10 @@ namespace DalroTix
 											guiHelperCircles[guiHelperCircleCount].tiltCircle = true;
 											for (int counter = 0; counter < 90; counter++)
 											{
-												for (int disp = -1; disp <= 1; disp++)
-													for (int i2 = -1; i2 <= 1; i2++)
-														showPlayer.DrawLine(guiHelperCircles[guiHelperCircleCount].screenX[counter] + disp, guiHelperCircles[guiHelperCircleCount].screenY[counter] + i2,
-															guiHelperCircles[guiHelperCircleCount].screenX[(counter + 1) % 90] + disp, guiHelperCircles[guiHelperCircleCount].screenY[(counter + 1) % 90] + i2,
+												for (int dispX = -1; dispX <= 1; dispX++)
+													for (int dispY = -1; dispY <= 1; dispY++)
+														showPlayer.DrawLine(guiHelperCircles[guiHelperCircleCount].screenX[counter] + dispX, guiHelperCircles[guiHelperCircleCount].screenY[counter] + dispY,
+															guiHelperCircles[guiHelperCircleCount].screenX[(counter + 1) % 90] + dispX, guiHelperCircles[guiHelperCircleCount].screenY[(counter + 1) % 90] + dispY,
 															guiHelperCircles[guiHelperCircleCount] == selectedGUIHelper ? 0x00FFFF : 0x0000FF);
 											}
 											guiHelperCircleCount++;
