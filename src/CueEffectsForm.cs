@@ -933,7 +933,7 @@ namespace DalroTix
                             {
                                 // Caliber, height, pan and tilt are stored as integers and passed
                                 // as floats. Duration is passed unchanged.
-                                mainForm.ShootEffect(cueEffect.EffectName, (float)(cueEffect.Caliber), (float)(cueEffect.Height), cueEffect.Duration, colorRGB, (float)(cueEffect.GetAngles(j).Pan), (float)(cueEffect.GetAngles(j).Tilt), position.X, position.Y, position.Z);
+                                mainForm.ShootEffect(cueEffect.EffectName, cueEffect.Caliber, cueEffect.Height, cueEffect.Duration, colorRGB, cueEffect.GetAngles(j).Pan, cueEffect.GetAngles(j).Tilt, position.X, position.Y, position.Z);
                             }
                         }
                     }

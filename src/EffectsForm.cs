@@ -418,7 +418,7 @@ namespace DalroTix
 				row.Tag = d;
 
 				row["Name"] = d.effectName;
-				row["Type"] = shell.ShellType == (int)SHELL_TYPE.AERIAL ? "Aerial" : "Ground";
+				row["Type"] = shell.ShellType == SHELL_TYPE.AERIAL ? "Aerial" : "Ground";
 				row["Caliber"] = d.caliber.ToString();
 				row["Duration"] = d.duration.ToString();
 				// The format "shoot(name*colors*0*height)" is read back by

@@ -148,7 +148,7 @@ namespace DalroTix
 
                     for (int ncue = 0; ncue < scene.cues.Count; ncue++)
                     {
-                        cueIndex = (int)scene.cues[ncue].cueIndex;
+                        cueIndex = scene.cues[ncue].cueIndex;
                         cueRow = sceneRow.GetChildRows("CueBand").Add();
                         // cueIndex indexes project.Script.Cues directly, so every descriptor cue
                         // must refer to an existing cue of this project or this throws.

@@ -7,7 +7,7 @@ using System.IO;
 namespace VSDSupport
 {
 	/// <summary>
-	/// AERIAL must stay 0: EffectsForm compares ShellType with (int)SHELL_TYPE.AERIAL.
+	/// The kind of shell of an effect in the library.
 	/// </summary>
 	public enum SHELL_TYPE
 	{
