@@ -84,8 +84,7 @@ namespace DalroTix
             codec_comboBox.Items.Clear();
             for (int i = 0; i < renderer.VideoCodecCount; i++)
             {
-                string s = renderer.get_VideoCodecs(i);
-                codec_comboBox.Items.Add(s);
+                codec_comboBox.Items.Add(renderer.get_VideoCodecs(i));
             }
             codec_comboBox.SelectedIndex = 0;
 

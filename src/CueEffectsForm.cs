@@ -305,7 +305,6 @@ namespace DalroTix
                 // These names must match the group names set in the designer.
                 if (item.Group.Name.Equals("effects"))
                 {
-                    Bitmap placeholderBitmap = new Bitmap(32, 32);
                     VisualScriptCueEffect cueEffect = (VisualScriptCueEffect)cueEffects_listView.SelectedItems[0].Tag;
 
                     // Get a reference to the model that this effect is being applied to. This is necessary for the BERT tilt angles. Get the 
@@ -336,7 +335,6 @@ namespace DalroTix
 
                     ((VSDPropertyGridItemString)cueEffectItem).Value = anglesString;
                     ((VSDPropertyGridItemString)cueEffectItem).ShowInPlaceButton = true;
-                    placeholderBitmap.Dispose();
                 }
 
                 if (item.Group.Name.Equals("camera"))

@@ -126,7 +126,7 @@ namespace DalroTix
 
                 this.mainForm.UpdatePlayerSites();
                 this.mainForm.modelsSnapshots = this.mainForm.UpdateModelsSnapshots(this.mainForm.project);
-                this.mainForm.UpdateCues((dr == DialogResult.Yes) ? true : false);
+                this.mainForm.UpdateCues(dr == DialogResult.Yes);
 
                 this.mainForm.projectModified = true;
                 this.mainForm.RefreshStatusBar();

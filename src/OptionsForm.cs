@@ -258,8 +258,6 @@ namespace DalroTix
 					// An item key with no matching public property is skipped without any error.
 					if (prop != null)
 					{
-						VSDPropertyGridItemType itemType = e.Item.ItemType;
-
 						prop.SetValue(settingsObject, settingsObjectValue, null);
 					}
 				}
