@@ -242,7 +242,7 @@ namespace DalroTix
 
         private void browseEffectLibraryFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            string filename = Utilities.SelectExistingFilename(effectLibraryFilename_ultraTextEditor.Text, "Visual Show Director Effects Library (*.lib)|*.lib", Application.StartupPath + @"\Resources\Effects"); ;
+            string filename = Utilities.SelectExistingFilename(effectLibraryFilename_ultraTextEditor.Text, "Visual Show Director Effects Library (*.lib)|*.lib", Application.StartupPath + @"\Resources\Effects");
 
             // An empty result leaves the current text unchanged.
             if (filename.Length > 0)
@@ -261,12 +261,12 @@ namespace DalroTix
 
         private void browseEffectManagerFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            effectManagerFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(effectManagerFilename_ultraTextEditor.Text, "Visual Show Director Effect Manager File (*.efx)|*.efx", Application.StartupPath + @"\Resources\Effects"); ;
+            effectManagerFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(effectManagerFilename_ultraTextEditor.Text, "Visual Show Director Effect Manager File (*.efx)|*.efx", Application.StartupPath + @"\Resources\Effects");
         }
                 
         private void browseSiteModelFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            siteModelFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(siteModelFilename_ultraTextEditor.Text, "Google Sketchup models (*.skp)|*.skp|3DS Models (*.3ds)|*.3ds|Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp"); ;
+            siteModelFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(siteModelFilename_ultraTextEditor.Text, "Google Sketchup models (*.skp)|*.skp|3DS Models (*.3ds)|*.3ds|Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp");
         }
 
         private void googleWarehouse_button_Click(object sender, EventArgs e)
