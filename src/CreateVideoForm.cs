@@ -220,7 +220,7 @@ namespace DalroTix
         }
 
 
-        private unsafe void createVideo_button_Click(object sender, System.EventArgs e)
+        private unsafe void createVideoOK_button_Click(object sender, System.EventArgs e)
         {
             // Validation runs before the file dialog, so bad input never produces an empty AVI.
             if (!CheckForParameters())
@@ -470,7 +470,7 @@ namespace DalroTix
             this.createVideoOK_button.TabIndex = 6;
             this.createVideoOK_button.Text = "Create Video";
             this.createVideoOK_button.UseVisualStyleBackColor = true;
-            this.createVideoOK_button.Click += new System.EventHandler(this.createVideo_button_Click);
+            this.createVideoOK_button.Click += new System.EventHandler(this.createVideoOK_button_Click);
             // 
             // createVideoCancel_button
             // 

@@ -172,7 +172,7 @@ namespace DalroTix
 			this.options_vsdPropertyGrid.RefreshCategories();
 		}
 
-		private void ultraTabStripControl1_SelectedTabChanged(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventArgs e)
+		private void settings_ultraTabStripControl_SelectedTabChanged(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventArgs e)
 		{
 			this.SwitchToTab(e.Tab.Key);
 		}
@@ -327,7 +327,7 @@ namespace DalroTix
 				ultraTab3,
 				ultraTab4});
 			this.settings_ultraTabStripControl.ViewStyle = Infragistics.Win.UltraWinTabControl.ViewStyle.Office2003;
-			this.settings_ultraTabStripControl.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.ultraTabStripControl1_SelectedTabChanged);
+			this.settings_ultraTabStripControl.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(this.settings_ultraTabStripControl_SelectedTabChanged);
 			// 
 			// ultraTabSharedControlsPage1
 			// 

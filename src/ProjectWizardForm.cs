@@ -187,7 +187,7 @@ namespace DalroTix
         /// Going back always leaves the last page, so Next returns to a plain step that does not
         /// close the dialog.
         /// </summary>
-        private void prev_button_Click(object sender, System.EventArgs e)
+        private void wizardPrev_button_Click(object sender, System.EventArgs e)
         {
             int selectedIndex = wizard_ultraTabControl.SelectedTab.Index;
             selectedIndex--;
@@ -202,7 +202,7 @@ namespace DalroTix
         /// Index 4 is the final page. A click there does no page change; the dialog is closed
         /// through the button's DialogResult instead.
         /// </summary>
-        private void next_button_Click(object sender, System.EventArgs e)
+        private void wizardNext_button_Click(object sender, System.EventArgs e)
         {
             int selectedIndex = wizard_ultraTabControl.SelectedTab.Index;
             if (selectedIndex != 4 && ValidateCurrentPage())
@@ -226,7 +226,7 @@ namespace DalroTix
             }            
         }
 
-        private void cancel_button_Click(object sender, System.EventArgs e)
+        private void wizardCancel_button_Click(object sender, System.EventArgs e)
         {
         }
 
@@ -974,7 +974,7 @@ namespace DalroTix
             this.wizardCancel_button.TabIndex = 1;
             this.wizardCancel_button.Text = "Cancel";
             this.wizardCancel_button.UseVisualStyleBackColor = true;
-            this.wizardCancel_button.Click += new System.EventHandler(this.cancel_button_Click);
+            this.wizardCancel_button.Click += new System.EventHandler(this.wizardCancel_button_Click);
             // 
             // wizardNext_button
             // 
@@ -985,7 +985,7 @@ namespace DalroTix
             this.wizardNext_button.TabIndex = 2;
             this.wizardNext_button.Text = "Next >";
             this.wizardNext_button.UseVisualStyleBackColor = true;
-            this.wizardNext_button.Click += new System.EventHandler(this.next_button_Click);
+            this.wizardNext_button.Click += new System.EventHandler(this.wizardNext_button_Click);
             // 
             // wizardTitle_ultraLabel
             // 
@@ -1006,7 +1006,7 @@ namespace DalroTix
             this.wizardPrev_button.TabIndex = 4;
             this.wizardPrev_button.Text = "< Prev";
             this.wizardPrev_button.UseVisualStyleBackColor = true;
-            this.wizardPrev_button.Click += new System.EventHandler(this.prev_button_Click);
+            this.wizardPrev_button.Click += new System.EventHandler(this.wizardPrev_button_Click);
             // 
             // showWizard_checkBox
             // 
