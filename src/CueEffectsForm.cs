@@ -410,7 +410,7 @@ namespace DalroTix
                     }
                     if (e.Item.Key.Equals("Angles"))
                     {
-                        string tiltAngles = ((VSDPropertyGridItemString)e.Item).Value;
+                        string anglesString = ((VSDPropertyGridItemString)e.Item).Value;
 
                         // Steps:
                         //  1) Split the angles by comma.
@@ -419,7 +419,7 @@ namespace DalroTix
                         //  3) If error, then undo the GUI to what the effect had.
                         //  4) if not, remove all the angles from this effect, and add new ones.
 
-                        string[] st = tiltAngles.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries);
+                        string[] st = anglesString.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries);
                         string[] s;
                         int[] panAngles = null;
                         int[] tilt = null;
