@@ -226,7 +226,7 @@ namespace DalroTix
             if (!CheckForParameters())
                 return;
 
-            string filename = Utilities.SelectNewFilename("", "AVI video format (*.avi)|*.avi");
+            string filename = Utilities.SelectNewFilename("", Utilities.creatorAVIFilter);
             // An empty filename means the file dialog was dismissed and nothing is rendered.
             if (filename.Length > 0)
             {

@@ -252,7 +252,7 @@ namespace DalroTix
         {
             string filename;
 
-            filename = Utilities.SelectNewFilename("", "Visual Show Director Viewer Script files (*.chr)|*.chr|Excel files (*.xls)|*.xls");
+            filename = Utilities.SelectNewFilename("", Utilities.creatorCHRFilter + "|" + Utilities.creatorXLSFilter);
 
             // An empty name means no file was chosen. The extension test ignores case, and any
             // other extension exports nothing.

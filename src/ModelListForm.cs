@@ -61,7 +61,7 @@ namespace DalroTix
         private void addModel_button_Click(object sender, EventArgs e)
         {            
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = "Google Sketchup models (*.skp)|*.skp|3DS Models (*.3ds)|*.3ds|Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp";            
+            openFileDialog.Filter = Utilities.creatorModelFilter;            
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {                            
@@ -274,7 +274,7 @@ namespace DalroTix
                 {
                     if (e.Item.Key.Equals("stageFilename"))
                     {
-                        string s = Utilities.SelectExistingFilename(tempModel.StageFilename, "Google Sketchup models (*.skp)|*.skp|3DS Models (*.3ds)|*.3ds|Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp");
+                        string s = Utilities.SelectExistingFilename(tempModel.StageFilename, Utilities.creatorModelFilter);
 
                         // Nothing is rebuilt when the user keeps the same file, which avoids
                         // reloading the stage.
@@ -299,7 +299,7 @@ namespace DalroTix
 
                     if (e.Item.Key.Equals("skyFilename"))
                     {
-                        string s = Utilities.SelectExistingFilename(tempModel.SkyFilename, "Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp");
+                        string s = Utilities.SelectExistingFilename(tempModel.SkyFilename, Utilities.creatorPictureFilter);
 
                         if (!s.ToLower().Equals(tempModel.SkyFilename.ToLower()))
                         {
@@ -317,7 +317,7 @@ namespace DalroTix
 
                     if (e.Item.Key.Equals("terrainFilename"))
                     {
-                        string s = Utilities.SelectExistingFilename(tempModel.TerrainFilename, "Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp");
+                        string s = Utilities.SelectExistingFilename(tempModel.TerrainFilename, Utilities.creatorPictureFilter);
 
                         if (!s.ToLower().Equals(tempModel.TerrainFilename.ToLower()))
                         {

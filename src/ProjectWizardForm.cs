@@ -232,17 +232,17 @@ namespace DalroTix
 
         private void browseProjectFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            projectFilename_ultraTextEditor.Text = Utilities.SelectNewFilename(projectFilename_ultraTextEditor.Text, "Visual Show Creator project filename (*.vsc)|*.vsc");            
+            projectFilename_ultraTextEditor.Text = Utilities.SelectNewFilename(projectFilename_ultraTextEditor.Text, Utilities.creatorProjectFilter);            
         }
 
         private void browseMusicFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            musicFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(musicFilename_ultraTextEditor.Text, "Music Files (*.wav;*.mp3)|*.wav;*.mp3");
+            musicFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(musicFilename_ultraTextEditor.Text, Utilities.creatorMusicFilter);
         }
 
         private void browseEffectLibraryFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            string filename = Utilities.SelectExistingFilename(effectLibraryFilename_ultraTextEditor.Text, "Visual Show Director Effects Library (*.lib)|*.lib", Application.StartupPath + @"\Resources\Effects");
+            string filename = Utilities.SelectExistingFilename(effectLibraryFilename_ultraTextEditor.Text, Utilities.creatorEffectLibraryFilter, Application.StartupPath + @"\Resources\Effects");
 
             // An empty result leaves the current text unchanged.
             if (filename.Length > 0)
@@ -261,12 +261,12 @@ namespace DalroTix
 
         private void browseEffectManagerFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            effectManagerFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(effectManagerFilename_ultraTextEditor.Text, "Visual Show Director Effect Manager File (*.efx)|*.efx", Application.StartupPath + @"\Resources\Effects");
+            effectManagerFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(effectManagerFilename_ultraTextEditor.Text, Utilities.creatorEffectManagerFilter, Application.StartupPath + @"\Resources\Effects");
         }
                 
         private void browseSiteModelFilename_ultraButton_Click(object sender, EventArgs e)
         {
-            siteModelFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(siteModelFilename_ultraTextEditor.Text, "Google Sketchup models (*.skp)|*.skp|3DS Models (*.3ds)|*.3ds|Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp");
+            siteModelFilename_ultraTextEditor.Text = Utilities.SelectExistingFilename(siteModelFilename_ultraTextEditor.Text, Utilities.creatorModelFilter);
         }
 
         private void googleWarehouse_button_Click(object sender, EventArgs e)
