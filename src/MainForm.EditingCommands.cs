@@ -227,7 +227,7 @@ namespace DalroTix
         private void addModel_toolStripButton_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            openFileDialog1.Filter = "Google Sketchup models (*.skp)|*.skp|3DS Models (*.3ds)|*.3ds|Bitmaps (*.jpg;*.bmp)|*.jpg;*.bmp";
+            openFileDialog1.Filter = Utilities.creatorModelFilter;
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The timer is paused while the model is loaded and sites, hierarchy trees and

@@ -34,7 +34,7 @@ namespace DalroTix
 			if (projectPropertiesForm.ShowDialog() == DialogResult.OK)
 			{
 				// select a new name for the project
-				projectFilename = Utilities.SelectNewFilename("", "Visual Show Creator project filename (*.vsc)|*.vsc");
+				projectFilename = Utilities.SelectNewFilename("", Utilities.creatorProjectFilter);
 				// An empty name means the file dialog was cancelled; see below.
 				if (projectFilename.Length > 0)
 				{
@@ -78,7 +78,7 @@ namespace DalroTix
 				return;
 
 			// select project filename
-			projectFilename = Utilities.SelectExistingFilename(projectFilename, "Visual Show Creator project filename (*.vsc)|*.vsc");
+			projectFilename = Utilities.SelectExistingFilename(projectFilename, Utilities.creatorProjectFilter);
 			if (projectFilename.Length > 0)
 			{
 				// load a new project
@@ -104,7 +104,7 @@ namespace DalroTix
 				if (projectFilename.Length == 0)
 				{
 					// select a new name for the current project
-					projectFilename = Utilities.SelectNewFilename(projectFilename, "Visual Show Creator project filename (*.vsc)|*.vsc");
+					projectFilename = Utilities.SelectNewFilename(projectFilename, Utilities.creatorProjectFilter);
 				}
 				if (projectFilename.Length > 0)
 				{
@@ -126,7 +126,7 @@ namespace DalroTix
 		private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// select a new name for the current project
-			string newFilename = Utilities.SelectNewFilename("", "Visual Show Creator project filename (*.vsc)|*.vsc");
+			string newFilename = Utilities.SelectNewFilename("", Utilities.creatorProjectFilter);
 			if (newFilename.Length > 0)
 			{
 				projectFilename = newFilename;
@@ -174,7 +174,7 @@ namespace DalroTix
 					// select a new name for the current project
 					if (projectFilename.Length == 0)
 					{
-						projectFilename = Utilities.SelectNewFilename(projectFilename, "Visual Show Creator project filename (*.vsc)|*.vsc");
+						projectFilename = Utilities.SelectNewFilename(projectFilename, Utilities.creatorProjectFilter);
 					}
 					if (projectFilename.Length > 0)
 					{

@@ -767,7 +767,7 @@ namespace DalroTix
                 {
                     if (projectFilename.Length == 0)
                     {
-                        projectFilename = Utilities.SelectNewFilename(projectFilename, "Visual Show Creator project filename (*.vsc)|*.vsc");
+                        projectFilename = Utilities.SelectNewFilename(projectFilename, Utilities.creatorProjectFilter);
                     }
                     if (projectFilename.Length > 0)
                     {

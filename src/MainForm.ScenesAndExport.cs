@@ -575,7 +575,7 @@ namespace DalroTix {
 		}
 		
 		private void importingSceneToolStripMenuItem_Click(object sender, EventArgs e) {
-			string visual_project_name = Utilities.SelectExistingFilename("", "Visual Show Creator scene filename (*.vss)|*.vss|Visual Show Creator project filename (*.vsc)|*.vsc");
+			string visual_project_name = Utilities.SelectExistingFilename("", Utilities.creatorSceneAndProjectFilter);
 			if(visual_project_name.Length > 0) {
 				VisualCreatorProject sceneProject = new VisualCreatorProject();
 				sceneProject.Load(visual_project_name);
@@ -704,7 +704,7 @@ namespace DalroTix {
 							if(scenes[i].cues[j].selected)
 								sceneProject.Script.InsertCue(project.Script.get_Cues(scenes[i].cues[j].cueIndex).CloneCue());
 					}
-				string visual_project_name = Utilities.SelectNewFilename("", "Visual Show Creator scene filename (*.vss)|*.vss|Visual Show Creator project filename (*.vsc)|*.vsc");
+				string visual_project_name = Utilities.SelectNewFilename("", Utilities.creatorSceneAndProjectFilter);
 				if(visual_project_name.Length > 0) {
 					sceneProject.Save(visual_project_name);
 				}
@@ -794,7 +794,7 @@ namespace DalroTix {
 						}
 					}
 				
-				string visual_project_name = Utilities.SelectNewFilename("", "Visual Show Creator scene filename (*.vss)|*.vss|Visual Show Creator project filename (*.vsc)|*.vsc");
+				string visual_project_name = Utilities.SelectNewFilename("", Utilities.creatorSceneAndProjectFilter);
 				if(visual_project_name.Length > 0) {
 					sceneProject.Save(visual_project_name);
 				}

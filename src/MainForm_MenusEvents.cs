@@ -16,7 +16,7 @@ namespace DalroTix
             // must lower it again.
             this.preventTimerNesting = true;
             
-			String filename = Utilities.SelectExistingFilename("", "Visual Show Director Position files (*.pos)|*.pos|ZIP files (*.zip)|*.zip");
+			String filename = Utilities.SelectExistingFilename("", Utilities.creatorPOSFilter + "|" + Utilities.creatorZIPFilter);
 			// Both a non-empty choice and an existing file are required.
 			if (filename.Length > 0 && System.IO.File.Exists(filename))
 			{
@@ -134,7 +134,7 @@ namespace DalroTix
 				// A null selection is shown as "nothing to export", and no file dialog is opened.
 				if (selection != null)
 				{
-					String filename = Utilities.SelectNewFilename("", "Visual Show Director Position files (*.pos)|*.pos");
+					String filename = Utilities.SelectNewFilename("", Utilities.creatorPOSFilter);
 					if (filename.Length > 0)
 						this.project.Environment.ExportModels(filename, selection);
 				}
@@ -147,7 +147,7 @@ namespace DalroTix
 		{
             this.preventTimerNesting = true;
 
-			String filename = Utilities.SelectExistingFilename("", "Visual Show Director Script files (*.scx)|*.scx");
+			String filename = Utilities.SelectExistingFilename("", Utilities.creatorSCXFilter);
 			if (filename.Length > 0 && System.IO.File.Exists(filename))
 			{
                 // The current script is cloned onto the undo stack before the import changes it.
@@ -168,7 +168,7 @@ namespace DalroTix
 
 		private void exportVSDScriptToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			String filename = Utilities.SelectNewFilename("", "Visual Show Director Script files (*.scx)|*.scx");
+			String filename = Utilities.SelectNewFilename("", Utilities.creatorSCXFilter);
 			if (filename.Length > 0)
             {
                 ScriptUtilities.ExportVSDScriptFromProject(this.project, filename);
@@ -332,7 +332,7 @@ namespace DalroTix
 		{
             this.preventTimerNesting = true;
 
-			String filename = Utilities.SelectExistingFilename("", "ZIP files (*.zip)|*.zip");
+			String filename = Utilities.SelectExistingFilename("", Utilities.creatorZIPFilter);
 			if (filename.Length > 0)
 			{
                 String directory = Utilities.SelectDirectory("", Utilities.messages.getMessage("selectDirectoryForZIPFile"));
@@ -361,7 +361,7 @@ namespace DalroTix
 
 		private void exportProjectToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			String filename = Utilities.SelectNewFilename("", "ZIP files (*.zip)|*.zip");
+			String filename = Utilities.SelectNewFilename("", Utilities.creatorZIPFilter);
 			if (filename.Length > 0)
                 ZIPManager.ExportCreatorProject(filename, this.project, this.projectFilename);
 		}
@@ -383,7 +383,7 @@ namespace DalroTix
 
 		private void createPlayerFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			String filename = Utilities.SelectNewFilename("", "VSDPlayer files (*.vfx)|*.vfx");
+			String filename = Utilities.SelectNewFilename("", Utilities.creatorVFXFilter);
 			if (filename.Length > 0)
 			{
                 // Conversion runs on the UI thread and blocks it. The message form is painted,
@@ -579,7 +579,7 @@ namespace DalroTix
 
 		private void loadLayoutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			String filename = Utilities.SelectExistingFilename("", "DalroTix Layout files (*.clayout)|*.clayout");
+			String filename = Utilities.SelectExistingFilename("", Utilities.creatorLayoutFilter);
 			if (filename.Length > 0)
             {
                 VisualLayout layout = new VisualLayout();
@@ -590,7 +590,7 @@ namespace DalroTix
 
 		private void saveLayoutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			String filename = Utilities.SelectNewFilename("", "DalroTix Layout files (*.clayout)|*.clayout");
+			String filename = Utilities.SelectNewFilename("", Utilities.creatorLayoutFilter);
 			if (filename.Length > 0)
             {
                 VisualLayout layout = new VisualLayout();
@@ -776,11 +776,11 @@ namespace DalroTix
         #region Import VSD Project
         private void importVSDProjectToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            String vsdFilename = Utilities.SelectExistingFilename("", "Visual Show Director project files (*.pyr)|*.pyr");
+            String vsdFilename = Utilities.SelectExistingFilename("", Utilities.creatorPYRFilter);
             if (vsdFilename.Length > 0)
                 if (this.ClearProject())
                 {
-                    String vsdcFilename = Utilities.SelectNewFilename("", "Visual Show Creator project filename (*.vsc)|*.vsc");
+                    String vsdcFilename = Utilities.SelectNewFilename("", Utilities.creatorProjectFilter);
                     if (vsdcFilename.Length > 0)
                     {
                         this.timer.Enabled = false;
