@@ -20,11 +20,7 @@ namespace DalroTix
         /// </summary>
         public static string[] SplitCameraReference(string cameraReference)
 		{
-			string tmp = cameraReference;
-
-			string[] subTok = tmp.Split(new string[] {"*"}, StringSplitOptions.RemoveEmptyEntries);
-
-			return subTok;
+			return cameraReference.Split(new string[] {"*"}, StringSplitOptions.RemoveEmptyEntries);
 		}
 
         /// <summary>
@@ -40,8 +36,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 				
-				float x = Utilities.ToFloat(subTok[0], ".");
-				return x;
+				return Utilities.ToFloat(subTok[0], ".");
 			}
 			else
 				return 0;
@@ -54,8 +49,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				float y = Utilities.ToFloat(subTok[1], ".");
-				return y;
+				return Utilities.ToFloat(subTok[1], ".");
 			}
 			else
 				return 0;
@@ -68,8 +62,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				float z = Utilities.ToFloat(subTok[2], ".");
-				return z;
+				return Utilities.ToFloat(subTok[2], ".");
 			}
 			else
 				return 0;
@@ -82,8 +75,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				float rx = Utilities.ToFloat(subTok[3], ".");
-				return rx;
+				return Utilities.ToFloat(subTok[3], ".");
 			}
 			else
 				return 0;
@@ -96,8 +88,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				float ry = Utilities.ToFloat(subTok[4], ".");
-				return ry;
+				return Utilities.ToFloat(subTok[4], ".");
 			}
 			else
 				return 0;
@@ -110,8 +101,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				float rz = Utilities.ToFloat(subTok[5], ".");
-				return rz;
+				return Utilities.ToFloat(subTok[5], ".");
 			}
 			else
 				return 0;
@@ -128,9 +118,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				int fov = VSDSupport.General.ToInt32(subTok[6]);
-				
-				return fov;
+				return VSDSupport.General.ToInt32(subTok[6]);
 			}
 			else
 				return 0;
@@ -143,9 +131,7 @@ namespace DalroTix
 				cameraReference = cameraReference.Substring(7, cameraReference.Length - 7 - 1);
 				string[] subTok = SplitCameraReference(cameraReference);
 
-				int t = VSDSupport.General.ToInt32(subTok[7]);
-
-				return t;
+				return VSDSupport.General.ToInt32(subTok[7]);
 			}
 			else
 				return 0;
