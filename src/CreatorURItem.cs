@@ -86,10 +86,10 @@ namespace DalroTix
 	/// </summary>
 	public class CreatorURItemModels : CreatorURItem
 	{
-		public CreatorURItemModels(VisualModelCollection models, bool flag)
+		public CreatorURItemModels(VisualModelCollection models, bool _needToRefreshSnapshots)
 		{
 			copiedModels = models;
-			needToRefreshSnapshots = flag;
+			needToRefreshSnapshots = _needToRefreshSnapshots;
 			type = CreatorURItemType.Models;
 		}
 
@@ -169,9 +169,9 @@ namespace DalroTix
 		{
 			if (itemCurrentPos < items.Count)
 			{
-				CreatorURItem itemClone = items[itemCurrentPos];
+				CreatorURItem item = items[itemCurrentPos];
 				itemCurrentPos++;
-				return itemClone;
+				return item;
 			}
 			return null;
 		}
