@@ -430,8 +430,8 @@ namespace DalroTix
             OleDbCommand myCommand = new OleDbCommand("DELETE FROM EVENTS WHERE TRUE", myConnection);
             myCommand.ExecuteNonQuery();
 
-            string line;
-            string line2;
+            string columns;
+            string values;
             int count = 0;
             for (int i = 0; i < project.Script.CueCount; i++)
             {
@@ -445,18 +445,18 @@ namespace DalroTix
                     // The column list and the value list are built side by side and must stay in
                     // the same order and count. The CAMERA and CUSTOM2 columns are appended only
                     // when their values are.
-                    line = "CUE,[TIME],HH,MM,SS,FF,WORLD";
+                    columns = "CUE,[TIME],HH,MM,SS,FF,WORLD";
                     // The packed TIME value here is ff + ss<<8 + mm<<16 + hh<<24. For example,
                     // 01:02:03 frame 4 gives 4 + 768 + 131072 + 16777216 = 16909060.
-                    line2 = count.ToString() + "," + (ff + (ss << 8) + (mm << 16) + (hh << 24)) + "," +
+                    values = count.ToString() + "," + (ff + (ss << 8) + (mm << 16) + (hh << 24)) + "," +
                         hh + ","
                         + mm + ","
                         + ss + "," + ff + ",'" + DoubleUpSingleQuote(cue.ModelName) + "'";
 
                     if (cue.CameraSet)
                     {
-                        line += ",CAMERA";
-                        line2 += ",'camera(" +
+                        columns += ",CAMERA";
+                        values += ",'camera(" +
                             Utilities.FloatToString(cue.CameraX, ".") + "*" +
                             Utilities.FloatToString(cue.CameraY, ".") + "*" +
                             Utilities.FloatToString(cue.CameraZ, ".") + "*" +
@@ -468,13 +468,13 @@ namespace DalroTix
 
                     if (cue.NewScene)
                     {
-                        line += ",CUSTOM2";
-                        line2 += ",'" + DoubleUpSingleQuote(cue.NewSceneName) + "'";
+                        columns += ",CUSTOM2";
+                        values += ",'" + DoubleUpSingleQuote(cue.NewSceneName) + "'";
                     }
 
                     // Each cue, effect and beam becomes one INSERT. The count after it keeps the
                     // CUE column in step with the text export numbering.
-                    myCommand = new OleDbCommand("INSERT INTO EVENTS(" + line + ") VALUES (" + line2 + ")", myConnection);
+                    myCommand = new OleDbCommand("INSERT INTO EVENTS(" + columns + ") VALUES (" + values + ")", myConnection);
                     myCommand.ExecuteNonQuery();
                     count++;
 
@@ -485,43 +485,43 @@ namespace DalroTix
                     // This column list must match the values appended below one for one. POS,
                     // VISUALREFERENCE, PAN and TILT come first, then QTY, PFT, CAL and DUR, and
                     // then the descriptive fields.
-                    line = "CUE,[TIME],HH,MM,SS,FF,POS,VISUALREFERENCE,PAN,TILT,QTY,PFT,CAL,DUR,";
-                    line += "[Next],[EVENT DESCRIPTION],[ADDR],CGHZ,ANGLE,[TYPE],[EFFECT DESCRIPTION],REF,MFG,MAGAZINE,PRICE1,PRICE2,PRICE3,CUSTOM1,CUSTOM2";
-                    line2 = count.ToString() + "," + (ff + (ss << 8) + (mm << 16) + (hh << 24)) + "," +
+                    columns = "CUE,[TIME],HH,MM,SS,FF,POS,VISUALREFERENCE,PAN,TILT,QTY,PFT,CAL,DUR,";
+                    columns += "[Next],[EVENT DESCRIPTION],[ADDR],CGHZ,ANGLE,[TYPE],[EFFECT DESCRIPTION],REF,MFG,MAGAZINE,PRICE1,PRICE2,PRICE3,CUSTOM1,CUSTOM2";
+                    values = count.ToString() + "," + (ff + (ss << 8) + (mm << 16) + (hh << 24)) + "," +
                         hh + ","
                         + mm + ","
                         + ss + "," + ff + ",'" + DoubleUpSingleQuote(cue.Effects[j].PositionName) + "'";
 
-                    line2 += ",'shoot(" + DoubleUpSingleQuote(cue.Effects[j].EffectName) + "*" +
+                    values += ",'shoot(" + DoubleUpSingleQuote(cue.Effects[j].EffectName) + "*" +
                         DoubleUpSingleQuote(cue.Effects[j].ColorString) + "*" +
                         cue.Effects[j].Caliber + "*" +
                         cue.Effects[j].Height + ")'";
-                    line2 += ",'";
+                    values += ",'";
                     for (int k = 0; k < cue.Effects[j].AngleCount; k++)
                     {
-                        line2 += cue.Effects[j].Angles[k].Pan;
+                        values += cue.Effects[j].Angles[k].Pan;
                         if (k < cue.Effects[j].AngleCount - 1)
                         {
-                            line2 += '-';
+                            values += '-';
                         }
                     }
-                    line2 += "'";
-                    line2 += ",'";
+                    values += "'";
+                    values += ",'";
                     for (int k = 0; k < cue.Effects[j].AngleCount; k++)
                     {
-                        line2 += cue.Effects[j].Angles[k].Tilt;
+                        values += cue.Effects[j].Angles[k].Tilt;
                         if (k < cue.Effects[j].AngleCount - 1)
                         {
-                            line2 += '-';
+                            values += '-';
                         }
                     }
-                    line2 += "'";
-                    line2 += ",1";
-                    line2 += ",1";
-                    line2 += "," + cue.Effects[j].Caliber;
-                    line2 += "," + Utilities.GetScriptDurationFromMillis(cue.Effects[j].Duration);
-                    line2 += ",'" + DoubleUpSingleQuote(cue.GetAdditionalFieldValue("next")) + "'";
-                    line2 += ",'" + DoubleUpSingleQuote(cue.GetAdditionalFieldValue("event description")) + "'";
+                    values += "'";
+                    values += ",1";
+                    values += ",1";
+                    values += "," + cue.Effects[j].Caliber;
+                    values += "," + Utilities.GetScriptDurationFromMillis(cue.Effects[j].Duration);
+                    values += ",'" + DoubleUpSingleQuote(cue.GetAdditionalFieldValue("next")) + "'";
+                    values += ",'" + DoubleUpSingleQuote(cue.GetAdditionalFieldValue("event description")) + "'";
                     // ADDR, CGHZ and the prices are written unquoted. Any value that does not
                     // parse as an invariant-culture number is replaced with 0, so the statement
                     // stays valid.
@@ -530,64 +530,64 @@ namespace DalroTix
                     {
                         addr = "0";
                     }
-                    line2 += "," + addr;
+                    values += "," + addr;
                     string cghz = cue.Effects[j].GetAdditionalFieldValue("cghz");
                     if (!IsNumeric(cghz))
                     {
                         cghz = "0";
                     }
-                    line2 += "," + cghz;
-                    line2 += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("angle")) + "'";
+                    values += "," + cghz;
+                    values += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("angle")) + "'";
                     // The effect name, description and reference are cut to 35, 127 and 15
                     // characters before quoting.
-                    line2 += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(cue.Effects[j].EffectName, 35)) + "'";
-                    line2 += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(cue.Effects[j].EffectDescription, 127)) + "'";
-                    line2 += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(cue.Effects[j].EffectRef, 15)) + "'";
-                    line2 += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("mfg")) + "'";
-                    line2 += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("magazine")) + "'";
+                    values += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(cue.Effects[j].EffectName, 35)) + "'";
+                    values += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(cue.Effects[j].EffectDescription, 127)) + "'";
+                    values += ",'" + DoubleUpSingleQuote(Utilities.GetLimitedChars(cue.Effects[j].EffectRef, 15)) + "'";
+                    values += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("mfg")) + "'";
+                    values += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("magazine")) + "'";
                     string price = cue.Effects[j].GetAdditionalFieldValue("price1");
                     if (!IsNumeric(price)) {
                         price = "0";
                     }
-                    line2 += "," + price;
+                    values += "," + price;
                     price = cue.Effects[j].GetAdditionalFieldValue("price2");
                     if (!IsNumeric(price))
                     {
                         price = "0";
                     }
-                    line2 += "," + price;
+                    values += "," + price;
                     price = cue.Effects[j].GetAdditionalFieldValue("price3");
                     if (!IsNumeric(price))
                     {
                         price = "0";
                     }
-                    line2 += "," + price;
-                    line2 += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("custom1")) + "'";
-                    line2 += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("custom2")) + "'";
+                    values += "," + price;
+                    values += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("custom1")) + "'";
+                    values += ",'" + DoubleUpSingleQuote(cue.Effects[j].GetAdditionalFieldValue("custom2")) + "'";
 
-                    myCommand = new OleDbCommand("INSERT INTO EVENTS(" + line + ") VALUES (" + line2 + ")", myConnection);
+                    myCommand = new OleDbCommand("INSERT INTO EVENTS(" + columns + ") VALUES (" + values + ")", myConnection);
                     myCommand.ExecuteNonQuery();
                     count++;
                 }
 
                 for (int j = 0; j < cue.Beams.Count; j++)
                 {
-                    line = "CUE,[TIME],HH,MM,SS,FF,POS,BEAM,PAN,TILT,QTY,PFT,CAL,DUR";
-                    line2 = count.ToString() + "," + (ff + (ss << 8) + (mm << 16) + (hh << 24)) + "," +
+                    columns = "CUE,[TIME],HH,MM,SS,FF,POS,BEAM,PAN,TILT,QTY,PFT,CAL,DUR";
+                    values = count.ToString() + "," + (ff + (ss << 8) + (mm << 16) + (hh << 24)) + "," +
                         hh + ","
                         + mm + ","
                         + ss + "," + ff + ",'" + DoubleUpSingleQuote(cue.Beams[j].PositionName) + "'";
                     // Beams carry their whole definition in the BEAM column. The PAN and TILT
                     // columns are left as empty strings.
-                    line2 += ",'" + DoubleUpSingleQuote(cue.Beams[j].ExportToVisualString()) + "'";
-                    line2 += ",''";
-                    line2 += ",''";
-                    line2 += ",1";
-                    line2 += ",1";
-                    line2 += ",0";
-                    line2 += ",0";
+                    values += ",'" + DoubleUpSingleQuote(cue.Beams[j].ExportToVisualString()) + "'";
+                    values += ",''";
+                    values += ",''";
+                    values += ",1";
+                    values += ",1";
+                    values += ",0";
+                    values += ",0";
 
-                    myCommand = new OleDbCommand("INSERT INTO EVENTS(" + line + ") VALUES (" + line2 + ")", myConnection);
+                    myCommand = new OleDbCommand("INSERT INTO EVENTS(" + columns + ") VALUES (" + values + ")", myConnection);
                     myCommand.ExecuteNonQuery();
                     count++;
                 }
