@@ -294,8 +294,8 @@ namespace DalroTix
                     // The packed value in the text format puts seconds lowest and frames highest:
                     // ss + mm<<8 + hh<<16 + ff<<24. For example, 01:02:03 frame 4 gives 3 + 512 +
                     // 65536 + 67108864 = 67174915.
-                    int calField = ss + (mm << 8) + (hh << 16) + (ff << 24);
-                    line += calField.ToString()+"^";
+                    int packedTime = ss + (mm << 8) + (hh << 16) + (ff << 24);
+                    line += packedTime.ToString()+"^";
                     line += hh.ToString() + "^" + mm.ToString() + "^" + ss.ToString() + "^" + ff.ToString() + "^";
                     line += cue.GetAdditionalFieldValue("next") + "^";
                     line += cue.GetAdditionalFieldValue("event description") + "^";
@@ -359,8 +359,8 @@ namespace DalroTix
                 for (int j = 0; j < cue.Beams.Count; j++)
                 {
                     line = count.ToString()+"^";
-                    int calField = ss + (mm << 8) + (hh << 16) + (ff << 24);
-                    line += calField.ToString()+"^";
+                    int packedTime = ss + (mm << 8) + (hh << 16) + (ff << 24);
+                    line += packedTime.ToString()+"^";
                     line += hh.ToString() + "^" + mm.ToString() + "^" + ss.ToString() + "^" + ff.ToString() + "^";
                     line += cue.GetAdditionalFieldValue("next") + "^";
                     line += cue.GetAdditionalFieldValue("event description") + "^";
