@@ -35,19 +35,19 @@ namespace DalroTix
                 Byte[] strBytes = Encoding.GetEncoding(1252).GetBytes(str);
                 Byte[] outStrBytes = new Byte[n];
 
-                for (int gi = 0; gi < n; gi++)
+                for (int i = 0; i < n; i++)
                 {
-                    if (gi < strBytes.Length)
-                        outStrBytes[gi] = strBytes[gi];
+                    if (i < strBytes.Length)
+                        outStrBytes[i] = strBytes[i];
                     else
-                        outStrBytes[gi] = 0x20;
+                        outStrBytes[i] = 0x20;
                 }
                 
                 writer.Write(outStrBytes);
             }
             else
             {
-                for (int gi = 0; gi < n; gi++)
+                for (int i = 0; i < n; i++)
                     writer.Write((Byte)0x20);
             }
         }
@@ -164,9 +164,9 @@ namespace DalroTix
             
             // 3082 = 10-byte header + 12 × 256 bytes of path fields; the template tail from here
             // is copied unchanged.
-            int c = 3082;
+            int tailStart = 3082;
 
-            bw.Write(PYRTemplate.content, c, PYRTemplate.content.Length - c);
+            bw.Write(PYRTemplate.content, tailStart, PYRTemplate.content.Length - tailStart);
 
             bw.Flush();
             bw.Close();
