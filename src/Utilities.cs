@@ -261,9 +261,9 @@ namespace DalroTix
         {
             int r, g, b;
 
-            b = (int)((float)source.B * factor);
-            g = (int)((float)source.G * factor);
-            r = (int)((float)source.R * factor);
+            b = (int)(source.B * factor);
+            g = (int)(source.G * factor);
+            r = (int)(source.R * factor);
 
             return Color.FromArgb(r, g, b);
         }
