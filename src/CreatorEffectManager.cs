@@ -9,11 +9,11 @@ namespace DalroTix
 {
 	public class CreatorEffectManager
 	{
-		List<CreatorEffectDescriptor> effectManager;
+		List<CreatorEffectDescriptor> descriptors;
 
 		public CreatorEffectManager()
 		{
-			effectManager = new List<CreatorEffectDescriptor>();
+			descriptors = new List<CreatorEffectDescriptor>();
 		}
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace DalroTix
 					desc.height = calibers[j];
 					desc.effectDescription = shell.Description;
 					desc.effectRef = "";
-					effectManager.Add(desc);
+					descriptors.Add(desc);
 				}
 			}
 		}
@@ -54,7 +54,7 @@ namespace DalroTix
 			int[] durationsG = { 2000, 3000, 3250, 3250, 3500, 3500, 3500, 4000 };
 
 			// Replaces any previous catalogue, including one loaded from a database.
-			effectManager.Clear();
+			descriptors.Clear();
 
 			for( int i=0; i<library.ShellLibrary.GetShellCount(); i++ )
 			{
@@ -75,7 +75,7 @@ namespace DalroTix
 		{
 			get
 			{
-				return effectManager.Count;
+				return descriptors.Count;
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace DalroTix
 		{
 			get
 			{
-				return effectManager[index];
+				return descriptors[index];
 			}
 		}
 
@@ -94,11 +94,11 @@ namespace DalroTix
 		public CreatorEffectDescriptor GetDescriptorFromEffectName(string effectName)
 		{
 			effectName = effectName.ToLower();
-			for (int i = 0; i < effectManager.Count; i++)
+			for (int i = 0; i < descriptors.Count; i++)
 			{
-				if (effectManager[i].effectName.ToLower().Equals(effectName))
+				if (descriptors[i].effectName.ToLower().Equals(effectName))
 				{
-					return effectManager[i];
+					return descriptors[i];
 				}
 			}
 			return null;
@@ -111,7 +111,7 @@ namespace DalroTix
 		/// </summary>
 		public void Load(string filename, EffectLibrary fxLib)
 		{
-			effectManager.Clear();
+			descriptors.Clear();
 			OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0;Data Source=" + filename);
 			conn.Open();
 
@@ -170,7 +170,7 @@ namespace DalroTix
 								desc.effectDescription = dataReader["Effect Description"].ToString();
 							}
 							if (fxLib.ShellLibrary.GetShell(desc.effectName) != null)
-								effectManager.Add(desc);
+								descriptors.Add(desc);
 						}
 					}
 				}
