@@ -39,16 +39,16 @@ namespace DalroTix
 			{
 				// Wrap the last point back to the first so the closing edge from 89 to 0 is tested
 				// too.
-				int a = i+1;
-				if (a == 90)
+				int next = i+1;
+				if (next == 90)
 				{
-					a = 0;
+					next = 0;
 				}
 
 				int p1X = screenX[i];
 				int p1Y = screenY[i];
-				int p2X = screenX[a];
-				int p2Y = screenY[a];
+				int p2X = screenX[next];
+				int p2Y = screenY[next];
 
 				int t;
 				if (p1X > p2X)
@@ -66,8 +66,8 @@ namespace DalroTix
 
 				if (x >= p1X && x <= p2X && y >= p1Y && y <= p2Y)
 				{
-					float A = screenY[a] - screenY[i];
-					float B = screenX[i] - screenX[a];
+					float A = screenY[next] - screenY[i];
+					float B = screenX[i] - screenX[next];
 					float C = (float)Math.Sqrt(A * A + B * B);
 					// Edges under 7 pixels long accept any point in their box, because normalising
 					// a near-zero length would be unstable.

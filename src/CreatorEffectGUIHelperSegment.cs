@@ -28,28 +28,27 @@ namespace DalroTix
 		/// </summary>
 		public override bool CheckMouse(int x, int y)
 		{
-			int a = screenX1;
-			int b;
-			int c = screenX2;
-			b = screenY1;
-			int d = screenY2;
+			int p1X = screenX1;
+			int p1Y = screenY1;
+			int p2X = screenX2;
+			int p2Y = screenY2;
 
 			int temp;
 			// Order the endpoints so the box test below works whichever way the segment was drawn.
-			if (a > c)
+			if (p1X > p2X)
 			{
-				temp = a;
-				a = c;
-				c = temp;
+				temp = p1X;
+				p1X = p2X;
+				p2X = temp;
 			}
-			if (b > d)
+			if (p1Y > p2Y)
 			{
-				temp = b;
-				b = d;
-				d = temp;
+				temp = p1Y;
+				p1Y = p2Y;
+				p2Y = temp;
 			}
 
-			if (x >= a && x <= c && y >= b && y <= d)
+			if (x >= p1X && x <= p2X && y >= p1Y && y <= p2Y)
 			{
 				// Normal form of the line: (A, B) is perpendicular to the segment, and C is its
 				// length before normalising.
