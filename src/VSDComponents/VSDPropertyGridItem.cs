@@ -43,7 +43,7 @@ namespace VSDComponents
 		private VSDPropertyGridItemType itemType;
 
 		/// <summary>
-		/// Set while the grid shows the item: the grid that raises its events, and its editor.
+		/// Set while the grid shows the item: the grid that raises its events.
 		/// </summary>
 		internal VSDPropertyGrid grid;
 		/// <summary>
